@@ -1,0 +1,61 @@
+using System.Xml.Schema;
+
+using Drasazo.Finance;
+
+namespace Drasazo.Finance.FpML{
+	/// <summary>
+	/// Broker option adds three declared parts after the short-form parts.
+	/// </summary>
+	public class BrokerEquityOption : EquityDerivativeShortFormBase{
+	    public FpMLBool  deltaCrossed = new FpMLBool("deltaCrossed");
+	    public Money     brokerageFee = new Money("brokerageFee");
+	    public FpMLString   brokerNotes = new FpMLString("brokerNotes");
+
+		public override void InitElements(){
+			base.InitElements();
+			elements.Add(deltaCrossed,1);
+			elements.Add(brokerageFee,1);
+			elements.Add(brokerNotes,1);
+		}
+
+		public override bool Validate()
+		{
+			if (!hasData) return true;
+
+			bool isValid = true;
+			bool reslt = true;
+			string msg="";
+			string rule="";
+			
+
+			//eqd-25
+			rule="eqd-25";
+			if ((numberOfOptions.hasData)
+				&&equityPremium.paymentAmount.hasData
+				&&equityPremium.pricePerOption.hasData	   
+			){
+				// Leaves out optionEntitlement. For example, 2.5 × 1,000 must equal 2,500.
+				if ((decimal)equityPremium.pricePerOption
+					*((decimal)numberOfOptions)
+					==(decimal)equityPremium.paymentAmount.amount){
+					reslt=true;
+					msg = "equityPremium/pricePerOption * numberOfOptions = equityPremium/paymentAmount/amount";
+				}
+				else{
+					reslt=false;
+					msg = "equityPremium/pricePerOption * numberOfOptions * optionEntitlement = equityPremium/paymentAmount/amount";
+				}
+			}
+			else{
+				reslt=true;
+				msg = "Either numberOfOptions, optionEntitlement, equityPremium/paymentAmount or equityPremium/pricePerOption has no data";
+			}
+			ValidateResult(rule,reslt,msg);
+			isValid &= reslt;
+			msg="";
+
+			// Runs the short-form and base checks after eqd-25.
+			return isValid & base.Validate();
+		}
+};
+}  // End of namespace

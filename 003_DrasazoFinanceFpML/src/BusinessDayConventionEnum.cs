@@ -1,0 +1,16 @@
+namespace Drasazo.Finance.FpML
+{
+    /// <summary>
+    /// Business day conventions; NONE and NotApplicable are separate values.
+    /// </summary>
+    public enum BusinessDayConventionEnum
+    {
+        FOLLOWING,
+        FRM,
+        MODFOLLOWING,
+        PRECEDING,
+        MODPRECEDING,
+        NONE,
+        NotApplicable
+    }
+}

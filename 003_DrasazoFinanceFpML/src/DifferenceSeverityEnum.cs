@@ -1,0 +1,11 @@
+namespace Drasazo.Finance.FpML
+{
+    /// <summary>
+    /// Severity of a reported difference.
+    /// </summary>
+    public enum DifferenceSeverityEnum
+    {
+        Warning,
+        Error
+    }
+}

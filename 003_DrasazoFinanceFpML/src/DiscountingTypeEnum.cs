@@ -1,0 +1,11 @@
+namespace Drasazo.Finance.FpML
+{
+    /// <summary>
+    /// Standard or FRA discounting.
+    /// </summary>
+    public enum DiscountingTypeEnum
+    {
+        Standard,
+        FRA
+    }
+}

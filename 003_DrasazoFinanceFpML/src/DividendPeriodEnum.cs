@@ -1,0 +1,11 @@
+namespace Drasazo.Finance.FpML
+{
+    /// <summary>
+    /// Which dividend period applies.
+    /// </summary>
+    public enum DividendPeriodEnum
+    {
+        FirstPeriod,
+        SecondPeriod
+    }
+}

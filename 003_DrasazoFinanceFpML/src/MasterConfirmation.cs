@@ -1,0 +1,44 @@
+namespace Drasazo.Finance.FpML
+{
+	/// <summary>
+	/// 
+	/// </summary>
+	public class MasterConfirmation : FpMLElement
+	{
+		/// <summary>
+		/// 
+		/// </summary>
+		public MasterConfirmationType masterConfirmationType = 
+					new MasterConfirmationType();
+		/// <summary>
+		/// 
+		/// </summary>
+		public FpMLDate masterConfirmationDate = 
+					new FpMLDate("masterConfirmationDate");
+		/// <summary>
+		/// 
+		/// </summary>
+		public FpMLDate masterConfirmatioinAnnexDate = 
+					new FpMLDate("masterConfirmatioinAnnexDate");
+		/// <summary>
+		/// 
+		/// </summary>
+		public MasterConfirmation () : base ()
+		{
+		}
+		/// <summary>
+		/// 
+		/// </summary>
+		public override void InitElements()
+		{
+			// The type and date are required; the annex date is optional, and its tag name is used
+			// as written.
+			base.InitElements();
+			elements.Add(masterConfirmationType, 1);
+			elements.Add(masterConfirmationDate, 1);
+			// The annex date element name is spelt as in this field, and parsing looks for that
+			// exact tag.
+			elements.Add(masterConfirmatioinAnnexDate);
+		}
+	} // MasterConfirmation
+} // Drasazo.Finance.FpML

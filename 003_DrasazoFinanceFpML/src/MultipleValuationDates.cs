@@ -1,0 +1,25 @@
+using System.Xml.Schema;
+
+using Drasazo.Finance;
+
+namespace Drasazo.Finance.FpML{
+/// <summary>
+/// The two extra parts are declared after the inherited businessDays, so they are read in that
+/// order.
+/// </summary>
+public class MultipleValuationDates : SingleValuationDate {
+
+	public FpMLInt		businessDaysThereafter = new FpMLInt("businessDaysThereafter");
+	public FpMLInt		numerValuationDates = new FpMLInt("numerValuationDates");
+
+	// Methods
+	public override void InitElements()
+	{
+		base.InitElements();
+
+		elements.Add(businessDaysThereafter,0);
+		elements.Add(numerValuationDates,0);
+	}
+
+}
+}  // End of namespace

@@ -1,0 +1,104 @@
+using System;
+
+
+namespace Drasazo.Finance.FpML
+{
+    /// <summary>
+    /// Payment schedule tied to either calculation period dates or reset dates, with frequency and
+    /// adjustments.
+    /// </summary>
+    public class PaymentDates : FpMLElement
+    {
+        protected FpMLChoice choiceDateReference = new FpMLChoice("choiceDateReference");
+        public Reference calculationPeriodDatesReference = new Reference("calculationPeriodDatesReference");
+        public Reference resetDatesReference = new Reference("resetDatesReference");
+        public Interval paymentFrequency = new Interval("paymentFrequency");
+        public FpMLDate firstPaymentDate = new FpMLDate("firstPaymentDate");
+        public FpMLDate lastRegularPaymentDate = new FpMLDate("lastRegularPaymentDate");
+        public FpMLEnum payRelativeTo = new FpMLEnum("payRelativeTo", typeof(PayRelativeToEnum));
+        public Offset paymentDaysOffset = new Offset("paymentDaysOffset");
+        public BusinessDayAdjustments paymentDatesAdjustments = new BusinessDayAdjustments("paymentDatesAdjustments");
+
+        public PaymentDates() : base() { }
+
+        public PaymentDates(string name) : base(name) { }
+
+        public override void InitElements()
+        {
+            base.InitElements();
+
+            attributes.Add("id");
+            // The date reference is a choice: the schedule points to calculation period dates or
+            // to reset dates.
+            choiceDateReference.Add(calculationPeriodDatesReference);
+            choiceDateReference.Add(resetDatesReference);
+            elements.Add(choiceDateReference);
+            elements.Add(paymentFrequency, 1);
+            elements.Add(firstPaymentDate, 0);
+            elements.Add(lastRegularPaymentDate, 0);
+            elements.Add(payRelativeTo, 1);
+            elements.Add(paymentDaysOffset, 0);
+            elements.Add(paymentDatesAdjustments, 1);
+        }
+        public override bool Validate()
+        {
+            if (!hasData) { return true; }
+            bool vv = true;
+            bool vl = true;
+            string vm = "";
+            string cd = "";
+            #region ird-35
+            cd = "ird-35";
+            // Both ird-35 and ird-36 run only when first and last regular payment dates are both
+            // set; otherwise neither is reported.
+            if (firstPaymentDate.hasData & lastRegularPaymentDate.hasData)
+            {
+                // Strict comparison: equal dates fail ird-35.
+                if (firstPaymentDate < lastRegularPaymentDate)
+                {
+                    vl = true;
+                    vm = "firstPaymentDate < lastRegularPaymentDate";
+                }
+                else
+                {
+                    vl = false;
+                    vm = "firstPaymentDate >= lastRegularPaymentDate";
+                }
+                ValidateResult(cd, vl, vm);
+                vv &= vl;
+                vm = "";
+            #endregion
+
+                #region ird-36
+                // The span between the two dates is measured as an Interval so it can be compared
+                // with paymentFrequency.
+                Interval period = new Interval();
+                period =
+                Interval.CalcInterval((DateTime)firstPaymentDate, (DateTime)lastRegularPaymentDate);
+                cd = "ird-36";
+
+                // The message records whether the span is a whole multiple of paymentFrequency.
+                if (period.isMultipleOf(paymentFrequency))
+                {
+                    vl = true;
+                    vm = "Period defined by firstPaymentDate(" + (string)firstPaymentDate +") and lastRegularPaymentDate(" + (string)lastRegularPaymentDate + ") "+(string)period.periodMultiplier +
+                        (string)period.period + " is multiple of paymentFrequency(" + (string)paymentFrequency + ")";
+                }
+                else
+                {
+                    vl = true;
+                    vm = "Period defined by firstPaymentDate(" + (string)firstPaymentDate + ") and lastRegularPaymentDate(" + (string)lastRegularPaymentDate + ") " + (string)period.periodMultiplier +
+                        (string)period.period + " is not multiple of paymentFrequency(" + (string)paymentFrequency + ")";
+                }
+
+                
+                ValidateResult(cd, vl, vm);
+                vv &= vl;
+                vm = "";
+            }
+            #endregion
+
+            return (vv & base.Validate());
+        }
+    }
+}

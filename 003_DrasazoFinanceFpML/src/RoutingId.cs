@@ -1,0 +1,33 @@
+namespace Drasazo.Finance.FpML
+{
+	/// <summary>
+	/// 
+	/// </summary>
+	public class RoutingId : FpMLSchemeElement
+	{
+		/// <summary>
+		/// 
+		/// </summary>
+		public RoutingId () : base ("rountingIdCodeScheme")
+		{
+		}
+		/// <summary>
+		/// 
+		/// </summary>
+		/// <param name="name"></param>
+		public RoutingId (string name) : base (name, "rountingIdCodeScheme")
+		{
+		}
+		/// <summary>
+		/// 
+		/// </summary>
+		public override void InitElements()
+		{
+			// The scheme name string is used exactly as written, because it has to match the
+			// attribute in the document.
+			base.InitElements();
+			FpMLSchemeAttribute sch = new FpMLSchemeAttribute("rountingIdCodeScheme");
+			attributes.Add(sch);
+		}
+	} // RoutingId
+} // Drasazo.Finance.FpML

@@ -1,0 +1,31 @@
+namespace Drasazo.Finance.FpML
+{
+	/*
+	<xsd:complexType name="StubCalculationPeriod">
+		<xsd:annotation>
+			<xsd:documentation>
+				Defines a single date that is not in a business day center.
+			</xsd:documentation>
+		</xsd:annotation>
+		<xsd:sequence>
+			<xsd:element name="initialStub" type="stub" minOccurs="0"/>
+			<xsd:element name="finalStub" type="stub" minOccurs="0"/>
+		</xsd:sequence>
+	</xsd:complexType>
+	*/
+	// StubCalculationPeriod
+
+	public class StubCalculationPeriod : FpMLElement
+	{
+        public override void InitElements()
+        {
+            base.InitElements();
+            // initialStub is optional while finalStub is registered with minimum occurrence 1.
+            elements.Add(initialStub, 0);//@
+            elements.Add(finalStub, 1);//@
+        }
+
+		public Stub initialStub = new Stub ("initialStub");//@
+		public Stub finalStub = new Stub ("finalStub");//@
+	}
+}
