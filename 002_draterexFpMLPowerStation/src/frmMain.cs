@@ -516,6 +516,7 @@ namespace draterex.FpMLPowerStation
             this.tvDir.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tvDir.Location = new System.Drawing.Point(0, 0);
             this.tvDir.Name = "tvDir";
+            this.tvDir.PathSeparator = System.IO.Path.DirectorySeparatorChar.ToString();
             this.tvDir.Size = new System.Drawing.Size(64, 102);
             this.tvDir.TabIndex = 0;
             this.tvDir.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvDir_AfterSelect);
@@ -741,8 +742,6 @@ namespace draterex.FpMLPowerStation
             this.ruleDataGridViewTextBoxColumn,
             this.Result,
             this.reasonDataGridViewTextBoxColumn});
-            this.dgResult.DataMember = "tResult";
-            this.dgResult.DataSource = this.dsResult;
             this.dgResult.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgResult.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.dgResult.Location = new System.Drawing.Point(0, 0);
@@ -909,6 +908,7 @@ namespace draterex.FpMLPowerStation
             this.blankToolStripMenuItem1.Name = "blankToolStripMenuItem1";
             this.blankToolStripMenuItem1.Size = new System.Drawing.Size(164, 22);
             this.blankToolStripMenuItem1.Text = "Blank Document";
+            this.blankToolStripMenuItem1.Click += new System.EventHandler(this.blankToolStripMenuItem1_Click);
             // 
             // dataDocumentToolStripMenuItem
             // 
@@ -1010,7 +1010,7 @@ namespace draterex.FpMLPowerStation
             // 
             this.equitySwapTransactionSupllementToolStripMenuItem.Name = "equitySwapTransactionSupllementToolStripMenuItem";
             this.equitySwapTransactionSupllementToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
-            this.equitySwapTransactionSupllementToolStripMenuItem.Text = "equitySwapTransactionSupllement";
+            this.equitySwapTransactionSupllementToolStripMenuItem.Text = "equitySwapTransactionSupplement";
             // 
             // fraToolStripMenuItem
             // 
@@ -1040,13 +1040,13 @@ namespace draterex.FpMLPowerStation
             // 
             this.fxOptionLegToolStripMenuItem.Name = "fxOptionLegToolStripMenuItem";
             this.fxOptionLegToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
-            this.fxOptionLegToolStripMenuItem.Text = "fxOptionLeg";
+            this.fxOptionLegToolStripMenuItem.Text = "fxSimpleOption";
             // 
             // fxLegToolStripMenuItem
             // 
             this.fxLegToolStripMenuItem.Name = "fxLegToolStripMenuItem";
             this.fxLegToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
-            this.fxLegToolStripMenuItem.Text = "fxLeg";
+            this.fxLegToolStripMenuItem.Text = "fxSingleLeg";
             // 
             // fxSwapToolStripMenuItem
             // 
@@ -1076,7 +1076,7 @@ namespace draterex.FpMLPowerStation
             // 
             this.termdepositToolStripMenuItem.Name = "termdepositToolStripMenuItem";
             this.termdepositToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
-            this.termdepositToolStripMenuItem.Text = "termdeposit";
+            this.termdepositToolStripMenuItem.Text = "termDeposit";
             // 
             // requestMessageToolStripMenuItem
             // 
@@ -1183,7 +1183,7 @@ namespace draterex.FpMLPowerStation
             // 
             this.requestTermincationConfirmationToolStripMenuItem.Name = "requestTermincationConfirmationToolStripMenuItem";
             this.requestTermincationConfirmationToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
-            this.requestTermincationConfirmationToolStripMenuItem.Text = "RequestTermincationConfirmation";
+            this.requestTermincationConfirmationToolStripMenuItem.Text = "RequestTerminationConfirmation";
             // 
             // requestTradeConfirmationToolStripMenuItem
             // 
@@ -1315,7 +1315,7 @@ namespace draterex.FpMLPowerStation
             // 
             this.tradeALreadyMatchedToolStripMenuItem.Name = "tradeALreadyMatchedToolStripMenuItem";
             this.tradeALreadyMatchedToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
-            this.tradeALreadyMatchedToolStripMenuItem.Text = "TradeALreadyMatched";
+            this.tradeALreadyMatchedToolStripMenuItem.Text = "TradeAlreadyMatched";
             // 
             // tradeAlreadySubmittedToolStripMenuItem
             // 
@@ -1560,6 +1560,7 @@ namespace draterex.FpMLPowerStation
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
             this.exitToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.exitToolStripMenuItem.Text = "E&xit";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // viewToolStripMenuItem
             // 
@@ -1721,6 +1722,7 @@ namespace draterex.FpMLPowerStation
             this.Controls.Add(this.toolStripContainer1);
             this.Name = "frmMain";
             this.Text = "FpML Editor by Fernwood Analytics";
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.ResumeLayout(false);
@@ -1743,6 +1745,8 @@ namespace draterex.FpMLPowerStation
             ((System.ComponentModel.ISupportInitialize)(this.dgResult)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsResult)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
+            this.dgResult.DataMember = "tResult";
+            this.dgResult.DataSource = this.dsResult;
             this.toolStripContainer1.BottomToolStripPanel.ResumeLayout(false);
             this.toolStripContainer1.BottomToolStripPanel.PerformLayout();
             this.toolStripContainer1.ContentPanel.ResumeLayout(false);
@@ -1909,7 +1913,7 @@ namespace draterex.FpMLPowerStation
                     ClearResult();
                     
                     ListViewItem lvi = lvFile.SelectedItems[0];
-                    string fileName = path + "\\" + lvi.Text;
+                    string fileName = Path.Combine(path, lvi.Text);
                     ViewFile(fileName);
 
                     ValidateCurrentDocument();
@@ -2205,7 +2209,7 @@ namespace draterex.FpMLPowerStation
                 string file = row.Cells[1].Value.ToString();
 
                 if (dir.Length > 0)
-                    ViewFile(dir + "\\" + file);
+                    ViewFile(Path.Combine(dir, file));
             }
         }
 
@@ -2830,6 +2834,19 @@ namespace draterex.FpMLPowerStation
             fdoc.d.ClearData(config.strRequired);
             RefreshTree(fdoc.d);
             RefreshView();
+        }
+
+        private void blankToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            fdoc.d = new Drasazo.Finance.FpML.FpMLDoc();
+            fdoc.d.ClearData(config.strRequired);
+            RefreshTree(fdoc.d);
+            RefreshView();
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         private void requestMessageToolStripMenuItem_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)

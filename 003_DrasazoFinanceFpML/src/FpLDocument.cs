@@ -4,10 +4,10 @@ using System.Xml;
 namespace Drasazo.Finance.FpML
 {	public class FpMLDocument : XmlDocument	//http://www.fpml.org/spec/2003/fpml-4-0-wd-2-3-20031119.htm
 	{
-		public const string schemePath = "c:\\inetpub\\wwwroot\\FpML\\codelist";
+		public static readonly string schemePath = Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "codelist" );
 		public const string schemeFileName = "set-of-schemes-1-0.xml";
 	    /// <summary>
-	    /// Static and built when the type is first used, from a fixed local directory, so every
+	    /// Static and built when the type is first used, from the codelist folder beside the program, so every
 	    /// document shares one scheme list.
 	    /// </summary>
 	    public static FpMLSchemeList schemeList = new FpMLSchemeList( schemePath, schemeFileName );

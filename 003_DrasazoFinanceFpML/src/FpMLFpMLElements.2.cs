@@ -1,5 +1,4 @@
 using Drasazo.Finance;
-using Drasazo.Finance.FpML30;
 
 namespace Drasazo.Finance.FpML
 {

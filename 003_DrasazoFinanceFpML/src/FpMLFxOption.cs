@@ -1,6 +1,5 @@
 using System;
 using Drasazo.Finance;
-using Drasazo.Finance.FpML45;
 
 namespace Drasazo.Finance.FpML
 {

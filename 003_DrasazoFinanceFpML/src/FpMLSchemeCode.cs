@@ -73,7 +73,7 @@ namespace Drasazo.Finance.FpML
 					{
 						// The description shown is cut to at most 20 characters, e.g. a
 						// 35-character text shows only its first 20.
-						retVal+="("+SecurityElement.Escape(sc.description.Substring(0,Math.Min(sc.description.Length,20)))+")";
+						retVal+="("+SecurityElement.Escape(sc.description.Substring(0,System.Math.Min(sc.description.Length,20)))+")";
 					}
 					retVal+="</option>\r\n";
 				}

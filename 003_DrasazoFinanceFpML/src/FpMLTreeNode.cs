@@ -1,5 +1,4 @@
 using Drasazo.Finance;
-using Drasazo.Finance.FpML45;
 
 namespace Drasazo.Finance.FpML
 {

@@ -377,7 +377,7 @@ namespace Drasazo.Finance.FpML {
                         if (minOccurs > 0)  {
 				hasData = true;
 				if (innerTextMaxLength > 0)
-					innerText = requiredDefault.Substring(0,Math.Min(requiredDefault.Length,innerTextMaxLength));
+					innerText = requiredDefault.Substring(0,System.Math.Min(requiredDefault.Length,innerTextMaxLength));
 			} else {
 				hasData = false;
 				innerText = "";

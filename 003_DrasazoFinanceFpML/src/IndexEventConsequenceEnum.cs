@@ -1,0 +1,13 @@
+namespace Drasazo.Finance.FpML
+{
+    /// <summary>
+    /// Consequence of an index adjustment event.
+    /// </summary>
+    public enum IndexEventConsequenceEnum
+    {
+        CalculationAgentAdjustment,
+        NegotiatedCloseOut,
+        CancellationAndPayment,
+        RelatedExchange
+    }
+}

@@ -1,0 +1,12 @@
+namespace Drasazo.Finance.FpML
+{
+    /// <summary>
+    /// How an option is settled.
+    /// </summary>
+    public enum SettlementTypeEnum
+    {
+        Cash,
+        Physical,
+        Election
+    }
+}

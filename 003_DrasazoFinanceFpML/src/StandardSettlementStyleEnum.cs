@@ -1,0 +1,12 @@
+namespace Drasazo.Finance.FpML
+{
+    /// <summary>
+    /// Standard settlement, netting, or both.
+    /// </summary>
+    public enum StandardSettlementStyleEnum
+    {
+        Standard,
+        Net,
+        StandardAndNet
+    }
+}
