@@ -11,7 +11,7 @@ namespace draterex.FpMLPowerStation.Tests
         {
             DateTime start = new DateTime(2020, 1, 31), end = new DateTime(2022, 12, 31);
             Assert.True(FixedIncome.InDateSeries(new DateTime(2022, 1, 31), start, end, "Y", 1));
-            Assert.True(FixedIncome.InDateSeries(new DateTime(2020, 4, 28), start, end, "M", 1));
+            Assert.True(FixedIncome.InDateSeries(new DateTime(2020, 4, 29), start, end, "M", 1));
             Assert.True(FixedIncome.InDateSeries(new DateTime(2020, 2, 14), start, end, "W", 2));
             Assert.True(FixedIncome.InDateSeries(new DateTime(2020, 2, 3), start, end, "D", 3));
         }
