@@ -65,7 +65,7 @@ namespace Drasazo.Finance.FpML
             foreach (XmlNode include in includes)
             {
                 //check for more files...
-                ParseSchema(fi.DirectoryName + "\\" + include.Attributes["schemaLocation"].Value);
+                ParseSchema(Path.Combine(fi.DirectoryName, include.Attributes["schemaLocation"].Value));
             }
 
             string extendJoin = "";

@@ -52,7 +52,7 @@ namespace Drasazo.Finance.FpML
 			bool match = false;
 			try 
 			{
-				match = !cashflows.elements.hasData;
+				match = !cashflows.hasData;
 				// Both sides of a non-short-circuit & are evaluated, so cashflowsMatchParameters
 				// is read even when match is already true.
 				if (!match & cashflows.cashflowsMatchParameters.hasData) 
@@ -145,10 +145,10 @@ namespace Drasazo.Finance.FpML
 					{
 						// The first payment date must fall on the series generated from the
 						// effective date by the calculation frequency, ending at the last regular
-						// period end.
+						// period end date, or at the termination date when there is none.
 						result = FixedIncome.InDateSeries(paymentDates.firstPaymentDate, 
 							calculationPeriodDates.effectiveDate.unadjustedDate, 
-							calculationPeriodDates.lastRegularPeriodEndDate, 
+							calculationPeriodDates.regularPeriodEnd, 
 							calculationPeriodDates.calculationPeriodFrequency.period, 
 							calculationPeriodDates.calculationPeriodFrequency.periodMultiplier);
 					} 
@@ -163,7 +163,7 @@ namespace Drasazo.Finance.FpML
 					{
 						result = FixedIncome.InDateSeries(paymentDates.lastRegularPaymentDate, 
 							calculationPeriodDates.effectiveDate.unadjustedDate, 
-							calculationPeriodDates.lastRegularPeriodEndDate, 
+							calculationPeriodDates.regularPeriodEnd, 
 							calculationPeriodDates.calculationPeriodFrequency.period, 
 							calculationPeriodDates.calculationPeriodFrequency.periodMultiplier);
 					} 
