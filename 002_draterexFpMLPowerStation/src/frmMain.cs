@@ -269,10 +269,10 @@ namespace draterex.FpMLPowerStation
         {
             tvDir.Nodes.Clear();
 
-            // An empty data folder falls back to the C drive root and is also stored back into
-            // config.
+            // An empty data folder falls back to the root of the drive the program is on and is
+            // also stored back into config.
             if (config.dataFolder.Length == 0)
-                config.dataFolder = "c:\\";
+                config.dataFolder = Path.GetPathRoot(AppDomain.CurrentDomain.BaseDirectory);
             
             DirectoryInfo dir = new DirectoryInfo(config.dataFolder);
             TreeNode n = tvDir.Nodes.Add(dir.FullName);
@@ -1821,7 +1821,7 @@ namespace draterex.FpMLPowerStation
         /// </summary>
         private FpMLTreeNode AddToTree(FpMLTreeNode parent,Drasazo.Finance.FpML.FpMLElementBase e,Drasazo.Finance.FpML.FpMLElementBase eExpand,int pos)
         {
-            FpMLTreeNode tn = AddToTree(parent, e,pos);
+            FpMLTreeNode tn = AddToTree(parent, e,pos,eExpand);
             // This is a reference comparison, so it only matches the exact object passed in, such
             // as a newly created product.
             if ((string)tn.Tag != "value" && tn.fpMLBase == eExpand)
@@ -1839,7 +1839,7 @@ namespace draterex.FpMLPowerStation
         /// flattens wrapper objects out of the tree. Node tags drive everything else: "element",
         /// "attribute", "value" and "root".
         /// </summary>
-        private FpMLTreeNode AddToTree(FpMLTreeNode parent, Drasazo.Finance.FpML.FpMLElementBase e, int pos)
+        private FpMLTreeNode AddToTree(FpMLTreeNode parent, Drasazo.Finance.FpML.FpMLElementBase e, int pos, Drasazo.Finance.FpML.FpMLElementBase eExpand = null)
         {
 
             FpMLTreeNode tn;
@@ -1889,7 +1889,7 @@ namespace draterex.FpMLPowerStation
                 foreach (Drasazo.Finance.FpML.FpMLElementBase c in e.GetChildElements())
                 {
                     // Recursion appends, so only the top element of a call is placed at pos.
-                    AddToTree(tn, c);
+                    AddToTree(tn, c, eExpand);
                 }
             }
             return tn;
@@ -1934,7 +1934,7 @@ namespace draterex.FpMLPowerStation
             bool result = fdoc.Validate();
             if (result && !isAutoValidate)
                 AddResult(path, file, "draterex-Final", true, "No error found.");
-            DisplayStatus(path + "\\" + file + " validation completed.");
+            DisplayStatus(Path.Combine(path, file) + " validation completed.");
 
             return result;
         }
@@ -2503,9 +2503,9 @@ namespace draterex.FpMLPowerStation
         {
             FpMLTreeNode n = (FpMLTreeNode)((ToolStripMenuItem)sender).Tag;
             Drasazo.Finance.FpML.FpMLElementBase b = (Drasazo.Finance.FpML.FpMLElementBase)(e.ClickedItem.Tag);
-            // The position is the element's index shifted by the attribute count, so the node
-            // lands after the attribute nodes that precede element nodes.
-            int pos = b.index+b.attributes.Count;
+            // The position is the element's index shifted by the parent's attribute count, so the
+            // node lands after the attribute nodes that precede element nodes.
+            int pos = b.index+n.fpMLElement.attributes.Count;
             if (b.IsList())
             {
                 Drasazo.Finance.FpML.FpMLList l = (Drasazo.Finance.FpML.FpMLList)b;
@@ -2575,7 +2575,7 @@ namespace draterex.FpMLPowerStation
                     file = dlgSave.FileName;
                 }
                 string[] delStr = { config.strRequired, config.strEmpty };
-                fdoc.SaveFile(file, delStr);
+                fdoc.SaveFile(Path.Combine(path, file), delStr);
             }
         }
 
@@ -2668,8 +2668,8 @@ namespace draterex.FpMLPowerStation
         }
 
         /// <summary>
-        /// Delete on a value only blanks its text. On other nodes it clears the object's data and
-        /// removes the node.
+        /// Delete on a value blanks it in the node and in the document. On other nodes it clears
+        /// the object's data and removes the node.
         /// </summary>
         private void menuTv_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
@@ -2685,6 +2685,7 @@ namespace draterex.FpMLPowerStation
                 if ((string)tn.Tag == "value")
                 {
                     tn.Text = config.strEmpty;
+                    ((FpMLTreeNodeBase)tn.Parent).fpMLBase.innerText = "";
                 }
                 else
                 {
@@ -2699,17 +2700,18 @@ namespace draterex.FpMLPowerStation
             {
                 Drasazo.Finance.FpML.FpMLElementBase b = ((FpMLTreeNode)tn).fpMLElement;
                 b.ClearData(config.strRequired);
+                b.hasData = true;
                 int nIndex = tn.Index;
                 FpMLTreeNode pNode = (FpMLTreeNode)tn.Parent;
                 tn.Remove();
-                AddToTree(pNode, b);                
+                AddToTree(pNode, b, nIndex);
             }
             else if (s == "select")
             {
                 // A picked list value is written both to the node and to the owning object so the
                 // tree and the document stay in step.
                 tn.Text = e.ClickedItem.Text;
-                ((FpMLTreeNode)tn.Parent).fpMLBase.innerText = e.ClickedItem.Text;
+                ((FpMLTreeNodeBase)tn.Parent).fpMLBase.innerText = e.ClickedItem.Text;
                 RefreshView();
             }
         }
@@ -2762,12 +2764,12 @@ namespace draterex.FpMLPowerStation
 
             /// <summary>
             /// Inserts at pos rather than appending, so new children can keep schema order among
-            /// their siblings.
+            /// their siblings. A pos past the last node appends (Mono's Insert does not clamp it).
             /// </summary>
             public FpMLTreeNode AddElement(Drasazo.Finance.FpML.FpMLElementBase e,int pos)
             {
                 FpMLTreeNode t = new FpMLTreeNode(e);
-                Nodes.Insert(pos,t);
+                Nodes.Insert(Math.Min(pos, Nodes.Count),t);
                 return t;
             }
         }
@@ -2813,6 +2815,7 @@ namespace draterex.FpMLPowerStation
                 fdoc.d.ClearData(config.strRequired);
                 Drasazo.Finance.FpML.DataDocument doc = (Drasazo.Finance.FpML.DataDocument)fdoc.d.document;
                 Drasazo.Finance.FpML.Trade t = (Drasazo.Finance.FpML.Trade)doc.trades.AddNewChild();
+                t.ClearData(config.strRequired);
                 t.product.Choose(e.ClickedItem.Text);
                 t.product.choice.ClearData(config.strRequired);
                 t.product.choice.hasData = true;
@@ -2871,6 +2874,8 @@ namespace draterex.FpMLPowerStation
             {
                 showDirectory = true;
                 showValidation = true;
+                directoryToolStripMenuItem.Checked = true;
+                validationToolStripMenuItem.Checked = true;
                 RefreshView();
             }
         }

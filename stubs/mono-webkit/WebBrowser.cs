@@ -27,17 +27,23 @@ namespace Mono.WebKit
 
         public void Go(string url, LoadFlags flags) => Go(url);
 
+        /// <summary>Windows Forms reloads a browser when it is shown or enabled again; a loaded page stays and the load finishes at once.</summary>
+        public void Reload()
+        {
+            if (page.Url != null) LoadFinished?.Invoke(this, new LoadFinishedEventArgs(page.Url));
+        }
+
+        public void Reload(ReloadOption option) => Reload();
+
         public event LoadFinishedEventHandler LoadFinished;
 
-        // Life-cycle calls and subscriptions Windows Forms makes; there is nothing to do or raise.
+        // Other life-cycle calls and subscriptions Windows Forms makes; there is nothing to do or raise.
         public void Shutdown() { }
         public void Resize(int width, int height) { }
         public void FocusIn(FocusOption focus) { }
         public void FocusOut() { }
         public void Activate() { }
         public void Deactivate() { }
-        public void Reload() { }
-        public void Reload(ReloadOption option) { }
         public void Stop() { }
         public event NodeEventHandler MouseClick { add { } remove { } }
         public event EventHandler Focus { add { } remove { } }
