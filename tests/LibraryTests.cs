@@ -393,5 +393,23 @@ namespace draterex.FpMLPowerStation.Tests
                 Assert.Single(log.OksOf("ird-3"));
             }
         }
+
+        [Fact]
+        public void Ird52CapRateStepsMustLieOnTheCalculationPeriodSeries()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                XmlDocument x = Lib.Xml("lib-irs.xml");
+                XmlElement cap = x.CreateElement("capRateSchedule", Lib.Ns);
+                cap.InnerXml = "<initialValue xmlns='" + Lib.Ns + "'>0.05</initialValue>" +
+                    "<step xmlns='" + Lib.Ns + "'><stepDate>2020-07-15</stepDate><stepValue>0.06</stepValue></step>" +
+                    "<step xmlns='" + Lib.Ns + "'><stepDate>2020-08-15</stepDate><stepValue>0.07</stepValue></step>";
+                Lib.Node(x, "//f:floatingRateCalculation").AppendChild(cap);
+
+                Assert.False(new FpMLDocument(x).Validate());
+                Assert.Equal(new[] { "calculationPeriodAmount/calculation/floatingRateCalculation/capRateSchedule/step 2020-08-15 is not a unadjustedCalculationPeriodDate" },
+                    log.ErrorsOf("ird-52"));
+            }
+        }
     }
 }

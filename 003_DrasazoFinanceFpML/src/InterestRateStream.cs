@@ -74,7 +74,7 @@ namespace Drasazo.Finance.FpML
 		/// </summary>
 		private bool IsUnadjustedCalculationPeriodDate(DateTime d) 
 		{
-			if(cashflows.hasData & !cashflows.cashflowsMatchParameters) return true;
+			if(cashflows.hasData && !cashflows.cashflowsMatchParameters) return true;
 			DateTime rd = calculationPeriodDates.regularPeriodStart;
 			// If the frequency interval never advances the date, this loop never ends.
 			while (rd <= calculationPeriodDates.regularPeriodEnd) 
@@ -245,7 +245,8 @@ namespace Drasazo.Finance.FpML
 
 					ruleNo = "ird-52";
 					result = true;
-					foreach (Step s in calculationPeriodAmount.calculation.floatingRateCalculation.capRateSchedule) 
+					foreach (StrikeSchedule schedule in calculationPeriodAmount.calculation.floatingRateCalculation.capRateSchedule)
+					foreach (Step s in schedule.steps) 
 					{
 						if (!IsUnadjustedCalculationPeriodDate(s.stepDate)) 
 						{
@@ -260,7 +261,8 @@ namespace Drasazo.Finance.FpML
 
 					ruleNo = "ird-53";
 					result = true;
-					foreach (Step s in calculationPeriodAmount.calculation.floatingRateCalculation.floorRateSchedule) 
+					foreach (StrikeSchedule schedule in calculationPeriodAmount.calculation.floatingRateCalculation.floorRateSchedule)
+					foreach (Step s in schedule.steps) 
 					{
 						if (!IsUnadjustedCalculationPeriodDate(s.stepDate)) 
 						{
