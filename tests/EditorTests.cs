@@ -184,7 +184,7 @@ namespace draterex.FpMLPowerStation.Tests
                     Assert.StartsWith("Move to the next business day, unless", ed.Get<Label>("lblDescription").Text);
                     Assert.False(ed.Tree.LabelEdit);
 
-                    TreeNode center = ed.Node("trade", "swap", "swapStream", "calculationPeriodDates", "calculationPeriodDatesAdjustments", "businessCenter").Nodes[0];
+                    TreeNode center = ed.Node("trade", "swap", "swapStream", "calculationPeriodDates", "calculationPeriodDatesAdjustments", "businessCenters", "businessCenter").Nodes[0];
                     ed.Select(center);
                     Assert.Equal("businessCenter/EUTA", ed.Get<Label>("lblTagName").Text);
                     Assert.Equal("TARGET (euro Settlement Day)", ed.Get<Label>("lblDescription").Text);
@@ -212,7 +212,7 @@ namespace draterex.FpMLPowerStation.Tests
                     ed.View(Data("ed-swap.xml"));
 
                     // Pick a value from a code list.
-                    TreeNode center = ed.Node("trade", "swap", "swapStream", "paymentDates", "paymentDatesAdjustments", "businessCenter").Nodes[0];
+                    TreeNode center = ed.Node("trade", "swap", "swapStream", "paymentDates", "paymentDatesAdjustments", "businessCenters", "businessCenter").Nodes[0];
                     ed.ContextClick(center, "GBLO");
                     Assert.Equal("GBLO", center.Text);
                     Assert.Contains("<businessCenter>GBLO</businessCenter>", ed.Doc.ToXml());
@@ -435,7 +435,7 @@ namespace draterex.FpMLPowerStation.Tests
                     Ui.Pump();
                     Assert.Empty(boxes.Seen);
                     ed.View(Data("ed-swap.xml"));
-                    ed.Select(ed.Node("trade", "swap", "swapStream", "calculationPeriodDates", "calculationPeriodDatesAdjustments", "businessCenter").Nodes[0]);
+                    ed.Select(ed.Node("trade", "swap", "swapStream", "calculationPeriodDates", "calculationPeriodDatesAdjustments", "businessCenters", "businessCenter").Nodes[0]);
                     Assert.Equal("TARGET (euro Settlement Day)", ed.Get<Label>("lblDescription").Text);
 
                     var web = ed.Get<WebBrowser>("web");

@@ -3,22 +3,32 @@ namespace Drasazo.Finance.FpML
     using System.Xml;
 
     /// <summary>
-    /// List of BusinessCenter items, each read and written under the list's tag name;
-    /// the default tag name is "businessCenter".
+    /// The businessCenters element: an optional id, referred to by businessCentersReference, and
+    /// its businessCenter items.
     /// </summary>
     public class BusinessCenters : FpMLList
     {
         public BusinessCenters()
-            : base("businessCenter")
-        { }
+            : base("businessCenters", true)
+        {
+            childType = typeof(BusinessCenter);
+            childTagName = "businessCenter";
+        }
+
+        public override void InitElements()
+        {
+            base.InitElements();
+            attributes.Add("id");
+        }
 
         /// <summary>
-        /// Parses the node into a typed item; a node that does not parse is not added and
-        /// gives -1.
+        /// Parses a businessCenter child into a typed item; any other node, or one that does not
+        /// parse, is not added and gives -1.
         /// </summary>
         public override int Add(XmlNode xn)
         {
-            BusinessCenter element = new BusinessCenter(tagName);
+            if (xn.Name != "businessCenter") return -1;
+            BusinessCenter element = new BusinessCenter(xn.Name);
             if (element.ParseXml(xn))
             {
                 hasData = true;

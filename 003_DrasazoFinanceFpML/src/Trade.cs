@@ -953,7 +953,7 @@ public class Trade: FpMLElement
 					// subres is set false for each referencing range and becomes true again only
 					// when a matching businessCenters id is found.
 					subres = false;
-					foreach (FpMLElement eBC in BCs)
+					foreach (FpMLElementBase eBC in BCs)
 					{
 						string id = eBC.GetAttribute("id").innerText;
 						if (id ==BDR.choiceBusinessCenter.businessCentersReference.GetAttribute("href"))
