@@ -63,6 +63,7 @@ namespace draterex.FpMLPowerStation.Tests
                     Assert.Equal("BARCGB2L", ed.Node("party#1", "partyId").Nodes[0].Text);
                     Assert.Contains("&lt;<font color=\"Maroon\">partyId</font>&gt;<font color=\"Blue\">BARCGB2L</font>&lt;/partyId&gt;", ed.Xml);
                     Assert.Contains("<b>partyId</b></font>: BARCGB2L", ed.TermSheet);
+                    Assert.Contains("<font color=\"Blue\">TW9235</font>&lt;/tradeId&gt;", ed.Xml);
 
                     // Browse beside the file name box goes the same way.
                     ed.OpenWith("button1", Data("ed-bad.xml"));

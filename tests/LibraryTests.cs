@@ -251,24 +251,31 @@ namespace draterex.FpMLPowerStation.Tests
         }
 
         [Fact]
-        public void SaveFileDropsTheReplaceListAndOpensAgain()
+        public void SaveFileDropsTheReplaceListEscapesValuesAndOpensAgain()
         {
             string file = Path.Combine(Path.GetTempPath(), "lib-save-" + Guid.NewGuid().ToString("N") + ".xml");
             try
             {
                 using (RuleLog log = new RuleLog())
                 {
-                    FpMLDocument doc = new FpMLDocument(Lib.Data("lib-irs.xml"));
+                    // Values with "&" are escaped on the way out, in text and in attributes.
+                    XmlDocument x = Lib.Xml("lib-irs.xml");
+                    XmlElement id = Lib.Node(x, "//f:partyTradeIdentifier/f:tradeId");
+                    id.SetAttribute("tradeIdScheme", "http://www.partya.com/trade-id?desk=a&b");
+                    id.InnerText = "IRS-001&2";
+                    FpMLDocument doc = new FpMLDocument(x);
                     Party partyA = Lib.DataDoc(doc).parties[0];
-                    partyA.partyName.innerText = "[required]Party A";
+                    partyA.partyName.innerText = "[required]Smith & Sons";
 
                     Assert.True(doc.SaveFile(file, new[] { "[required]", "[empty]" }));
 
                     FpMLDocument again = new FpMLDocument(file);
                     Assert.Empty(log.ParseErrors);
                     DataDocument data = Lib.DataDoc(again);
-                    Assert.Equal("Party A", data.parties[0].partyName.innerText);
-                    Assert.Equal("IRS-001", Lib.Node(again, "//f:partyTradeIdentifier/f:tradeId").InnerText);
+                    Assert.Equal("Smith & Sons", data.parties[0].partyName.innerText);
+                    XmlElement tradeId = Lib.Node(again, "//f:partyTradeIdentifier/f:tradeId");
+                    Assert.Equal("IRS-001&2", tradeId.InnerText);
+                    Assert.Equal("http://www.partya.com/trade-id?desk=a&b", tradeId.GetAttribute("tradeIdScheme"));
                     Assert.Equal(2, Lib.Swap(data.trades[0]).swapStreams.Count);
                 }
             }

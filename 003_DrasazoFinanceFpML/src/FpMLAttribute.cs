@@ -1,3 +1,4 @@
+using System.Security;
 using System.Xml;
 
 namespace Drasazo.Finance.FpML
@@ -83,11 +84,10 @@ namespace Drasazo.Finance.FpML
 
 		public override string ToXml()
 		{
-			// A required attribute is written even when empty, for example as ` name=""`. The text
-			// is written without escaping.
+			// A required attribute is written even when empty, for example as ` name=""`.
 			if (hasData || minOccurs>0)
 			{
-				string str =  " "+tagName+"=\""+innerText+"\"";
+				string str =  " "+tagName+"=\""+SecurityElement.Escape(innerText)+"\"";
 				return str;
 			}
 			return "";

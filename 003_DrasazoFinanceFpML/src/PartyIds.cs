@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.Xml;
 
 
@@ -83,7 +84,7 @@ namespace Drasazo.Finance.FpML
 			{
 				string val = "<" + tagName;
 				val += attributes.ToXml();
-				val += ">" + innerText + "</" + tagName + ">" + Environment.NewLine;
+				val += ">" + SecurityElement.Escape(innerText) + "</" + tagName + ">" + Environment.NewLine;
 				return val;
 			}
 			

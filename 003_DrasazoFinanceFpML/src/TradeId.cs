@@ -24,6 +24,7 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements ();
+			innerTextMaxLength = 20;
 			// The trade id scheme attribute is registered as required (minimum occurrence 1),
 			// while the id attribute is optional.
 			FpMLSchemeAttribute a = new FpMLSchemeAttribute("tradeIdScheme");

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Net;
+using System.Security;
 using System.Xml;
 
 using Drasazo.Finance.FpML;
@@ -623,9 +624,8 @@ namespace Drasazo.Finance.FpML {
 
 		// xml
 		public override bool ParseXml(XmlNode xn) {
-			// Text is taken only when the node holds no markup, that is a leaf whose InnerXml
-			// equals its InnerText.
-			if (xn.InnerText == xn.InnerXml) {
+			// Text is taken only when the node is a leaf, with no child elements.
+			if (xn.SelectSingleNode("*") == null) {
 				innerText = xn.InnerText;
 				hasData = true;
 			}
@@ -647,7 +647,7 @@ namespace Drasazo.Finance.FpML {
 					if (tagName.Length > 0) s += ">";
 					if (elements.Count > 0) s += Environment.NewLine;
 					s += elements.ToXml();
-					s += innerText;
+					s += SecurityElement.Escape(innerText);
 					if (tagName.Length > 0) s += "</" + tagName + ">";
 				} else {
 					if (tagName.Length > 0) s += "/>";
