@@ -12,6 +12,7 @@ namespace Drasazo.Finance {
                 return false;
 
             DateTime Dt = startDate;
+            int n = 0;
 
             while (Dt <= endDate) {
                 // Exact match, time of day included.
@@ -20,13 +21,13 @@ namespace Drasazo.Finance {
 
                 switch (period) {
                     case "Y":  // Yearly
-                        Dt = Dt.AddYears(multiplier);
+                        Dt = startDate.AddYears(multiplier * ++n);
                         break;
 
                     case "M":  // Monthly
-                        // Each step starts from the previous date, so a clamped day carries
-                        // forward: Jan 31 plus one month gives Feb 28, then Mar 28, never Mar 31.
-                        Dt = Dt.AddMonths(multiplier);
+                        // Each step counts from startDate, so a day clamped in a short month
+                        // does not carry forward: Jan 31 gives Feb 28, then Mar 31.
+                        Dt = startDate.AddMonths(multiplier * ++n);
                         break;
 
                     case "W":  // Weekly
