@@ -351,6 +351,29 @@ namespace draterex.FpMLPowerStation.Tests
             e.innerText = "X1";
             Assert.Equal("<input type='text' name='code' value='X1'> <i>E</i>", e.htmlEditString());
         }
+
+        [Fact]
+        public void EditSelectsCarryTheFieldNameAsTheirName()
+        {
+            using (new RuleLog())
+            {
+                Swap swap = Lib.Swap(Lib.DataDoc(new FpMLDocument(Lib.Data("lib-irs.xml"))).trades[0]);
+                BusinessDayAdjustments adjustments = swap.swapStreams[0].calculationPeriodDates.calculationPeriodDatesAdjustments;
+
+                Assert.StartsWith("<select name='businessDayConvention'>", adjustments.businessDayConvention.htmlEditString());
+                Assert.StartsWith("<select name='currency'>",
+                    swap.swapStreams[0].calculationPeriodAmount.calculation.notionalSchedule.notionalStepSchedule.currency.htmlEditString());
+                Assert.StartsWith("<select name='scheme'>", FpMLDocument.schemeList.ToHTMLSelect("scheme"));
+            }
+        }
+
+        [Fact]
+        public void NewestSchemeComparesVersionsPartByPart()
+        {
+            FpMLSchemeList list = new FpMLSchemeList(Path.GetDirectoryName(Lib.Data("lib-scheme-set.xml")), "lib-scheme-set.xml");
+
+            Assert.Equal("1-10", list.GetSchemeNewest("businessCenterScheme").version);
+        }
     }
 
     // Job 6: descriptions from an annotated schema.

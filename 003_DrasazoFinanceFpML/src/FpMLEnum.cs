@@ -39,7 +39,7 @@ namespace Drasazo.Finance.FpML
 			string retVal="";
 			// The option text is the enum name with no value attribute, so the submitted value is
 			// the name itself.
-			retVal+="<select " + tagName + "><option value=''>Select...</option>\r\n";
+			retVal+="<select name='" + tagName + "'><option value=''>Select...</option>\r\n";
 			string[] names = Enum.GetNames(enumType);
 			foreach(string name in names)
 			{

@@ -60,7 +60,7 @@ namespace Drasazo.Finance.FpML
 			// value.
 			if (file.Length>0)
 			{
-				retVal+="<select "+selectName+"><option value=''>Select...</option>\r\n";
+				retVal+="<select name='"+selectName+"'><option value=''>Select...</option>\r\n";
 				foreach(SchemeCode sc in schemeCode)
 				{
 					retVal+="<option";

@@ -61,9 +61,10 @@ namespace Drasazo.Finance.FpML
 				fpMLScheme=(FpMLScheme)list[0];
 				foreach(FpMLScheme tmpScheme in list)
 				{
-					// Versions are compared as numbers after turning hyphens into dots, e.g. "4-2"
-					// becomes 4.2; a version that is not numeric makes Convert.ToSingle throw.
-					if (Convert.ToSingle(tmpScheme.version.Replace("-","."))>Convert.ToSingle(fpMLScheme.version.Replace("-",".")))
+					// Versions are compared part by part after turning hyphens into dots, e.g. "1-10"
+					// is newer than "1-2"; a version without two to four numeric parts makes new
+					// Version throw.
+					if (new Version(tmpScheme.version.Replace("-","."))>new Version(fpMLScheme.version.Replace("-",".")))
 					{
 						fpMLScheme=tmpScheme;
 					}
@@ -104,7 +105,7 @@ namespace Drasazo.Finance.FpML
 		public string ToHTMLSelect(string selectName,string selectValue)
 		{
 			string retVal="";
-			retVal+="<select "+selectName+"><option value=''>Select...</option>\r\n";
+			retVal+="<select name='"+selectName+"'><option value=''>Select...</option>\r\n";
 			foreach(CodeList cl in codeList)
 			{
 				retVal+="<option";
