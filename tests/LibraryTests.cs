@@ -380,14 +380,17 @@ namespace draterex.FpMLPowerStation.Tests
     public class LibrarySchemaTests
     {
         /// <summary>
-        /// lib-schema-main.xsd (Swap extends Product) includes lib-schema-shared.xsd (Product), which
-        /// in turn includes lib-schema-enums.xsd (PayRelativeToEnum).
+        /// lib-schema-main.xsd (Swap extends Product; EquityOption extends EquityDerivativeLongFormBase
+        /// extends EquityDerivativeBase) includes lib-schema-shared.xsd (Product, EquityDerivativeBase
+        /// with the group BuyerSeller.model), which in turn includes lib-schema-enums.xsd
+        /// (PayRelativeToEnum), which includes lib-schema-shared.xsd back.
         /// </summary>
         [Fact]
         public void DescriptionFindsTypeBaseTypeAndEnumerationEntriesAcrossIncludes()
         {
             FpMLSchema schema = new FpMLSchema(Lib.Data("lib-schema-main.xsd"));
             Swap swap = new Swap();
+            EquityOption option = new EquityOption();
 
             Assert.Equal("The swap streams.", schema.Description("Swap", "swapStream"));
             // productType is declared on Product and found through Swap's base type.
@@ -395,6 +398,19 @@ namespace draterex.FpMLPowerStation.Tests
             Assert.Equal("Payments occur relative to the last day of each calculation period.",
                 schema.Description("PayRelativeToEnum", "CalculationPeriodEndDate"));
             Assert.Equal("Product/earlyTerminationProvision/en: No description", schema.Description(swap.earlyTerminationProvision));
+            // productId is declared with a type that has no documentation.
+            Assert.Equal("Product/productId/en: No description", schema.Description(swap.productId));
+            // Found through the group of a base type two levels up, and through a third level.
+            Assert.Equal("A reference to the party that buys this instrument.", schema.Description(option.buyerPartyReference));
+            Assert.Equal("A classification of the type of product.", schema.Description(option.productType));
+        }
+
+        [Fact]
+        public void ParseListsEachTypeDerivedFromABaseOnce()
+        {
+            FpMLSchema schema = new FpMLSchema(Lib.Data("lib-schema-main.xsd"));
+
+            Assert.Equal("EquityDerivativeBase;Swaption;Swap", schema.GetAllDocumentations()["extend:Product"]);
         }
     }
 

@@ -17,6 +17,12 @@ namespace Drasazo.Finance.FpML
         /// types.
         /// </summary>
         private SortedList description = new SortedList(4000);
+        /// <summary>
+        /// The files read by the current parse, and whether the next ParseSchema call comes from
+        /// the include loop rather than from outside.
+        /// </summary>
+        private ArrayList parsedFiles = new ArrayList();
+        private bool including = false;
         public FpMLSchema()
         {
         }
@@ -52,20 +58,28 @@ namespace Drasazo.Finance.FpML
         /// <param name="schemaFile"></param>
         public void ParseSchema(string schemaFile)
         {
+            // A call from outside starts a new parse, so a reload reads every file again.
+            if (!including) parsedFiles.Clear();
+            including = false;
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(schemaFile);
             XmlNameTable nameTable = xmlDoc.NameTable;
             FileInfo fi = new FileInfo(schemaFile);
+            parsedFiles.Add(fi.FullName);
             XmlNamespaceManager nsmgr = new XmlNamespaceManager(nameTable);
             nsmgr.AddNamespace("xsd", "http://www.w3.org/2001/XMLSchema");
 
             // Included files are parsed before this file's own declarations. Where keys collide,
-            // annotations from this file overwrite those from the includes.
+            // annotations from this file overwrite those from the includes. A file already read in
+            // this parse (included from two places, or including its includer) is skipped.
             XmlNodeList includes = xmlDoc.SelectNodes("//xsd:include", nsmgr);
             foreach (XmlNode include in includes)
             {
                 //check for more files...
-                ParseSchema(Path.Combine(fi.DirectoryName, include.Attributes["schemaLocation"].Value));
+                FileInfo includeFile = new FileInfo(Path.Combine(fi.DirectoryName, include.Attributes["schemaLocation"].Value));
+                if (parsedFiles.Contains(includeFile.FullName)) continue;
+                including = true;
+                ParseSchema(includeFile.FullName);
             }
 
             string extendJoin = "";
@@ -127,9 +141,8 @@ namespace Drasazo.Finance.FpML
                         string content = (string)description[extendJoin];
                         if (content != null)
                         {
-                            // Appends the name unless it already appears after the first
-                            // character. A name that matches only at position 0 is appended again.
-                            if (content.IndexOf(name) <= 0)
+                            // Appends the name unless it is already one of the listed names.
+                            if ((";" + content + ";").IndexOf(";" + name + ";") < 0)
                                 content = content + ";" + name;
                             description.Remove(extendJoin);
                         }
@@ -212,7 +225,7 @@ namespace Drasazo.Finance.FpML
                         string content = (string)description[extendJoin];
                         if (content != null)
                         {
-                            if (content.IndexOf(name) <= 0)
+                            if ((";" + content + ";").IndexOf(";" + name + ";") < 0)
                                 content = content + ";" + name;
                             description.Remove(extendJoin);
                         }
@@ -291,19 +304,26 @@ namespace Drasazo.Finance.FpML
         }
 
         /// <summary>
-        /// Lookup order is: a stored base link, then an exact "lang:type/element" entry, then each
-        /// ref candidate in turn. After that it tries "lang:element", the same name with its first
-        /// letter in upper case, and finally the element's declared type.
+        /// Lookup order is: a stored base link (the type's own entries, then its base type), then an
+        /// exact "lang:type/element" entry, then each ref candidate in turn. After that it tries
+        /// "lang:element", the same name with its first letter in upper case, and finally the
+        /// element's declared type.
         /// </summary>
         public string Description(string type, string element, string lang)
         {
             string desc;
-            // A stored "base:X" entry redirects the search to X's base type. This can chain up
-            // several levels of inheritance.
+            // A stored "base:X" entry: X's own entry and refs are searched first, then the search
+            // goes on to X's base type. This can chain up several levels of inheritance.
             if (type.StartsWith("base:") && description.ContainsKey(type))
             {
-                desc = (string)description[type];
-                return Description(desc, element, lang);
+                desc = type.Substring(5);
+                if (description.ContainsKey(lang + ":" + desc + "/" + element) || description.ContainsKey("ref:" + desc))
+                {
+                    desc = Description(desc, element, lang);
+                    if (0 >= desc.ToLower().IndexOf("no description"))
+                        return desc;
+                }
+                return Description("base:" + description[type], element, lang);
             }
 
             // Removes the "base:" prefix when no base entry exists, so X itself is searched.
@@ -335,7 +355,7 @@ namespace Drasazo.Finance.FpML
                     if (description.ContainsKey(lang + ":" + element.Substring(0, 1).ToUpper() + element.Substring(1)))
                         return (string)description[lang + ":" + element.Substring(0, 1).ToUpper() + element.Substring(1)];
                     else
-                        if (description.ContainsKey("type:" + type + "/" + element))
+                        if (description.ContainsKey("type:" + type + "/" + element) && description.ContainsKey(lang + ":" + description["type:" + type + "/" + element]))
                             return (string)description[lang + ":" + description["type:" + type + "/" + element]];
             else
                 return type + "/" + element + "/" + lang + ": No description";
