@@ -351,20 +351,46 @@ namespace draterex.FpMLPowerStation.Tests
             e.innerText = "X1";
             Assert.Equal("<input type='text' name='code' value='X1'> <i>E</i>", e.htmlEditString());
         }
+
+        [Fact]
+        public void EditSelectsCarryTheFieldNameAsTheirName()
+        {
+            using (new RuleLog())
+            {
+                Swap swap = Lib.Swap(Lib.DataDoc(new FpMLDocument(Lib.Data("lib-irs.xml"))).trades[0]);
+                BusinessDayAdjustments adjustments = swap.swapStreams[0].calculationPeriodDates.calculationPeriodDatesAdjustments;
+
+                Assert.StartsWith("<select name='businessDayConvention'>", adjustments.businessDayConvention.htmlEditString());
+                Assert.StartsWith("<select name='currency'>",
+                    swap.swapStreams[0].calculationPeriodAmount.calculation.notionalSchedule.notionalStepSchedule.currency.htmlEditString());
+                Assert.StartsWith("<select name='scheme'>", FpMLDocument.schemeList.ToHTMLSelect("scheme"));
+            }
+        }
+
+        [Fact]
+        public void NewestSchemeComparesVersionsPartByPart()
+        {
+            FpMLSchemeList list = new FpMLSchemeList(Path.GetDirectoryName(Lib.Data("lib-scheme-set.xml")), "lib-scheme-set.xml");
+
+            Assert.Equal("1-10", list.GetSchemeNewest("businessCenterScheme").version);
+        }
     }
 
     // Job 6: descriptions from an annotated schema.
     public class LibrarySchemaTests
     {
         /// <summary>
-        /// lib-schema-main.xsd (Swap extends Product) includes lib-schema-shared.xsd (Product), which
-        /// in turn includes lib-schema-enums.xsd (PayRelativeToEnum).
+        /// lib-schema-main.xsd (Swap extends Product; EquityOption extends EquityDerivativeLongFormBase
+        /// extends EquityDerivativeBase) includes lib-schema-shared.xsd (Product, EquityDerivativeBase
+        /// with the group BuyerSeller.model), which in turn includes lib-schema-enums.xsd
+        /// (PayRelativeToEnum), which includes lib-schema-shared.xsd back.
         /// </summary>
         [Fact]
         public void DescriptionFindsTypeBaseTypeAndEnumerationEntriesAcrossIncludes()
         {
             FpMLSchema schema = new FpMLSchema(Lib.Data("lib-schema-main.xsd"));
             Swap swap = new Swap();
+            EquityOption option = new EquityOption();
 
             Assert.Equal("The swap streams.", schema.Description("Swap", "swapStream"));
             // productType is declared on Product and found through Swap's base type.
@@ -372,6 +398,19 @@ namespace draterex.FpMLPowerStation.Tests
             Assert.Equal("Payments occur relative to the last day of each calculation period.",
                 schema.Description("PayRelativeToEnum", "CalculationPeriodEndDate"));
             Assert.Equal("Product/earlyTerminationProvision/en: No description", schema.Description(swap.earlyTerminationProvision));
+            // productId is declared with a type that has no documentation.
+            Assert.Equal("Product/productId/en: No description", schema.Description(swap.productId));
+            // Found through the group of a base type two levels up, and through a third level.
+            Assert.Equal("A reference to the party that buys this instrument.", schema.Description(option.buyerPartyReference));
+            Assert.Equal("A classification of the type of product.", schema.Description(option.productType));
+        }
+
+        [Fact]
+        public void ParseListsEachTypeDerivedFromABaseOnce()
+        {
+            FpMLSchema schema = new FpMLSchema(Lib.Data("lib-schema-main.xsd"));
+
+            Assert.Equal("EquityDerivativeBase;Swaption;Swap", schema.GetAllDocumentations()["extend:Product"]);
         }
     }
 
