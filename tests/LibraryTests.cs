@@ -58,6 +58,15 @@ namespace draterex.FpMLPowerStation.Tests
         {
             return e.GetAttribute("href").innerText;
         }
+
+        /// <summary>Reads an XML fragment (no namespace) into the given element and returns it.</summary>
+        public static T Read<T>(T e, string xml) where T : FpMLElementBase
+        {
+            XmlDocument x = new XmlDocument();
+            x.LoadXml(xml);
+            e.ParseXml(x.DocumentElement);
+            return e;
+        }
     }
 
     /// <summary>
@@ -214,6 +223,10 @@ namespace draterex.FpMLPowerStation.Tests
                 Lib.Node(x, "//f:cancelableProvision/f:buyerPartyReference").SetAttribute("href", "nobody");
                 Lib.Node(x, "//f:cancelableProvision/f:sellerPartyReference").SetAttribute("href", "noone");
                 Lib.Node(x, "//f:calculationAgent/f:calculationAgentPartyReference").SetAttribute("href", "ghost");
+                // A later buyer and seller that do name a party leave the earlier failures standing.
+                XmlElement extendible = x.CreateElement("extendibleProvision", Lib.Ns);
+                extendible.InnerXml = "<buyerPartyReference xmlns='" + Lib.Ns + "' href='partyA'/><sellerPartyReference xmlns='" + Lib.Ns + "' href='partyB'/>";
+                Lib.Node(x, "//f:swap").AppendChild(extendible);
                 FpMLDocument doc = new FpMLDocument(x);
 
                 Assert.False(doc.Validate());
@@ -221,6 +234,183 @@ namespace draterex.FpMLPowerStation.Tests
                 Assert.Equal(new[] { "sellerPartyReference/@href (noone) is not found in any party/@id or tradeSide/@id" }, log.ErrorsOf("shared-13"));
                 Assert.Equal(new[] { "calculationAgentPartyReference/@href (ghost) is not found in any party/@id or tradeSide/@id" }, log.ErrorsOf("shared-14"));
                 Assert.Equal(3, log.Errors.Count);
+            }
+        }
+
+        [Fact]
+        public void EarlyTerminationDatesOutOfOrderFailIrd39To41()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                EarlyTerminationEvent e = Lib.Read(new EarlyTerminationEvent(), "<earlyTerminationEvent>" +
+                    "<adjustedExerciseDate>2021-01-15</adjustedExerciseDate>" +
+                    "<adjustedEarlyTerminationDate>2021-01-20</adjustedEarlyTerminationDate>" +
+                    "<adjustedCashSettlementValuationDate>2021-01-18</adjustedCashSettlementValuationDate>" +
+                    "<adjustedCashSettlementPaymentDate>2021-01-20</adjustedCashSettlementPaymentDate>" +
+                    "</earlyTerminationEvent>");
+                Assert.True(e.Validate(), log.ErrorText());
+
+                // Exercise after the valuation and the termination date, valuation after the termination date.
+                e.adjustedExerciseDate.innerText = "2021-01-25";
+                e.adjustedCashSettlementValuationDate.innerText = "2021-01-22";
+                Assert.False(e.Validate());
+                Assert.Equal(new[] { "ird-39", "ird-40", "ird-41" }, log.Errors.Select(p => p.Key));
+            }
+        }
+
+        [Fact]
+        public void ExerciseTimesOutOfOrderFailShared6And7()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                string times = "<earliestExerciseTime><hourMinuteTime>{0}</hourMinuteTime><businessCenter>GBLO</businessCenter></earliestExerciseTime>" +
+                    "<latestExerciseTime><hourMinuteTime>11:00:00</hourMinuteTime><businessCenter>GBLO</businessCenter></latestExerciseTime>";
+                Assert.True(Lib.Read(new AmericanExercise(), "<americanExercise>" + string.Format(times, "09:00:00") + "</americanExercise>").Validate(), log.ErrorText());
+
+                Assert.False(Lib.Read(new AmericanExercise(), "<americanExercise>" + string.Format(times, "12:00:00") + "</americanExercise>").Validate());
+                Assert.False(Lib.Read(new BermudaExercise(), "<bermudaExercise>" + string.Format(times, "12:00:00") + "</bermudaExercise>").Validate());
+                Assert.Equal(new[] { "shared-6", "shared-7" }, log.Errors.Select(p => p.Key));
+            }
+        }
+
+        [Fact]
+        public void ReferenceObligationOfAnotherEntityAndNegativePriceFailCd9To12()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                string info = "<referenceInformation><referenceEntity id='entity'><entityName>Agrium Inc.</entityName>" +
+                    "<entityId entityIdScheme='http://www.fpml.org/spec/2003/entity-id-RED-1-0'>008HA7</entityId></referenceEntity>" +
+                    "<referenceObligation><bond><instrumentId instrumentIdScheme='http://www.fpml.org/spec/2002/instrument-id-CUSIP-1-0'>008916AB4</instrumentId></bond>" +
+                    "<primaryObligorReference href='{0}'/><guarantorReference href='{0}'/></referenceObligation>" +
+                    "<referencePrice>{1}</referencePrice></referenceInformation>";
+                Assert.True(Lib.Read(new ReferenceInformation(), string.Format(info, "entity", "1.0")).Validate(), log.ErrorText());
+
+                Assert.False(Lib.Read(new ReferenceInformation(), string.Format(info, "other", "-1.0")).Validate());
+                Assert.Equal(new[] { "cd-9", "cd-10", "cd-12" }, log.Errors.Select(p => p.Key));
+            }
+        }
+
+        [Fact]
+        public void ReferenceObligationsOnlyWithOtherCharacteristicsFailsCd34()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                DeliverableObligations d = Lib.Read(new DeliverableObligations(),
+                    "<deliverableObligations><category>ReferenceObligationsOnly</category><notSubordinated/></deliverableObligations>");
+
+                Assert.False(d.Validate());
+                Assert.Contains("category is 'ReferenceObligationsOnly' but notSubordinated has data.", log.ErrorsOf("cd-34"));
+                Assert.Empty(log.OksOf("cd-34"));
+            }
+        }
+    }
+
+    // Job 2: the equity option rules, on lib-equity-option.xml (a European call, traded 2020-01-13).
+    public class LibraryEquityRuleTests
+    {
+        /// <summary>Up to 20 exercises of 100 options each, more than the 1000 options of the trade.</summary>
+        private const string Multiple = "<equityMultipleExercise><integralMultipleExercise>100</integralMultipleExercise>" +
+            "<minimumNumberOfOptions>1</minimumNumberOfOptions><maximumNumberOfOptions>20</maximumNumberOfOptions></equityMultipleExercise>";
+
+        /// <summary>The option as the given product, equityOption or brokerEquityOption.</summary>
+        private static XmlDocument Option(string product)
+        {
+            XmlDocument x = new XmlDocument();
+            x.LoadXml(Lib.Xml("lib-equity-option.xml").OuterXml.Replace("equityOption>", product + ">"));
+            return x;
+        }
+
+        private static ChoiceEquityExercise Exercise(FpMLDocument doc)
+        {
+            return ((EquityDerivativeBase)Lib.DataDoc(doc).trades[0].product.choice).equityExercise.choiceEquityExercise;
+        }
+
+        /// <summary>The option as product, with the given exercise read into it in place of the European one.</summary>
+        private static FpMLDocument Option(string product, string exercise)
+        {
+            XmlDocument x = Option(product);
+            XmlElement european = Lib.Node(x, "//f:equityEuropeanExercise");
+            european.ParentNode.RemoveChild(european);
+            FpMLDocument doc = new FpMLDocument(x);
+            Lib.Read(Exercise(doc), exercise);
+            return doc;
+        }
+
+        /// <summary>
+        /// The option with a Bermudan exercise, read under the model's names of the element and its
+        /// date list and then given the FpML 4.2 name equityBermudanExercise, which the rules test for.
+        /// </summary>
+        private static FpMLDocument Bermudan(string product, string commencementDate, string dates, string multiple)
+        {
+            EquityBermudaExercise model = new ChoiceEquityExercise().equityBermudaExercise;
+            FpMLDocument doc = Option(product, "<" + model.tagName + ">" + Dates(commencementDate) +
+                "<" + model.bermudaExerciseDates.tagName + ">" + dates + "</" + model.bermudaExerciseDates.tagName + ">" +
+                multiple + "</" + model.tagName + ">");
+            Exercise(doc).equityBermudaExercise.tagName = "equityBermudanExercise";
+            return doc;
+        }
+
+        /// <summary>Commencement and expiration (2020-07-13) dates of an American or Bermudan exercise.</summary>
+        private static string Dates(string commencementDate)
+        {
+            string adjustments = "</unadjustedDate><dateAdjustments><businessDayConvention>NONE</businessDayConvention></dateAdjustments></adjustableDate>";
+            return "<commencementDate><adjustableDate><unadjustedDate>" + commencementDate + adjustments + "</commencementDate>" +
+                "<expirationDate><adjustableDate><unadjustedDate>2020-07-13" + adjustments + "</expirationDate>";
+        }
+
+        [Fact]
+        public void PremiumMustBePricePerOptionTimesOptionsTimesEntitlement()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                // 2.5 per option x 1000 options x an entitlement of 10 = 25000.
+                Assert.True(new FpMLDocument(Option("brokerEquityOption")).Validate(), log.ErrorText());
+                Assert.Single(log.OksOf("eqd-25"));
+
+                foreach (string product in new[] { "equityOption", "brokerEquityOption" })
+                {
+                    XmlDocument x = Option(product);
+                    Lib.Node(x, "//f:paymentAmount/f:amount").InnerText = "2500";
+                    Assert.False(new FpMLDocument(x).Validate());
+                }
+                Assert.Equal(new[] { "eqd-20", "eqd-25", "eqd-20" }, log.Errors.Select(p => p.Key));
+            }
+        }
+
+        [Fact]
+        public void MultipleExerciseMayNotExceedTheNumberOfOptionsEqd17And18()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                foreach (string product in new[] { "equityOption", "brokerEquityOption" })
+                {
+                    // Both exercises start the day after the trade date.
+                    Assert.False(Option(product, "<equityAmericanExercise>" + Dates("2020-01-14") + Multiple + "</equityAmericanExercise>").Validate());
+                    Assert.False(Bermudan(product, "2020-01-14", "<date>2020-04-14</date>", Multiple).Validate());
+                }
+                Assert.Equal(new[] { "eqd-17", "eqd-18", "eqd-17", "eqd-18" }, log.Errors.Select(p => p.Key));
+            }
+        }
+
+        [Fact]
+        public void ExerciseDatesBeforeTheTradeDateFailEqd4And12AndNoBermudanDateFailsEqd8()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                Assert.True(new FpMLDocument(Option("equityOption")).Validate(), log.ErrorText());
+                Assert.Single(log.OksOf("eqd-12"));
+
+                XmlDocument x = Option("equityOption");
+                Lib.Node(x, "//f:tradeDate").InnerText = "2020-08-13";
+                Assert.False(new FpMLDocument(x).Validate());
+                Assert.Equal(new[] { "EuropeanExercise expirationDate/adjustableDate/unadjustedDate(2020-07-13) < tradeHeader/tradeDate" }, log.ErrorsOf("eqd-12"));
+
+                // The trade and the exercise each check eqd-4.
+                log.Errors.Clear();
+                Assert.False(Bermudan("equityOption", "2020-01-10", "", "").Validate());
+                Assert.Equal(new[] { "eqd-4", "eqd-4", "eqd-8" }, log.Errors.Select(p => p.Key));
+                Assert.Contains("BermudanExercise commencementDate/adjustableDate/unadjustedDate(2020-01-10) < tradeHeader/tradeDate", log.ErrorsOf("eqd-4"));
+                Assert.Equal("The first date in bermudanExerciseDates is not greater than commencementDate/adjustableDate/unadjustedDate.", log.ErrorsOf("eqd-8").Single());
             }
         }
     }
@@ -416,6 +606,71 @@ namespace draterex.FpMLPowerStation.Tests
                 Assert.False(new FpMLDocument(x).Validate());
                 Assert.Equal(new[] { "calculationPeriodAmount/calculation/floatingRateCalculation/capRateSchedule/step 2020-08-15 is not a unadjustedCalculationPeriodDate" },
                     log.ErrorsOf("ird-52"));
+            }
+        }
+
+        [Fact]
+        public void Ird36RegularPaymentSpanMustBeAMultipleOfThePaymentFrequency()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                XmlDocument x = Lib.Xml("lib-irs.xml");
+                XmlElement payRelativeTo = Lib.Node(x, "//f:swapStream[2]/f:paymentDates/f:payRelativeTo");
+                Lib.InsertBefore(payRelativeTo, "firstPaymentDate", "2021-01-15");
+                Lib.InsertBefore(payRelativeTo, "lastRegularPaymentDate", "2021-07-15");
+
+                Assert.False(new FpMLDocument(x).Validate());
+                Assert.Single(log.ErrorsOf("ird-36"));
+            }
+        }
+
+        [Fact]
+        public void Ird25ScheduleWithoutStepsAndAZeroInitialValueFails()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                XmlDocument x = Lib.Xml("lib-irs.xml");
+                Lib.Node(x, "//f:swapStream[2]//f:fixedRateSchedule/f:initialValue").InnerText = "0";
+
+                Assert.False(new FpMLDocument(x).Validate());
+                Assert.Equal(new[] { "ird-25" }, log.Errors.Select(p => p.Key));
+            }
+        }
+
+        [Fact]
+        public void NotionalStepOnATermFrequencyStreamIsCheckedWithoutEnd()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                // One calculation period over the term: a step inside it is not on a period date.
+                XmlDocument x = Lib.Xml("lib-irs.xml");
+                foreach (string frequency in new[] { "calculationPeriodFrequency", "paymentFrequency" })
+                {
+                    Lib.Node(x, "//f:swapStream[2]//f:" + frequency + "/f:periodMultiplier").InnerText = "1";
+                    Lib.Node(x, "//f:swapStream[2]//f:" + frequency + "/f:period").InnerText = "T";
+                }
+                XmlElement step = x.CreateElement("step", Lib.Ns);
+                step.InnerXml = "<stepDate xmlns='" + Lib.Ns + "'>2021-01-15</stepDate><stepValue xmlns='" + Lib.Ns + "'>5000000</stepValue>";
+                Lib.Node(x, "//f:swapStream[2]//f:notionalStepSchedule/f:currency").ParentNode.InsertBefore(step, Lib.Node(x, "//f:swapStream[2]//f:notionalStepSchedule/f:currency"));
+
+                Assert.False(new FpMLDocument(x).Validate());
+                Assert.Equal(new[] { "calculationPeriodAmount/calculation/notionalStepSchedule/step 2021-01-15 is not a unadjustedCalculationPeriodDate" },
+                    log.ErrorsOf("ird-50"));
+            }
+        }
+
+        [Fact]
+        public void CalculationPeriodDatesExceptionFailsUnderItsRule()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                XmlDocument x = Lib.Xml("lib-irs.xml");
+                XmlElement roll = Lib.Node(x, "//f:swapStream[2]//f:rollConvention");
+                roll.ParentNode.RemoveChild(roll);
+
+                Assert.False(new FpMLDocument(x).Validate());
+                Assert.Equal(new[] { "ird-10" }, log.Errors.Select(p => p.Key));
+                Assert.StartsWith("Exception: ", log.Errors[0].Value);
             }
         }
     }

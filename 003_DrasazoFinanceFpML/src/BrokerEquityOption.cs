@@ -31,19 +31,21 @@ namespace Drasazo.Finance.FpML{
 			//eqd-25
 			rule="eqd-25";
 			if ((numberOfOptions.hasData)
+				&&optionEntitlement.hasData
 				&&equityPremium.paymentAmount.hasData
 				&&equityPremium.pricePerOption.hasData	   
 			){
-				// Leaves out optionEntitlement. For example, 2.5 × 1,000 must equal 2,500.
+				// For example, 2.5 × 1,000 options × an entitlement of 10 must equal 25,000.
 				if ((decimal)equityPremium.pricePerOption
 					*((decimal)numberOfOptions)
+					*((decimal)optionEntitlement)
 					==(decimal)equityPremium.paymentAmount.amount){
 					reslt=true;
-					msg = "equityPremium/pricePerOption * numberOfOptions = equityPremium/paymentAmount/amount";
+					msg = "equityPremium/pricePerOption * numberOfOptions * optionEntitlement = equityPremium/paymentAmount/amount";
 				}
 				else{
 					reslt=false;
-					msg = "equityPremium/pricePerOption * numberOfOptions * optionEntitlement = equityPremium/paymentAmount/amount";
+					msg = "equityPremium/pricePerOption * numberOfOptions * optionEntitlement is not equal equityPremium/paymentAmount/amount";
 				}
 			}
 			else{

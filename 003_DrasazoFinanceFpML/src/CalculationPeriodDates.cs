@@ -138,6 +138,7 @@ namespace Drasazo.Finance.FpML
         try
         {
             //ird-10
+            ruleID = "ird-10";
             DateTime previousPeriodStart;
             int rollConvention;
             DateTime endDate;
@@ -182,6 +183,7 @@ namespace Drasazo.Finance.FpML
             message = "";
 
             //ird-11
+            ruleID = "ird-11";
             DateTime regularPeriodEndDate;
             int rollConvention1;
             DateTime endDate1;
@@ -219,6 +221,7 @@ namespace Drasazo.Finance.FpML
             message = "";
             
             //ird-12
+            ruleID = "ird-12";
             if (regularPeriodInterval.isMultipleOf(calculationPeriodFrequency))
             {
                 valid = true;
@@ -237,7 +240,6 @@ namespace Drasazo.Finance.FpML
                     + (string)calculationPeriodFrequency.periodMultiplier
                     + (string)calculationPeriodFrequency.period;
             }
-            ruleID = "ird-12";
             ValidateResult(ruleID, valid, message);
             valid_CalculationPeriodDates &= valid;
             message = "";
@@ -448,8 +450,9 @@ namespace Drasazo.Finance.FpML
         catch (Exception ex)
         {
             // The first exception ends all remaining rules, is recorded under the current ruleID,
-            // and does not clear valid_CalculationPeriodDates.
+            // and fails the validation.
             FpMLDocument.rules.ValidateResult(this,ruleID, false, "Exception: " + ex.Message);
+            valid_CalculationPeriodDates = false;
         }
 
         // Uses the non-short-circuit & so base validation always runs, even after a local rule

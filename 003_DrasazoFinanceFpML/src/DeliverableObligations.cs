@@ -75,10 +75,6 @@ namespace Drasazo.Finance.FpML
                     ValidateResult(this, myName, check, result);
                     ValidateResult(myName, check, result);
                 }
-                // check is reset to true here, so the shared report below records success and only
-                // isValid carries the failure.
-                check = true;
-                result = "";
             }
             else
             {

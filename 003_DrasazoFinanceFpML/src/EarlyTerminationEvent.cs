@@ -36,14 +36,14 @@ namespace Drasazo.Finance.FpML
         string ruleID = "";
         string message = "";
         
-        // ird-39: both branches set valid to true, so this rule only records which ordering holds.
+        //ird-39
         if (this.adjustedExerciseDate <= this.adjustedEarlyTerminationDate)
         {
             valid=true;
             message = "adjustedExerciseDate(" + this.adjustedExerciseDate.innerText + ") <= adjustedEarlyTerminationDate (" + (string)this.adjustedEarlyTerminationDate + ")";
         }else
         {
-            valid = true;
+            valid = false;
             message = "adjustedExerciseDate(" + this.adjustedExerciseDate.innerText + ") > adjustedEarlyTerminationDate (" + (string)this.adjustedEarlyTerminationDate+ ")";
         }
         ruleID = "ird-39";
@@ -59,7 +59,7 @@ namespace Drasazo.Finance.FpML
         }
         else
         {
-            valid = true;
+            valid = false;
             message = "adjustedExerciseDate(" + this.adjustedExerciseDate.innerText + ") > adjustedCashSettlementValuationDate (" + (string)this.adjustedCashSettlementValuationDate + ")";
         }
         ruleID = "ird-40";
@@ -75,7 +75,7 @@ namespace Drasazo.Finance.FpML
         }
         else
         {
-            valid = true;
+            valid = false;
             message = "adjustedCashSettlementValuationDate(" + this.adjustedCashSettlementValuationDate.innerText + ") > adjustedEarlyTerminationDate (" + (string)this.adjustedEarlyTerminationDate + ")";
         }
         ruleID = "ird-41";

@@ -163,8 +163,8 @@ namespace Drasazo.Finance.FpML
 
             ruleID = "eqd-8";
             // The first listed date must be strictly after the commencement date. Equal dates
-            // fail.
-            DateTime tempDate = bermudaExerciseDates.date[0];
+            // fail, and so does a list with no date.
+            DateTime tempDate = bermudaExerciseDates.date.Count > 0 ? (DateTime)bermudaExerciseDates.date[0] : DateTime.MinValue;
       
             if (tempDate <= commencementDate.adjustableDate.unadjustedDate)
             {
@@ -181,8 +181,9 @@ namespace Drasazo.Finance.FpML
             msgAnnotation = "";
 
             ruleID = "eqd-9";
-            // The last listed date may equal the expiration date, but it may not be later.
-            tempDate = bermudaExerciseDates.date[bermudaExerciseDates.date.Count - 1];
+            // The last listed date may equal the expiration date, but it may not be later. A list
+            // with no date has no last date and passes.
+            tempDate = bermudaExerciseDates.date.Count > 0 ? (DateTime)bermudaExerciseDates.date[bermudaExerciseDates.date.Count - 1] : DateTime.MinValue;
 
 
             if (tempDate > expirationDate.adjustableDate.unadjustedDate)

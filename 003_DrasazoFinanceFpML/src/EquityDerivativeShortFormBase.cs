@@ -55,7 +55,7 @@ namespace Drasazo.Finance.FpML{
 					msg = "maximumNumberOfOptions * integralMultipleExercise <= numberOfOptions";
 				}
 				else{
-					reslt=true;
+					reslt=false;
 					msg = "maximumNumberOfOptions * integralMultipleExercise > numberOfOptions";
 				}
 			}
@@ -82,7 +82,7 @@ namespace Drasazo.Finance.FpML{
 					msg = "maximumNumberOfOptions * integralMultipleExercise <= numberOfOptions";
 				}
 				else{
-					reslt=true;
+					reslt=false;
 					msg = "maximumNumberOfOptions * integralMultipleExercise > numberOfOptions";
 				}
 			}

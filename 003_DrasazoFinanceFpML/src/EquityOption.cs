@@ -43,7 +43,7 @@ namespace Drasazo.Finance.FpML
         #endregion
 
         /// <summary>
-        /// Runs rules eqd-17 to eqd-19 against the exercise, notional and premium, and then adds
+        /// Runs rules eqd-17 to eqd-20 against the exercise, notional and premium, and then adds
         /// the base class's checks.
         /// </summary>
         public override bool Validate()
@@ -86,7 +86,9 @@ namespace Drasazo.Finance.FpML
 
             ruleID = "eqd-18";
             // eqd-18 runs the same product check for the Bermuda exercise branch.
-            if (equityExercise.choiceEquityExercise.choice.tagName == "equityBermudanExercise" & numberOfOptions.hasData)
+            if (equityExercise.choiceEquityExercise.choice.tagName == "equityBermudanExercise" 
+                & equityExercise.choiceEquityExercise.equityBermudaExercise.equityMultipleExercise.hasData 
+                & numberOfOptions.hasData)
             {
                 if (equityExercise.choiceEquityExercise.equityBermudaExercise.equityMultipleExercise.maximumNumberOfOptions * equityExercise.choiceEquityExercise.equityBermudaExercise.equityMultipleExercise.integralMultipleExercise <= numberOfOptions)
                 {
@@ -139,6 +141,7 @@ namespace Drasazo.Finance.FpML
                 msgAnnotation = "";
 
 
+                ruleID = "eqd-20";
                 if (numberOfOptions.hasData & optionEntitlement.hasData & equityPremium.paymentAmount.hasData & equityPremium.pricePerOption.hasData)
                 {
                     // For example, a price of 2.5 × 1000 options × an entitlement of 10 must equal
@@ -159,7 +162,7 @@ namespace Drasazo.Finance.FpML
                     ruleValid = true;
                     msgAnnotation = "Either numberOfOptions, optionEntitlement, equityPremium/paymentAmount or equityPremium/pricePerOption has no data";
                 }
- 
+                ValidateResult(ruleID, ruleValid, msgAnnotation);
                 isValid &= ruleValid;
                 msgAnnotation = "";
             }

@@ -441,8 +441,7 @@ namespace Drasazo.Finance.FpML
 			elements.Add(exerciseFeeSchedule,0);
 		}
 		/// <summary>
-		/// Records rule shared-6 comparing exercise times; both branches set r to true, so this
-		/// rule never fails validation.
+		/// Rule shared-6: when latestExerciseTime is given, earliestExerciseTime must be before it.
 		/// </summary>
 		public override bool Validate()
 		{
@@ -462,7 +461,7 @@ namespace Drasazo.Finance.FpML
 				}
 				else
 				{
-					r=true;
+					r=false;
 					msg="earliestExerciseTime "+earliestExerciseTime.innerText+" >= latestExerciseTime "+latestExerciseTime.innerText;
 				}
 			}
@@ -526,6 +525,7 @@ namespace Drasazo.Finance.FpML
 			}
 			scheme="ird-25";
 			ValidateResult(scheme,r,msg);
+			b&=r;msg="";
 			return b&base.Validate();
 		}
 	}
@@ -604,7 +604,7 @@ namespace Drasazo.Finance.FpML
 				}
 				else
 				{
-					r=true;
+					r=false;
 					msg="earliestExerciseTime "+earliestExerciseTime.innerText+" >= latestExerciseTime "+latestExerciseTime.innerText;
 				}
 			}

@@ -76,7 +76,9 @@ namespace Drasazo.Finance.FpML
 		{
 			if(cashflows.hasData && !cashflows.cashflowsMatchParameters) return true;
 			DateTime rd = calculationPeriodDates.regularPeriodStart;
-			// If the frequency interval never advances the date, this loop never ends.
+			// A frequency that does not advance the date, such as a term or a zero multiplier,
+			// gives no date after the start.
+			if (Interval.AddInterval(rd, calculationPeriodDates.calculationPeriodFrequency) <= rd) return d == rd;
 			while (rd <= calculationPeriodDates.regularPeriodEnd) 
 			{
 				if(d == rd) return true;

@@ -86,7 +86,7 @@ namespace Drasazo.Finance.FpML
                 }
                 else
                 {
-                    vl = true;
+                    vl = false;
                     vm = "Period defined by firstPaymentDate(" + (string)firstPaymentDate + ") and lastRegularPaymentDate(" + (string)lastRegularPaymentDate + ") " + (string)period.periodMultiplier +
                         (string)period.period + " is not multiple of paymentFrequency(" + (string)paymentFrequency + ")";
                 }

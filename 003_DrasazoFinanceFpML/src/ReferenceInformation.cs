@@ -60,7 +60,7 @@ public class ReferenceInformation : FpMLElement {
 					msg = "referenceObligation/primaryObligorReference/@href = referenceEntity/@id";
 				}
 				else{
-					reslt=true;
+					reslt=false;
 					msg = "referenceObligation/primaryObligorReference/@href ("
 						+(string)(FpMLBase)ro.primaryObligorReference.GetAttribute("href")
 						+") is not equal to referenceEntity/@id ("+
@@ -91,7 +91,7 @@ public class ReferenceInformation : FpMLElement {
 					msg = "referenceObligation/guarantorReference/@href = referenceEntity/@id";
 				}
 				else{
-					reslt=true;
+					reslt=false;
 					msg = "referenceObligation/guarantorReference/@href is not equal to referenceEntity/@id";
 				}
 			}
@@ -116,7 +116,7 @@ public class ReferenceInformation : FpMLElement {
 				msg = "referencePrice >= 0";
 			}
 			else{
-				reslt=true;
+				reslt=false;
 				msg = "referencePrice < 0";
 			}
 		}

@@ -820,18 +820,18 @@ public class Trade: FpMLElement
 				EquityOption eq = product.equityOption;
 				ruleId = "eqd-1";
 				// eqd-1 runs only for American exercise, and it requires the commencement date to
-				// equal the trade date exactly, compared through their v values.
+				// be on or after the trade date, as EquityAmericanExercise checks it.
 				if (eq.equityExercise.choiceEquityExercise.choice.tagName == "equityAmericanExercise")
 				{
-					if (eq.equityExercise.choiceEquityExercise.equityAmericanExercise.commencementDate.adjustableDate.unadjustedDate.v == tradeHeader.tradeDate.v)
+					if (eq.equityExercise.choiceEquityExercise.equityAmericanExercise.commencementDate.adjustableDate.unadjustedDate >= tradeHeader.tradeDate)
 					{
 						subres = true;
-						error = "AmericanExercise commencementDate/adjustableDate/unadjustedDate(" + eq.equityExercise.choiceEquityExercise.equityAmericanExercise.commencementDate.adjustableDate.unadjustedDate + ") = tradeHeader/tradeDate";
+						error = "AmericanExercise commencementDate/adjustableDate/unadjustedDate(" + eq.equityExercise.choiceEquityExercise.equityAmericanExercise.commencementDate.adjustableDate.unadjustedDate + ") >= tradeHeader/tradeDate";
 					}
 					else
 					{
 						subres = false;
-						error = "AmericanExercise commencementDate/adjustableDate/unadjustedDate(" + eq.equityExercise.choiceEquityExercise.equityAmericanExercise.commencementDate.adjustableDate.unadjustedDate + ") is not equal to tradeHeader/tradeDate(" + tradeHeader.tradeDate + ")";
+						error = "AmericanExercise commencementDate/adjustableDate/unadjustedDate(" + eq.equityExercise.choiceEquityExercise.equityAmericanExercise.commencementDate.adjustableDate.unadjustedDate + ") < tradeHeader/tradeDate(" + tradeHeader.tradeDate + ")";
 					}
 					FpMLDocument.rules.ValidateResult(this, ruleId, subres, error);
 					res &= subres;
@@ -839,19 +839,17 @@ public class Trade: FpMLElement
 				}
 
 				ruleId = "eqd-4";
-				// This test reads tagName on the choice element itself, while eqd-1 reads
-				// choice.tagName.
-				if (eq.equityExercise.choiceEquityExercise.tagName == "equityBermudanExercise")
+				if (eq.equityExercise.choiceEquityExercise.choice.tagName == "equityBermudanExercise")
 				{
-					if (eq.equityExercise.choiceEquityExercise.equityBermudaExercise.commencementDate.adjustableDate.unadjustedDate.v == tradeHeader.tradeDate.v)
+					if (eq.equityExercise.choiceEquityExercise.equityBermudaExercise.commencementDate.adjustableDate.unadjustedDate >= tradeHeader.tradeDate)
 					{
 						subres = true;
-						error = "BermudanExercise commencementDate/adjustableDate/unadjustedDate(" + eq.equityExercise.choiceEquityExercise.equityBermudaExercise.commencementDate.adjustableDate.unadjustedDate + ") = tradeHeader/tradeDate";
+						error = "BermudanExercise commencementDate/adjustableDate/unadjustedDate(" + eq.equityExercise.choiceEquityExercise.equityBermudaExercise.commencementDate.adjustableDate.unadjustedDate + ") >= tradeHeader/tradeDate";
 					}
 					else
 					{
 						subres = false;
-						error = "BermudanExercise commencementDate/adjustableDate/unadjustedDate(" + eq.equityExercise.choiceEquityExercise.equityBermudaExercise.commencementDate.adjustableDate.unadjustedDate + ") is not equal to tradeHeader/tradeDate";
+						error = "BermudanExercise commencementDate/adjustableDate/unadjustedDate(" + eq.equityExercise.choiceEquityExercise.equityBermudaExercise.commencementDate.adjustableDate.unadjustedDate + ") < tradeHeader/tradeDate";
 					}
 					FpMLDocument.rules.ValidateResult(this, ruleId, subres, error);
 					res &= subres;
@@ -859,19 +857,19 @@ public class Trade: FpMLElement
 				}
 				
 				ruleId = "eqd-12";
-				if (eq.equityExercise.choiceEquityExercise.tagName == "equityEuropeanExercise")
+				if (eq.equityExercise.choiceEquityExercise.choice.tagName == "equityEuropeanExercise")
 				{
 					// For European exercise the expiration date, not a commencement date, is
 					// compared with the trade date.
-					if (eq.equityExercise.choiceEquityExercise.equityEuropeanExercise.expirationDate.adjustableDate.unadjustedDate.v == tradeHeader.tradeDate.v)
+					if (eq.equityExercise.choiceEquityExercise.equityEuropeanExercise.expirationDate.adjustableDate.unadjustedDate >= tradeHeader.tradeDate)
 					{
 						subres = true;
-						error = "EuropeannExercise commencementDate/adjustableDate/unadjustedDate(" + eq.equityExercise.choiceEquityExercise.equityEuropeanExercise.expirationDate.adjustableDate.unadjustedDate + ") = tradeHeader/tradeDate";
+						error = "EuropeanExercise expirationDate/adjustableDate/unadjustedDate(" + eq.equityExercise.choiceEquityExercise.equityEuropeanExercise.expirationDate.adjustableDate.unadjustedDate + ") >= tradeHeader/tradeDate";
 					}
 					else
 					{
 						subres = false;
-						error = "EuropeannExercise commencementDate/adjustableDate/unadjustedDate(" + eq.equityExercise.choiceEquityExercise.equityEuropeanExercise.expirationDate.adjustableDate.unadjustedDate + ") is not equal to tradeHeader/tradeDate";
+						error = "EuropeanExercise expirationDate/adjustableDate/unadjustedDate(" + eq.equityExercise.choiceEquityExercise.equityEuropeanExercise.expirationDate.adjustableDate.unadjustedDate + ") < tradeHeader/tradeDate";
 					}
 					FpMLDocument.rules.ValidateResult(this, ruleId, subres, error);
 					res &= subres;
