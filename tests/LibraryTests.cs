@@ -58,6 +58,15 @@ namespace draterex.FpMLPowerStation.Tests
         {
             return e.GetAttribute("href").innerText;
         }
+
+        /// <summary>Reads an XML fragment into the given model element and returns the element.</summary>
+        public static T Read<T>(T e, string xml) where T : FpMLElementBase
+        {
+            XmlDocument x = new XmlDocument();
+            x.LoadXml(xml);
+            e.ParseXml(x.DocumentElement);
+            return e;
+        }
     }
 
     /// <summary>
@@ -177,6 +186,34 @@ namespace draterex.FpMLPowerStation.Tests
         }
 
         [Fact]
+        public void OptionalElementsMayBeLeftOutAndRequiredOnesMayNot()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                // Each element below leaves out only what the schema makes optional.
+                Assert.True(Lib.Read(new StubCalculationPeriod(), "<stubCalculationPeriod><initialStub><stubRate>0.05</stubRate></initialStub></stubCalculationPeriod>").CheckRequired());
+                Assert.True(Lib.Read(new SensitivitySetDefinition(), "<sensitivitySetDefinition><name>Delta</name></sensitivitySetDefinition>").CheckRequired());
+                Assert.True(Lib.Read(new QuotableFxLeg(), "<quotableFxLeg><exchangedCurrency><paymentAmount><currency>EUR</currency><amount>1000</amount></paymentAmount></exchangedCurrency></quotableFxLeg>").CheckRequired());
+                Assert.True(Lib.Read(new NotionalStepRule("notionalStepParameters"), "<notionalStepParameters><calculationPeriodDatesReference href='c1'/>" +
+                    "<stepFrequency><periodMultiplier>1</periodMultiplier><period>Y</period></stepFrequency><firstNotionalStepDate>2021-01-15</firstNotionalStepDate>" +
+                    "<lastNotionalStepDate>2021-07-15</lastNotionalStepDate><notionalStepRate>0.1</notionalStepRate></notionalStepParameters>").CheckRequired());
+                Assert.Empty(log.Errors);
+                Assert.Empty(log.ParseErrors);
+
+                // scheduledTerminationDate is required in general terms, and the novation in a consent-granted message.
+                Assert.False(Lib.Read(new GeneralTerms(), "<generalTerms><sellerPartyReference href='partyA'/><buyerPartyReference href='partyB'/>" +
+                    "<indexReferenceInformation><indexName>CDX.NA.IG</indexName></indexReferenceInformation></generalTerms>").CheckRequired());
+                Assert.Single(log.ErrorsOf("dp-Required"));
+                XmlDocument x = Lib.Xml("lib-request-trade-confirmation.xml");
+                x.DocumentElement.SetAttribute("type", "http://www.w3.org/2001/XMLSchema-instance", "NovationConsentGranted");
+                x.DocumentElement.RemoveChild(Lib.Node(x, "/f:FpML/f:trade"));
+                Assert.False(new FpMLDocument(x).Validate());
+                Assert.Equal(2, log.ErrorsOf("dp-Required").Count());
+                Assert.Empty(log.ParseErrors);
+            }
+        }
+
+        [Fact]
         public void OpenFileOfAMissingFileReturnsFalseAndKeepsTheDocument()
         {
             FpMLDocument doc = new FpMLDocument();
@@ -247,6 +284,46 @@ namespace draterex.FpMLPowerStation.Tests
                 Assert.Equal("floatCalcDates", swap.swapStreams[0].calculationPeriodDates.GetAttribute("id").innerText);
                 Assert.Equal("GBLO", ((BusinessCenter)swap.swapStreams[0].calculationPeriodDates.calculationPeriodDatesAdjustments.choiceBusinessCenter.businessCenters[0]).innerText);
                 Assert.Equal(doc.d.ToXml(), again.d.ToXml());
+            }
+        }
+
+        [Fact]
+        public void StandardElementAttributeAndEnumNamesAreReadAndWrittenBack()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                Assert.Contains("<accruedInterest>true</accruedInterest>",
+                    Lib.Read(new CashSettlementTerms(), "<cashSettlementTerms><accruedInterest>true</accruedInterest></cashSettlementTerms>").ToXml());
+                Assert.Contains("<forecastCurrencyYieldCurve href=\"usdCurve\"/>",
+                    Lib.Read(new FxCurveValuation(), "<fxCurveValuation><forecastCurrencyYieldCurve href='usdCurve'/></fxCurveValuation>").ToXml());
+                Assert.Contains("<triggerPayout>",
+                    Lib.Read(new FxBarrierOption(), "<fxBarrierOption><triggerPayout><currency>USD</currency><amount>1000</amount><payoutStyle>Immediate</payoutStyle></triggerPayout></fxBarrierOption>").ToXml());
+                Assert.Contains("<masterConfirmationAnnexDate>2004-03-01</masterConfirmationAnnexDate>",
+                    Lib.Read(new MasterConfirmation(), "<masterConfirmation><masterConfirmationAnnexDate>2004-03-01</masterConfirmationAnnexDate></masterConfirmation>").ToXml());
+                Assert.Contains("<routingId routingIdCodeScheme=\"http://www.partya.com/routing-id\">R1</routingId>",
+                    Lib.Read(new RoutingId(), "<routingId routingIdCodeScheme='http://www.partya.com/routing-id'>R1</routingId>").ToXml());
+                Assert.Contains("<creditEntityReference href=\"entity1\"/>",
+                    Lib.Read(new SimpleCreditDefaultSwap(), "<simpleCreditDefaultSwap><creditEntityReference href='entity1'/></simpleCreditDefaultSwap>").ToXml());
+                Assert.Contains("<initialLevel>0.2</initialLevel>",
+                    Lib.Read(new Variance(), "<variance><initialLevel>0.2</initialLevel></variance>").ToXml());
+                string steps = Lib.Read(new Notional("notionalSchedule"), "<notionalSchedule><notionalStepParameters><calculationPeriodDatesReference href='c1'/>" +
+                    "<notionalStepAmount>1000000</notionalStepAmount></notionalStepParameters></notionalSchedule>").ToXml();
+                Assert.Contains("<notionalStepParameters>", steps);
+                Assert.Contains("<calculationPeriodDatesReference href=\"c1\"/>", steps);
+                Assert.Contains("<notionalStepAmount>1000000</notionalStepAmount>", steps);
+                Assert.Contains("<differenceType>Value</differenceType>",
+                    Lib.Read(new TradeDifference(), "<tradeDifference><differenceType>Value</differenceType></tradeDifference>").ToXml());
+                Assert.Contains("<numberValuationDates>4</numberValuationDates>",
+                    Lib.Read(new MultipleValuationDates(), "<multipleValuationDates><numberValuationDates>4</numberValuationDates></multipleValuationDates>").ToXml());
+                Assert.Contains("<othReferenceEntityObligations>Loans</othReferenceEntityObligations>",
+                    Lib.Read(new Obligations(), "<obligations><othReferenceEntityObligations>Loans</othReferenceEntityObligations></obligations>").ToXml());
+                Assert.Empty(log.ParseErrors);
+
+                // The standard enumeration values are among those an enum element offers.
+                FpMLEnum convention = Lib.Read(new BusinessDayAdjustments(), "<businessDayAdjustments><businessDayConvention>FRN</businessDayConvention></businessDayAdjustments>").businessDayConvention;
+                Assert.Contains(convention.innerText, convention.GetValueList().Cast<string>());
+                FpMLEnum dividend = Lib.Read(new DividendConditions(), "<dividendConditions><dividendAmount>AsSpecifiedInMasterConfirmation</dividendAmount></dividendConditions>").dividendAmount;
+                Assert.Contains(dividend.innerText, dividend.GetValueList().Cast<string>());
             }
         }
 

@@ -6,7 +6,7 @@ namespace Drasazo.Finance.FpML
     public enum BusinessDayConventionEnum
     {
         FOLLOWING,
-        FRM,
+        FRN,
         MODFOLLOWING,
         PRECEDING,
         MODPRECEDING,

@@ -51,8 +51,6 @@ namespace Drasazo.Finance.FpML
             elements.Add(dealers, 0);//@
             elements.Add(cashSettlementBusinessDays, 0);//@
             elements.Add(cashSettlementAmount, 0);//@
-            // The field and tag name accuredInterest differ from the schema spelling
-            // accruedInterest, so a document using the schema name is matched against this name.
             elements.Add(accuredInterest, 0);//@
             elements.Add(valuationMethod, 0);//@
         }
@@ -68,7 +66,7 @@ namespace Drasazo.Finance.FpML
         public FpMLStrings dealers = new FpMLStrings("dealer");//@
         public FpMLNonNegativeInt cashSettlementBusinessDays = new FpMLNonNegativeInt("cashSettlementBusinessDays");//@
         public Money cashSettlementAmount = new Money("cashSettlementAmount");//@
-        public FpMLBool accuredInterest = new FpMLBool("accuredInterest");//@
+        public FpMLBool accuredInterest = new FpMLBool("accruedInterest");//@
         public FpMLEnum valuationMethod = new FpMLEnum("valuationMethod", typeof(Drasazo.Finance.FpML.ValuationMethodEnum));//@
 	}
 }

@@ -8,6 +8,6 @@ namespace Drasazo.Finance.FpML
         RecordAmount,
         ExAmount,
         PaidAmount,
-        AsSepeifiedInMasterConfirmation
+        AsSpecifiedInMasterConfirmation
     }
 }

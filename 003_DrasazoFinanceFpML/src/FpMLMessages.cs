@@ -350,11 +350,7 @@ namespace Drasazo.Finance.FpML
 	/// optional.
 	/// </summary>
 	public class TradeDifference : FpMLElement	{
-		/// <summary>
-		/// The field and element name are spelled "differencType", and the XML name must match that
-		/// spelling.
-		/// </summary>
-		public FpMLEnum differencType = new FpMLEnum("differencType",typeof(DifferenceTypeEnum));
+		public FpMLEnum differencType = new FpMLEnum("differenceType",typeof(DifferenceTypeEnum));
 		public FpMLEnum differenceSeverity = new FpMLEnum("differenceSeverity",typeof(DifferenceSeverityEnum));
 		public FpMLString element = new FpMLString("element");
 		public FpMLString basePath = new FpMLString("basePath");

@@ -69,10 +69,9 @@ namespace Drasazo.Finance.FpML
     {
       base.InitElements();
 
-      // Added with the default minOccurs of 0, so neither block is required here, unlike the other
-      // novation messages.
-      elements.Add(novation);
-      elements.Add(parties);
+      // Both blocks are required, as in the other novation messages.
+      elements.Add(novation, 1);
+      elements.Add(parties, 1);
     }
   }
 

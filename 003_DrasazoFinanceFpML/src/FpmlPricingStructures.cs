@@ -191,11 +191,7 @@ namespace Drasazo.Finance.FpML
 	public class FxCurveValuation:PricingStructureValuation
 	{
 		public PricingInputReference settlementCurrencyYieldCurve   = new PricingInputReference("settlementCurrencyYieldCurve");
-		/// <summary>
-		/// The tag name here is "forecasttCurrencyYieldCurve" and XML is matched by that exact
-		/// name.
-		/// </summary>
-		public PricingInputReference forecastCurrencyYieldCurve  = new PricingInputReference("forecasttCurrencyYieldCurve");
+		public PricingInputReference forecastCurrencyYieldCurve  = new PricingInputReference("forecastCurrencyYieldCurve");
 		public FxRateSet spotRate = new FxRateSet("spotRate");
 		public TermCurve fxForwardCurve = new TermCurve("fxForwardCurve");
 		public TermCurve fxForwardPointsCurve = new TermCurve("fxForwardPointsCurve");

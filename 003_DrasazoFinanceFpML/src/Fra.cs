@@ -10,11 +10,7 @@ namespace Drasazo.Finance.FpML
 		public Reference buyerPartyReference = new Reference("buyerPartyReference");
 		public Reference sellerPartyReference = new Reference("sellerPartyReference");
 		public RequiredIdentifierDate adjustedEffectiveDate = new RequiredIdentifierDate("adjustedEffectiveDate");
-		/// <summary>
-		/// Declared as FpMLDate but constructed as FpMLDateTime, so this field can hold a time
-		/// part.
-		/// </summary>
-		public FpMLDate adjustedTerminationDate = new FpMLDateTime("adjustedTerminationDate");
+		public FpMLDate adjustedTerminationDate = new FpMLDate("adjustedTerminationDate");
 		public AdjustableDate paymentDate = new AdjustableDate("paymentDate");
 		public RelativeDateOffset fixingDateOffset = new RelativeDateOffset("fixingDateOffset");
 		public DayCountFraction dayCountFraction = new DayCountFraction();

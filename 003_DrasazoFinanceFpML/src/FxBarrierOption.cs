@@ -2,7 +2,7 @@ namespace Drasazo.Finance.FpML {
 	public class FxBarrierOption : FxOptionLeg {
 		public FpMLDecimal spotRate = new FpMLDecimal("spotRate");
 		public FxBarriers fxBarriers = new FxBarriers();
-		public FxOptionPayout triggerPayout = new FxOptionPayout(); 
+		public FxOptionPayout triggerPayout = new FxOptionPayout("triggerPayout"); 
 
 		public FxBarrierOption() : base() {}
 		public override void InitElements() {

@@ -24,9 +24,7 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
             elements.Add(effectiveDate, 0);//@
-            // scheduledTerminationDate is registered as optional, though the schema above requires
-            // it.
-            elements.Add(scheduledTerminationDate, 0);//@
+            elements.Add(scheduledTerminationDate, 1);//@
             elements.Add(sellerPartyReference, 1);//@
             elements.Add(buyerPartyReference, 1);//@
             elements.Add(dateAdjustments, 0);//@

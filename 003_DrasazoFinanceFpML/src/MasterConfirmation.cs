@@ -19,7 +19,7 @@ namespace Drasazo.Finance.FpML
 		/// 
 		/// </summary>
 		public FpMLDate masterConfirmatioinAnnexDate = 
-					new FpMLDate("masterConfirmatioinAnnexDate");
+					new FpMLDate("masterConfirmationAnnexDate");
 		/// <summary>
 		/// 
 		/// </summary>
@@ -31,13 +31,10 @@ namespace Drasazo.Finance.FpML
 		/// </summary>
 		public override void InitElements()
 		{
-			// The type and date are required; the annex date is optional, and its tag name is used
-			// as written.
+			// The type and date are required; the annex date is optional.
 			base.InitElements();
 			elements.Add(masterConfirmationType, 1);
 			elements.Add(masterConfirmationDate, 1);
-			// The annex date element name is spelt as in this field, and parsing looks for that
-			// exact tag.
 			elements.Add(masterConfirmatioinAnnexDate);
 		}
 	} // MasterConfirmation

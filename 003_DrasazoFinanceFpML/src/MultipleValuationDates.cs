@@ -10,7 +10,7 @@ namespace Drasazo.Finance.FpML{
 public class MultipleValuationDates : SingleValuationDate {
 
 	public FpMLInt		businessDaysThereafter = new FpMLInt("businessDaysThereafter");
-	public FpMLInt		numerValuationDates = new FpMLInt("numerValuationDates");
+	public FpMLInt		numerValuationDates = new FpMLInt("numberValuationDates");
 
 	// Methods
 	public override void InitElements()

@@ -7,7 +7,7 @@ namespace Drasazo.Finance.FpML
     public class Notional : FpMLElement
     {
         public AmountSchedule notionalStepSchedule = new AmountSchedule("notionalStepSchedule");
-        public NotionalStepRule notionalStepParameters = new NotionalStepRule("notioanlStepParameteres");
+        public NotionalStepRule notionalStepParameters = new NotionalStepRule("notionalStepParameters");
 
         public Notional() { }
         public Notional(string name) : base(name) { }

@@ -6,7 +6,7 @@ namespace Drasazo.Finance.FpML
     /// </summary>
     public class NotionalStepRule : FpMLElement
     {
-        public Reference calculationPeriodDateReference = new Reference("calculationPeriodDateReference");
+        public Reference calculationPeriodDateReference = new Reference("calculationPeriodDatesReference");
         public Interval stepFrequency = new Interval("stepFrequency");
         public FpMLDate firstNotionalStepDate = new FpMLDate("firstNotionalStepDate");
         public FpMLDate lastNotionalStepDate = new FpMLDate("lastNotionalStepDate");
@@ -32,11 +32,11 @@ namespace Drasazo.Finance.FpML
             // The step is either an absolute amount or a rate group, never both.
             choiceNotionalStepType.Add(notionalStepAmount);
             // Rate and stepRelativeTo form one group, so a choice of the rate branch brings both
-            // fields.
+            // fields; stepRelativeTo may be left out.
             groupStepRate.Add(notionalStepRate,1);
-            groupStepRate.Add(stepRelativeTo, 1);
+            groupStepRate.Add(stepRelativeTo, 0);
             choiceNotionalStepType.Add(groupStepRate);
-            
+            elements.Add(choiceNotionalStepType, 1);
 
         }
     }

@@ -44,6 +44,6 @@ namespace Drasazo.Finance.FpML
 
         public Empty notContingent = new Empty("notContingent");
         public FpMLString excluded = new FpMLString("excluded");
-        public FpMLString othReferenceEntityObliagtions = new FpMLString("othReferenceEntityObliagtions");
+        public FpMLString othReferenceEntityObliagtions = new FpMLString("othReferenceEntityObligations");
 	}
 }

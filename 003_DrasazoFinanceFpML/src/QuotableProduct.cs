@@ -42,8 +42,7 @@ namespace Drasazo.Finance.FpML
 	public class QuotableFxLeg : QuotableProduct
 	{
 		/// <summary>
-		/// Of the three leg forms, only exchangeRate is registered as required, while the currency
-		/// payment and non-deliverable forward forms stay optional.
+		/// The three leg forms are alternatives, so each is registered as optional.
 		/// </summary>
 		public QuotablePayment exchangedCurrency=new QuotablePayment("exchangedCurrency");
 		public QuotableFxRate exchangeRate=new QuotableFxRate("exchangeRate");
@@ -55,7 +54,7 @@ namespace Drasazo.Finance.FpML
 			// legs.
 			base.InitElements();
 			elements.Add(exchangedCurrency,0);
-			elements.Add(exchangeRate,1);
+			elements.Add(exchangeRate,0);
 			elements.Add(nonDeliverableForward,0);
 		}
 

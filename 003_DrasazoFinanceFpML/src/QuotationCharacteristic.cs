@@ -27,8 +27,7 @@ namespace Drasazo.Finance.FpML
 	public class QuotationCharacteristic : FpMLElement
 	{
 		/// <summary>
-		/// Every characteristic is optional except the business-centre/exchange choice, which is
-		/// registered with a minimum occurrence of 1.
+		/// Every characteristic is optional, the business-centre/exchange choice included.
 		/// </summary>
 		public AssetMeasureType measureType = new AssetMeasureType("measureType");
 		public PriceQuoteUnits quoteUnits = new PriceQuoteUnits("quoteUnits");
@@ -67,7 +66,7 @@ namespace Drasazo.Finance.FpML
 			// choice instead of being added as separate elements.
 			choiceSite.Add(businessCenter);
 			choiceSite.Add(exchangeId);
-			elements.Add(choiceSite,1); 
+			elements.Add(choiceSite,0); 
 			elements.Add(time,0); 
 			elements.Add(expiryTime,0); 
 			elements.Add(cashFlowType,0); 
@@ -173,7 +172,7 @@ namespace Drasazo.Finance.FpML
 	/// Elements and Attributes: 
 	/// PricingInputReference The input reference object identifier. 
 	///  </summary>
-	public class PricingInputReference: FpMLElement
+	public class PricingInputReference: Reference
 	{
 		public PricingInputReference(){}
 		public PricingInputReference(string name):base(name){}

@@ -8,14 +8,14 @@ namespace Drasazo.Finance.FpML
 		/// <summary>
 		/// 
 		/// </summary>
-		public RoutingId () : base ("rountingIdCodeScheme")
+		public RoutingId () : base ("routingIdCodeScheme")
 		{
 		}
 		/// <summary>
 		/// 
 		/// </summary>
 		/// <param name="name"></param>
-		public RoutingId (string name) : base (name, "rountingIdCodeScheme")
+		public RoutingId (string name) : base (name, "routingIdCodeScheme")
 		{
 		}
 		/// <summary>
@@ -26,7 +26,7 @@ namespace Drasazo.Finance.FpML
 			// The scheme name string is used exactly as written, because it has to match the
 			// attribute in the document.
 			base.InitElements();
-			FpMLSchemeAttribute sch = new FpMLSchemeAttribute("rountingIdCodeScheme");
+			FpMLSchemeAttribute sch = new FpMLSchemeAttribute("routingIdCodeScheme");
 			attributes.Add(sch);
 		}
 	} // RoutingId

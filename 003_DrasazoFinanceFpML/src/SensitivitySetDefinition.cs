@@ -71,10 +71,9 @@ namespace Drasazo.Finance.FpML
             // without a name argument, so their element names come from their own classes.
             elements.Add(pricingInputType, 0);
             elements.Add(pricingInputReference, 0);
-            // Scale is the only element here registered with occurrence 1. Every other element
-            // uses 0. As the field comment describes, a scale of 1 marks DV01 quotes and 100 marks
-            // DV100 quotes.
-            elements.Add(scale, 1);
+            // Scale is optional like every other element here. As the field comment describes, a
+            // scale of 1 marks DV01 quotes and 100 marks DV100 quotes.
+            elements.Add(scale, 0);
             // The definitions collection holds the individual sensitivities. Each one can
             // reference the scenario on its own, in addition to the set-level scenario reference
             // above.

@@ -6,10 +6,9 @@ namespace Drasazo.Finance.FpML
 	public class StreetAddress : FpMLElement
 	{
 		/// <summary>
-		/// Stored as a list because the element can repeat; it is private, so callers cannot reach
-		/// it directly.
+		/// Stored as a list because the element can repeat.
 		/// </summary>
-		private FpMLStrings			streetLine		= new FpMLStrings("streetLine");
+		public FpMLStrings			streetLine		= new FpMLStrings("streetLine");
 		/// <summary>
 		/// 
 		/// </summary>

@@ -20,9 +20,9 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            // initialStub is optional while finalStub is registered with minimum occurrence 1.
+            // Both stubs are optional.
             elements.Add(initialStub, 0);//@
-            elements.Add(finalStub, 1);//@
+            elements.Add(finalStub, 0);//@
         }
 
 		public Stub initialStub = new Stub ("initialStub");//@

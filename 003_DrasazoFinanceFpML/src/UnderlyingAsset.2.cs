@@ -31,7 +31,7 @@ namespace Drasazo.Finance.FpML
 	{
 		protected FpMLChoice choiceReference=new FpMLChoice("choiceReference");
 		public LegalEntity referenceEntity=new LegalEntity("referenceEntity");
-		public Reference creitEntityReference=new Reference("creitEntityReference");
+		public Reference creitEntityReference=new Reference("creditEntityReference");
 		public Interval term=new Interval("term");
 		public Interval paymentFrequency=new Interval("paymentFrequency");
 		public override void InitElements()

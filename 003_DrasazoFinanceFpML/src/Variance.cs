@@ -24,7 +24,7 @@ namespace Drasazo.Finance.FpML
         }
 
         protected FpMLChoice choiceLevel = new FpMLChoice("choiceLevel");//#
-        public FpMLDecimal initalLevel = new FpMLDecimal("initalLevel");//:
+        public FpMLDecimal initalLevel = new FpMLDecimal("initialLevel");//:
         public FpMLBool closingLevel = new FpMLBool("closingLevel");//:
         public Money varianceAmount = new Money("varianceAmount");//:
         protected FpMLChoice choiceStrikePrice = new FpMLChoice("choiceStrikePrice");//#
