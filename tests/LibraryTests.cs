@@ -364,18 +364,11 @@ namespace draterex.FpMLPowerStation.Tests
             return doc;
         }
 
-        /// <summary>
-        /// The option with a Bermudan exercise, read under the model's names of the element and its
-        /// date list and then given the FpML 4.2 name equityBermudanExercise, which the rules test for.
-        /// </summary>
+        /// <summary>The option with a Bermudan exercise.</summary>
         private static FpMLDocument Bermudan(string product, string commencementDate, string dates, string multiple)
         {
-            EquityBermudaExercise model = new ChoiceEquityExercise().equityBermudaExercise;
-            FpMLDocument doc = Option(product, "<" + model.tagName + ">" + Dates(commencementDate) +
-                "<" + model.bermudaExerciseDates.tagName + ">" + dates + "</" + model.bermudaExerciseDates.tagName + ">" +
-                multiple + "</" + model.tagName + ">");
-            Exercise(doc).equityBermudaExercise.tagName = "equityBermudanExercise";
-            return doc;
+            return Option(product, "<equityBermudaExercise>" + Dates(commencementDate) +
+                "<bermudaExerciseDates>" + dates + "</bermudaExerciseDates>" + multiple + "</equityBermudaExercise>");
         }
 
         /// <summary>Commencement and expiration (2020-07-13) dates of an American or Bermudan exercise.</summary>

@@ -70,8 +70,8 @@ namespace Drasazo.Finance.FpML{
 			
 			//eqd-18
 			rule="eqd-18";
-			// Same check for Bermudan exercise, matched on the tag name equityBermudanExercise.
-			if ((equityExercise.choiceEquityExercise.choice.tagName=="equityBermudanExercise")
+			// Same check for Bermudan exercise, matched on the tag name equityBermudaExercise.
+			if ((equityExercise.choiceEquityExercise.choice.tagName=="equityBermudaExercise")
 				&&(equityExercise.choiceEquityExercise.equityBermudaExercise.equityMultipleExercise.hasData)
 				&&(numberOfOptions.hasData)
 				){

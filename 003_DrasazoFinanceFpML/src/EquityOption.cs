@@ -86,7 +86,7 @@ namespace Drasazo.Finance.FpML
 
             ruleID = "eqd-18";
             // eqd-18 runs the same product check for the Bermuda exercise branch.
-            if (equityExercise.choiceEquityExercise.choice.tagName == "equityBermudanExercise" 
+            if (equityExercise.choiceEquityExercise.choice.tagName == "equityBermudaExercise" 
                 & equityExercise.choiceEquityExercise.equityBermudaExercise.equityMultipleExercise.hasData 
                 & numberOfOptions.hasData)
             {

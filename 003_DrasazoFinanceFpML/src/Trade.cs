@@ -839,7 +839,7 @@ public class Trade: FpMLElement
 				}
 
 				ruleId = "eqd-4";
-				if (eq.equityExercise.choiceEquityExercise.choice.tagName == "equityBermudanExercise")
+				if (eq.equityExercise.choiceEquityExercise.choice.tagName == "equityBermudaExercise")
 				{
 					if (eq.equityExercise.choiceEquityExercise.equityBermudaExercise.commencementDate.adjustableDate.unadjustedDate >= tradeHeader.tradeDate)
 					{
