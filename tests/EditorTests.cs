@@ -72,6 +72,18 @@ namespace draterex.FpMLPowerStation.Tests
                     Assert.Contains("2004-01-14", ed.Xml);
                     Assert.Contains("2004-01-14", ed.TermSheet);
                     Assert.Empty(ed.Rows);
+
+                    // A parse problem is reported against the file just opened.
+                    ed.OpenWith("openToolStripMenuItem", Data("ed-parse.xml"));
+                    Assert.Equal("ed-parse.xml: DataDocument - draterex FpML Editor", ed.F.Text);
+                    string[] row = ed.Rows.Single();
+                    Assert.Equal(new[] { Ui.DataDir.TrimEnd('/'), "ed-parse.xml", "draterex-Parse", "Failed" }, row.Take(4).ToArray());
+                    Assert.StartsWith("tradeDat: ", row[4]);
+
+                    // An XML file that holds no FpML document leaves the open one current.
+                    ed.OpenWith("openToolStripMenuItem", Data("lib-schema-enums.xsd"));
+                    Assert.Equal("ed-parse.xml: DataDocument - draterex FpML Editor", ed.F.Text);
+                    Assert.Equal("ed-parse.xml", ed.Get<TextBox>("txtFile").Text);
                 }
             });
         }
@@ -90,6 +102,14 @@ namespace draterex.FpMLPowerStation.Tests
                 {
                     using (var ed = new Editor())
                     {
+                        // Before anything is opened or created there is nothing to save.
+                        using (var boxes = Dialogs.CloseAll())
+                        {
+                            ed.Item("saveToolStripMenuItem").PerformClick();
+                            ed.Item("saveAsToolStripMenuItem").PerformClick();
+                            Assert.Empty(boxes.Seen);
+                        }
+
                         ed.OpenWith("openToolStripMenuItem", opened);
                         ed.EditLabel(ed.Node("party#0", "partyId").Nodes[0], "PARTYCH22");
 
@@ -124,6 +144,23 @@ namespace draterex.FpMLPowerStation.Tests
                         string written = File.ReadAllText(fresh);
                         Assert.Contains("<fra>", written);
                         Assert.DoesNotContain("[required]", written);
+
+                        // Each new document has no file yet, so Save asks for one rather than writing over the last.
+                        foreach (string item in new[] { "swapToolStripMenuItem", "tradeCreatedToolStripMenuItem", "blankToolStripMenuItem1" })
+                        {
+                            ed.View(opened);
+                            ed.Item(item).PerformClick();
+                            Assert.Equal("draterex FpML Editor", ed.F.Text);
+                            Assert.Equal("", ed.Get<TextBox>("txtFile").Text);
+                        }
+                        string blank = Path.Combine(dir, "ed-blank.xml");
+                        using (var boxes = Dialogs.Answer(Dialogs.PickFile(ed.Get<SaveFileDialog>("dlgSave"), blank)))
+                        {
+                            ed.Item("saveToolStripMenuItem").PerformClick();
+                            Assert.Single(boxes.Seen);
+                        }
+                        Assert.True(File.Exists(blank));
+                        Assert.Contains("<partyId>PARTYCH22</partyId>", File.ReadAllText(opened));
                     }
                 });
             }
@@ -250,6 +287,13 @@ namespace draterex.FpMLPowerStation.Tests
                     Assert.Equal(new[] { "tradeHeader", "fra" }, children);
                     Assert.Contains("<fra>", ed.Doc.ToXml());
                     Assert.DoesNotContain("<swap>", ed.Doc.ToXml());
+
+                    // Clear data of the root: the whole document is cleared and shown again.
+                    ed.ContextClick(ed.Tree.Nodes[0], "Clear data of this node");
+                    Assert.Equal("DataDocument", ed.Node("xsi:type").Nodes[0].Text);
+                    Assert.DoesNotContain(ed.Tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "party");
+                    Assert.DoesNotContain("<party", ed.Doc.ToXml());
+                    Assert.DoesNotContain(">fra<", ed.Xml);
                 }
             });
         }
@@ -339,50 +383,72 @@ namespace draterex.FpMLPowerStation.Tests
         [Fact]
         public void EditorAutoValidateChecksTheSelectedFolderOrFileAndAResultRowOpensItsFile()
         {
-            Ui.Run(() =>
+            string dir = Ui.TempDir();
+            string opened = Path.Combine(dir, "ed-save.xml");
+            File.Copy(Data("ed-swap.xml"), opened);
+            try
             {
-                using (var ed = new Editor())
+                Ui.Run(() =>
                 {
-                    ed.Item("autoValidateFilesToolStripMenuItem").PerformClick();
-                    Assert.False(ed.Get<SplitContainer>("splitContainer1").Panel1Collapsed);
-                    Assert.False(ed.Get<SplitContainer>("splitContainer3").Panel2Collapsed);
+                    using (var ed = new Editor())
+                    {
+                        ed.View(opened);
+                        ed.EditLabel(ed.Node("party#0", "partyId").Nodes[0], "PARTYCH22");
+                        ed.Item("autoValidateFilesToolStripMenuItem").PerformClick();
+                        Assert.False(ed.Get<SplitContainer>("splitContainer1").Panel1Collapsed);
+                        Assert.False(ed.Get<SplitContainer>("splitContainer3").Panel2Collapsed);
 
-                    var tvDir = ed.Get<TreeView>("tvDir");
-                    var lvFile = ed.Get<ListView>("lvFile");
-                    TreeNode data = tvDir.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "data");
-                    ed.Select(tvDir, data);
-                    TreeNode auto = data.Nodes.Cast<TreeNode>().Single(n => n.Text == "ed-auto");
-                    ed.Select(tvDir, auto);
-                    string autoDir = Path.Combine(Ui.DataDir, "ed-auto");
-                    Assert.Equal(new[] { "ed-auto-bad.xml", "ed-auto-ok.xml" },
-                        lvFile.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray());
-                    // One failing file: its rows only, and no folder-level "No error found." row.
-                    Assert.NotEmpty(ed.Rows);
-                    Assert.All(ed.Rows, r => Assert.Equal(new[] { autoDir, "ed-auto-bad.xml", "ird-14", "Failed" }, r.Take(4).ToArray()));
+                        var tvDir = ed.Get<TreeView>("tvDir");
+                        var lvFile = ed.Get<ListView>("lvFile");
+                        TreeNode data = tvDir.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "data");
+                        ed.Select(tvDir, data);
+                        TreeNode auto = data.Nodes.Cast<TreeNode>().Single(n => n.Text == "ed-auto");
+                        ed.Select(tvDir, auto);
+                        string autoDir = Path.Combine(Ui.DataDir, "ed-auto");
+                        Assert.Equal(new[] { "ed-auto-bad.xml", "ed-auto-ok.xml" },
+                            lvFile.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray());
+                        // One failing file: its rows only, and no folder-level "No error found." row.
+                        Assert.NotEmpty(ed.Rows);
+                        Assert.All(ed.Rows, r => Assert.Equal(new[] { autoDir, "ed-auto-bad.xml", "ird-14", "Failed" }, r.Take(4).ToArray()));
 
-                    // A subfolder whose files all pass gets the summary row.
-                    TreeNode clean = auto.Nodes.Cast<TreeNode>().Single(n => n.Text == "ed-clean");
-                    ed.Select(tvDir, clean);
-                    Assert.Equal(new[] { Path.Combine(autoDir, "ed-clean"), "", "draterex-Final", "Ok", "No error found." }, ed.Rows.Single());
+                        // The document being edited stays the current one: the title and Save are still its own.
+                        ed.Select(ed.Node("party#0"));
+                        Assert.Equal("ed-save.xml: DataDocument - draterex FpML Editor", ed.F.Text);
+                        ed.Item("saveToolStripMenuItem").PerformClick();
+                        Assert.Contains("<partyId>PARTYCH22</partyId>", File.ReadAllText(opened));
 
-                    // Selecting a file opens and validates it.
-                    ed.Select(tvDir, auto);
-                    ListViewItem bad = lvFile.Items.Cast<ListViewItem>().Single(i => i.Text == "ed-auto-bad.xml");
-                    bad.Selected = true; Ui.Pump();
-                    Assert.Equal("ed-auto-bad.xml: DataDocument - draterex FpML Editor", ed.F.Text);
-                    Assert.Equal("2004-01-14", ed.Node("trade", "swap", "swapStream", "calculationPeriodDates", "terminationDate", "unadjustedDate").Nodes[0].Text);
-                    Assert.All(ed.Rows, r => Assert.Equal("ed-auto-bad.xml", r[1]));
-                    Assert.NotEmpty(ed.Rows);
+                        // A subfolder whose files all pass gets the summary row.
+                        TreeNode clean = auto.Nodes.Cast<TreeNode>().Single(n => n.Text == "ed-clean");
+                        ed.Select(tvDir, clean);
+                        Assert.Equal(new[] { Path.Combine(autoDir, "ed-clean"), "", "draterex-Final", "Ok", "No error found." }, ed.Rows.Single());
+                        // Selecting that row opens no file.
+                        var grid = ed.Get<DataGridView>("dgResult");
+                        grid.ClearSelection();
+                        grid.Rows[0].Selected = true; Ui.Pump();
+                        Assert.Equal("ed-save.xml: DataDocument - draterex FpML Editor", ed.F.Text);
 
-                    // Selecting a result row opens its file.
-                    ed.View(Data("ed-swap.xml"));
-                    var grid = ed.Get<DataGridView>("dgResult");
-                    grid.ClearSelection();
-                    grid.Rows[0].Selected = true; Ui.Pump();
-                    Assert.Equal("ed-auto-bad.xml: DataDocument - draterex FpML Editor", ed.F.Text);
-                    Assert.Equal("2004-01-14", ed.Node("trade", "swap", "swapStream", "calculationPeriodDates", "terminationDate", "unadjustedDate").Nodes[0].Text);
-                }
-            });
+                        // Selecting a file opens and validates it.
+                        ed.Select(tvDir, auto);
+                        ListViewItem bad = lvFile.Items.Cast<ListViewItem>().Single(i => i.Text == "ed-auto-bad.xml");
+                        bad.Selected = true; Ui.Pump();
+                        Assert.Equal("ed-auto-bad.xml: DataDocument - draterex FpML Editor", ed.F.Text);
+                        Assert.Equal("2004-01-14", ed.Node("trade", "swap", "swapStream", "calculationPeriodDates", "terminationDate", "unadjustedDate").Nodes[0].Text);
+                        Assert.All(ed.Rows, r => Assert.Equal("ed-auto-bad.xml", r[1]));
+                        Assert.NotEmpty(ed.Rows);
+
+                        // Selecting a result row opens its file.
+                        ed.View(Data("ed-swap.xml"));
+                        grid.ClearSelection();
+                        grid.Rows[0].Selected = true; Ui.Pump();
+                        Assert.Equal("ed-auto-bad.xml: DataDocument - draterex FpML Editor", ed.F.Text);
+                        Assert.Equal("2004-01-14", ed.Node("trade", "swap", "swapStream", "calculationPeriodDates", "terminationDate", "unadjustedDate").Nodes[0].Text);
+                    }
+                });
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]

@@ -150,7 +150,7 @@ namespace draterex.FpMLPowerStation
         bool showDocument=true, showDescription=true, showTree=true;
         Drasazo.Finance.FpML.FpMLSchema schema = new Drasazo.Finance.FpML.FpMLSchema();
         Drasazo.Finance.FpML.FpMLDocument fdoc = new Drasazo.Finance.FpML.FpMLDocument();
-        string path = "", file = "";
+        string path = "", file = "", folder = "";
         private TabControl tabControl1;
         private TabPage tabXML;
         private TabPage tabTerm;
@@ -1780,8 +1780,8 @@ namespace draterex.FpMLPowerStation
             TreeNode tn = tvDir.SelectedNode;
             // FullPath joins node texts with the tree's path separator. This works as a file path
             // because the root text is a full directory name.
-            path = tn.FullPath;
-            DirectoryInfo dir = new DirectoryInfo(path);
+            folder = tn.FullPath;
+            DirectoryInfo dir = new DirectoryInfo(folder);
             if (tn.Nodes.Count == 0) AddNode(tn, dir.GetDirectories());
 
             foreach(FileInfo f in dir.GetFiles("*.xml"))
@@ -1799,7 +1799,7 @@ namespace draterex.FpMLPowerStation
                     // found" row. Every file is still validated.
                     result &= ValidateFile(f.FullName);
                 }
-                if (result) AddResult(path, "", "draterex-Final", true, "No error found.");
+                if (result) AddResult(folder, "", "draterex-Final", true, "No error found.");
             }
         }
 
@@ -1913,7 +1913,7 @@ namespace draterex.FpMLPowerStation
                     ClearResult();
                     
                     ListViewItem lvi = lvFile.SelectedItems[0];
-                    string fileName = Path.Combine(path, lvi.Text);
+                    string fileName = Path.Combine(folder, lvi.Text);
                     ViewFile(fileName);
 
                     ValidateCurrentDocument();
@@ -1941,8 +1941,8 @@ namespace draterex.FpMLPowerStation
 
         /// <summary>
         /// Validates a file from disk without loading it into the editor. It sets path and file
-        /// first so the shared rule handlers attribute their rows to this file. Files that are
-        /// missing or not .xml count as passing.
+        /// first so the shared rule handlers attribute their rows to this file, and gives them back
+        /// to the editor's document after. Files that are missing or not .xml count as passing.
         /// </summary>
         bool ValidateFile(string vFile)
         {
@@ -1951,6 +1951,7 @@ namespace draterex.FpMLPowerStation
             Application.DoEvents();
 
             FileInfo f = new FileInfo(vFile);
+            string docPath = path, docFile = file;
             path = f.DirectoryName;
             file = f.Name;
             bool result = true;
@@ -1964,6 +1965,8 @@ namespace draterex.FpMLPowerStation
                     AddResult(path, file, "draterex-Final", true, "No error found.");
                 DisplayStatus(vFile + " validation completed.");
             }
+            path = docPath;
+            file = docFile;
 
             return result;
         }
@@ -2142,15 +2145,13 @@ namespace draterex.FpMLPowerStation
         }
 
         /// <summary>
-        /// Loads a file into fdoc and makes it the current path and file. An empty name does
-        /// nothing.
+        /// Loads a file into fdoc and makes it the current path and file. An empty name, or a file
+        /// that holds no FpML document, does nothing.
         /// </summary>
         void ViewFile(string fileName)
         {
-            if (fileName.Length > 0)
+            if (fileName.Length > 0 && fdoc.OpenFile(fileName))
             {
-                fdoc.OpenFile(fileName);
-                
                 FileInfo f = new FileInfo(fileName);
                 file = f.Name;
                 path = f.DirectoryName;
@@ -2162,9 +2163,9 @@ namespace draterex.FpMLPowerStation
         }
 
         /// <summary>
-        /// Parse problems are reported as rows against the current path and file. Nodes whose name
-        /// starts with '#' are skipped, which leaves out text-type nodes and reports only named
-        /// ones.
+        /// Parse problems are reported as rows against the file the node was read from, which is
+        /// not yet the current file while ViewFile reads it. Nodes whose name starts with '#' are
+        /// skipped, which leaves out text-type nodes and reports only named ones.
         /// </summary>
         void rules_OnParseError(Drasazo.Finance.FpML.FpMLBase b, Drasazo.Finance.FpML.ParseErrorEventArgs e)
         {
@@ -2172,7 +2173,8 @@ namespace draterex.FpMLPowerStation
             {
                 if (!e.xmlNode.Name.StartsWith("#"))
                 {
-                    AddResult(path, file, "draterex-Parse", false, e.xmlNode.Name + ": " + e.errMessage);
+                    FileInfo f = new FileInfo(new Uri(e.xmlNode.OwnerDocument.BaseURI).LocalPath);
+                    AddResult(f.DirectoryName, f.Name, "draterex-Parse", false, e.xmlNode.Name + ": " + e.errMessage);
                 }
             }
         }
@@ -2540,6 +2542,7 @@ namespace draterex.FpMLPowerStation
                     {
                         pos = m.Index;
                         n.Nodes.Remove(m);
+                        break;
                     }
                 }
             }
@@ -2581,6 +2584,8 @@ namespace draterex.FpMLPowerStation
 
         private bool CheckSave()
         {
+            // Before a document is opened or created the tree is empty and there is nothing to save.
+            if (tv.Nodes.Count == 0) return false;
             // HasRequired scrolls to every placeholder it finds, so the user sees the gaps before
             // answering.
             if (HasRequired(tv.Nodes[0]))
@@ -2703,6 +2708,13 @@ namespace draterex.FpMLPowerStation
                 b.hasData = true;
                 int nIndex = tn.Index;
                 FpMLTreeNode pNode = (FpMLTreeNode)tn.Parent;
+                // The root has no parent: the tree is built again from the cleared document.
+                if (pNode == null)
+                {
+                    RefreshTree(b);
+                    RefreshView();
+                    return;
+                }
                 tn.Remove();
                 AddToTree(pNode, b, nIndex);
             }
@@ -2822,6 +2834,9 @@ namespace draterex.FpMLPowerStation
                 t.hasData = true;
                 d = t.product.choice;
             }
+            // A new document has no file yet, so Save asks for one.
+            file = "";
+            txtFile.Text = file;
             // Passing the new product expands the tree straight to it.
             RefreshTree(d);
             RefreshView();
@@ -2835,6 +2850,8 @@ namespace draterex.FpMLPowerStation
         {
             fdoc.d = new Drasazo.Finance.FpML.FpMLDoc(e.ClickedItem.Text);
             fdoc.d.ClearData(config.strRequired);
+            file = "";
+            txtFile.Text = file;
             RefreshTree(fdoc.d);
             RefreshView();
         }
@@ -2843,6 +2860,8 @@ namespace draterex.FpMLPowerStation
         {
             fdoc.d = new Drasazo.Finance.FpML.FpMLDoc();
             fdoc.d.ClearData(config.strRequired);
+            file = "";
+            txtFile.Text = file;
             RefreshTree(fdoc.d);
             RefreshView();
         }
