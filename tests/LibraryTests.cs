@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Xml;
 using Drasazo.Finance.FpML;
 using Xunit;
@@ -185,6 +187,96 @@ namespace draterex.FpMLPowerStation.Tests
             Assert.False(doc.OpenFile(Lib.Data("lib-no-such-file.xml")));
             Assert.Same(before, doc.d);
         }
+
+        [Fact]
+        public void ParsedCopiesCompareEqualAndNoNodeEqualsNull()
+        {
+            using (new RuleLog())
+            {
+                Trade first = Lib.DataDoc(new FpMLDocument(Lib.Data("lib-irs.xml"))).trades[0];
+                Trade second = Lib.DataDoc(new FpMLDocument(Lib.Data("lib-irs.xml"))).trades[0];
+                XmlDocument x = Lib.Xml("lib-irs.xml");
+                Lib.Node(x, "//f:tradeHeader/f:tradeDate").InnerText = "2020-01-14";
+                Trade other = Lib.DataDoc(new FpMLDocument(x)).trades[0];
+
+                // The business centres sit in a list inside a choice, a collection within a collection.
+                Assert.True(first == second);
+                Assert.False(first != second);
+                Assert.False(first == other);
+
+                FpMLElements streams = Lib.Swap(first).swapStreams;
+                FpMLCollectionBase collection = streams;
+                Assert.False(first == null);
+                Assert.True(first != null);
+                Assert.False(streams == null);
+                Assert.True(streams != null);
+                Assert.False(collection == null);
+                Assert.True(collection != null);
+                Assert.False(first.attributes == null);
+                Assert.True(first.attributes != null);
+            }
+        }
+
+        [Fact]
+        public void SelectElementsStartsWhereThePatternSays()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                FpMLDocument doc = new FpMLDocument(Lib.Data("lib-irs.xml"));
+                CalculationPeriodDates dates = Lib.Swap(Lib.DataDoc(doc).trades[0]).swapStreams[0].calculationPeriodDates;
+
+                Assert.Equal(new[] { "floatCalcDates" },
+                    dates.calculationPeriodDatesAdjustments.SelectElements("../@id").Cast<FpMLAttribute>().Select(a => a.innerText));
+                Assert.Equal(new[] { "DataDocument" },
+                    dates.SelectElements("/@xsi:type").Cast<FpMLAttribute>().Select(a => a.innerText));
+
+                // An element outside any document finds nothing from the root, and its rule says so.
+                Reference reference = new Reference("businessCentersReference");
+                reference.GetAttribute("href").innerText = "centres";
+                reference.hasData = true;
+                Assert.Empty(reference.SelectElements("//businessCenters/@id"));
+                reference.Validate();
+                Assert.Single(log.ErrorsOf("ird-26"));
+            }
+        }
+
+        [Fact]
+        public void MathTextIsReadAsTheValueOnce()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                XmlDocument x = new XmlDocument();
+                x.LoadXml("<formula xmlns='" + Lib.Ns + "'><math>x &lt; 2</math></formula>");
+                Formula formula = new Formula();
+                formula.ParseXml(x.DocumentElement);
+
+                Assert.Empty(log.ParseErrors);
+                Assert.Equal("x < 2", formula.math.innerText);
+                Assert.Empty(formula.math.elements);
+                x.LoadXml(formula.ToXml());
+                Assert.Equal("x < 2", x.DocumentElement.InnerText);
+            }
+        }
+
+        [Fact]
+        public void ValuesConvertFromTheirText()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                FpMLInt multiplier = new FpMLInt("multiplier");
+                multiplier.innerText = "40000";
+                Assert.Equal(40000, (int)multiplier);
+                Assert.Equal("-80000", (multiplier * -2).innerText);
+
+                FpMLDate tradeDate = new FpMLDate("tradeDate");
+                tradeDate.v = new DateTime(2020, 1, 15);
+                FpMLDate effectiveDate = new FpMLDate("effectiveDate");
+                effectiveDate.v = new DateTime(2020, 2, 1);
+                Assert.Equal(new DateTime(2020, 1, 15), (DateTime)tradeDate);
+                Assert.True(tradeDate < effectiveDate);
+                Assert.Empty(log.Errors);
+            }
+        }
     }
 
     // Job 2: validation rules and their events.
@@ -284,6 +376,86 @@ namespace draterex.FpMLPowerStation.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void ChoosingAnotherAlternativeWritesOnlyThatOne()
+        {
+            using (new RuleLog())
+            {
+                FpMLDocument doc = new FpMLDocument(Lib.Data("lib-irs.xml"));
+                Trade trade = Lib.DataDoc(doc).trades[0];
+
+                trade.product.Choose(trade.product.fra);
+                string xml = doc.ToXml();
+
+                Assert.Contains("<fra>", xml);
+                Assert.DoesNotContain("<swap>", xml);
+                Assert.DoesNotContain("swapStream", xml);
+            }
+        }
+
+        [Fact]
+        public void TheHeaderAMessageDeclaresIsTheOneWritten()
+        {
+            using (RuleLog log = new RuleLog())
+            {
+                FpMLDocument doc = new FpMLDocument();
+                doc.d = new FpMLDoc("AllocationCreated");
+                doc.d.ClearData("[required]");
+                AllocationCreated created = Assert.IsType<AllocationCreated>(doc.d.document);
+                // A required date-time takes a whole date-time as its default.
+                created.header.ClearData("2020-01-13T09:00:00Z");
+                created.header.messageId.innerText = "MSG-9";
+
+                XmlDocument x = new XmlDocument();
+                x.LoadXml(doc.ToXml());
+                Assert.Equal("MSG-9", Lib.Node(x, "/f:FpML/f:header/f:messageId").InnerText);
+                Assert.Equal("2020-01-13T09:00:00Z", Lib.Node(x, "/f:FpML/f:header/f:creationTimestamp").InnerText);
+
+                doc = new FpMLDocument(Lib.Data("lib-request-trade-confirmation.xml"));
+                RequestTradeConfirmation request = Assert.IsType<RequestTradeConfirmation>(doc.d.document);
+                Assert.Equal("MSG-7", request.header.messageId.innerText);
+                request.header.messageId.innerText = "MSG-8";
+
+                x.LoadXml(doc.ToXml());
+                Assert.Equal("MSG-8", Lib.Node(x, "/f:FpML/f:header/f:messageId").InnerText);
+
+                doc.d = new FpMLDoc("TradeAffirmed");
+                doc.d.ClearData("[required]");
+                Assert.IsType<TradeAffirmed>(doc.d.document).header.messageId.innerText = "MSG-10";
+                x.LoadXml(doc.ToXml());
+                Assert.Equal("MSG-10", Lib.Node(x, "/f:FpML/f:header/f:messageId").InnerText);
+                Assert.Empty(log.ParseErrors);
+            }
+        }
+
+        [Fact]
+        public void DatesTimesHrefsAndValuesAreWrittenInXmlForm()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                // Dates and times do not follow the machine's calendar or time separator.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
+                DateTime when = new DateTime(2020, 1, 13, 9, 5, 0);
+                FpMLDate date = new FpMLDate("tradeDate");
+                date.v = when;
+                FpMLDateTime stamp = new FpMLDateTime("creationTimestamp");
+                stamp.v = when;
+                Assert.Equal("2020-01-13", date.innerText);
+                Assert.Equal("2020-01-13T09:05:00", stamp.innerText);
+                Assert.Equal("<tradeDate>2020-01-13</tradeDate>" + Environment.NewLine, FpMLBase.DateToXml("tradeDate", when));
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("fi-FI");
+                Assert.Equal("<hourMinuteTime>09:05:00</hourMinuteTime>" + Environment.NewLine, FpMLBase.TimeToXml("hourMinuteTime", when));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.Equal("<partyReference href=\"partyA\"/>" + Environment.NewLine, FpMLBase.HrefToXml("partyReference", "partyA"));
+            Assert.Equal("<partyName>Smith &amp; Sons</partyName>" + Environment.NewLine, FpMLBase.ValueToXml("partyName", "Smith & Sons"));
+        }
     }
 
     // Job 4: the HTML term sheet.
@@ -306,6 +478,21 @@ namespace draterex.FpMLPowerStation.Tests
                 Assert.Contains("<b>partyName</b></font>: Party B", html);
                 // The two streams are drawn side by side, once each.
                 Assert.Equal(2, html.Split(new[] { "tagName='swapStream'" }, StringSplitOptions.None).Length - 1);
+            }
+        }
+
+        [Fact]
+        public void ToHTMLInEditModeShowsEachInputOnce()
+        {
+            using (new RuleLog())
+            {
+                string html = new FpMLDocument(Lib.Data("lib-irs.xml")).d.ToHTML(true);
+
+                Assert.Equal(2, html.Split(new[] { "name='partyName'" }, StringSplitOptions.None).Length - 1);
+                Assert.Equal(2, html.Split(new[] { "tagName='swapStream'" }, StringSplitOptions.None).Length - 1);
+                Assert.Contains("<input type='text' name='partyName' value='Party B' size='10'>", html);
+                // An href is edited as its text, not as the link the view draws.
+                Assert.Contains("<input type='text' name='href' value='partyA' size='20'>", html);
             }
         }
     }

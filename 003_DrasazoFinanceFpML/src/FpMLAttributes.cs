@@ -73,6 +73,10 @@ namespace Drasazo.Finance.FpML
 		// Compare element's list.
 		public static bool operator == (FpMLAttributes b1, FpMLAttributes b2)
 		{
+			if((object)b1==null || (object)b2==null)
+			{
+				return (object)b1==(object)b2;
+			}
 			bool match=false;
 			// Equality means both sets hold the same tag names with equal inner text; the two
 			// passes check each side against the other, so order of entries does not matter.

@@ -17,11 +17,13 @@ namespace Drasazo.Finance.FpML {
 		public FpMLCollectionBase(string name) : base(name) {}
 
 		public static bool operator == (FpMLCollectionBase b1, FpMLCollectionBase b2) {
+			if ((object)b1 == null || (object)b2 == null) return (object)b1 == (object)b2;
 			bool a=b1.innerText == b2.innerText;
 			bool b=b1.attributes == b2.attributes;
 			return (a&&b);
 		}
 		public static bool operator != (FpMLCollectionBase b1, FpMLCollectionBase b2) {
+			if ((object)b1 == null || (object)b2 == null) return (object)b1 != (object)b2;
 			bool a=b1.innerText != b2.innerText;
 			bool b=b1.attributes != b2.attributes;
 			return (a||b);

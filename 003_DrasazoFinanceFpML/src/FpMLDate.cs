@@ -64,9 +64,8 @@ namespace Drasazo.Finance.FpML
 
 		public DateTime v
 		{
-			// Setting v rewrites innerText with the current culture's short date format, not the
-			// XML date format.
-			get{return m_v;}set{m_v = value;innerText=value.ToShortDateString();}
+			// Setting v rewrites innerText in the XML date or date-time format.
+			get{return m_v;}set{m_v = value;innerText=innerTextType==InnerTextTypeEnum.datetime ? XmlConvert.ToString(value,XmlDateTimeSerializationMode.RoundtripKind) : XmlConvert.ToString(value,"yyyy-MM-dd");}
 		}
 
 		public override bool ParseXml(System.Xml.XmlNode xn)
@@ -138,9 +137,9 @@ namespace Drasazo.Finance.FpML
 	{
 		public FpMLDateTime(string name):base(name)
 		{
-			// Keeps the same 10-character limit as the date type but marks the text as a
-			// date-time.
-			this.innerTextMaxLength = 10;
+			// Wide enough for a date-time with seconds and a time zone offset, such as
+			// 2020-01-13T09:00:00+01:00.
+			this.innerTextMaxLength = 25;
 			this.innerTextType=InnerTextTypeEnum.datetime;
 		}
 

@@ -77,11 +77,12 @@ namespace Drasazo.Finance.FpML {
     /// then the other way round. Two collections with no data are equal. A child is treated as a
     /// text element if the cast to FpMLElement succeeds, as a nested collection if the cast to
     /// FpMLElements succeeds, and otherwise it is compared with ==. Any exception during the
-    /// compare makes the result false. Both operands are dereferenced, so null is not accepted.
+    /// compare makes the result false. A null operand equals only null.
     /// </summary>
     public static bool operator==(FpMLElements b1, FpMLElements b2)
     {
       bool ret = false;
+      if((object)b1 == null || (object)b2 == null) { return((object)b1 == (object)b2); }
       if(!(b1.hasData) && !(b2.hasData)) { return(true); }
       foreach(FpMLBase e1 in b1.List)
 			{
@@ -98,7 +99,7 @@ namespace Drasazo.Finance.FpML {
 				      else if(hasElement)
 				      {
 				        try {
-						      foreach(FpMLElement e in ((FpMLElements)e1).List)
+						      foreach(FpMLBase e in ((FpMLElements)e1).List)
 						      {
 						        // For nested collections one shared child is enough to count as a
 						        // match, so this is looser than full equality.
@@ -133,7 +134,7 @@ namespace Drasazo.Finance.FpML {
 				      else if(hasElement)
 				      {
 				        try {
-						      foreach(FpMLElement e in ((FpMLElements)e2).List)
+						      foreach(FpMLBase e in ((FpMLElements)e2).List)
 						      {
 						        if(((FpMLElements)e1).List.Contains(e)) { ret = true; }
 						      }
@@ -158,6 +159,7 @@ namespace Drasazo.Finance.FpML {
 		public static bool operator!=(FpMLElements b1, FpMLElements b2)
 		{
 		  bool ret = false;
+		  if((object)b1 == null || (object)b2 == null) { return((object)b1 != (object)b2); }
 		  if(!(b1.hasData) && !(b2.hasData)) { return(false); }
 			foreach(FpMLBase e1 in b1.List)
 			{
@@ -174,7 +176,7 @@ namespace Drasazo.Finance.FpML {
 				      else if(hasElement)
 				      {
 				        try {
-						      foreach(FpMLElement e in ((FpMLElements)e1).List)
+						      foreach(FpMLBase e in ((FpMLElements)e1).List)
 						      {
 						        if(((FpMLElements)e2).List.Contains(e)) { ret = true; }
 						      }
@@ -206,7 +208,7 @@ namespace Drasazo.Finance.FpML {
 				      else if(hasElement)
 				      {
 				        try {
-						      foreach(FpMLElement e in ((FpMLElements)e2).List)
+						      foreach(FpMLBase e in ((FpMLElements)e2).List)
 						      {
 						        if(((FpMLElements)e1).List.Contains(e)) { ret = true; }
 						      }
@@ -443,6 +445,7 @@ namespace Drasazo.Finance.FpML {
     }
     
 	  public virtual bool Choose(FpMLElementBase c) {
+	    choice.ClearData();
 	    c.ClearData();
 	    c.hasData = true;
 	    hasData = true;

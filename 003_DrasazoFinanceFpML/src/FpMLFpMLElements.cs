@@ -262,9 +262,8 @@ namespace Drasazo.Finance.FpML
 			FpMLString			fpmlString;
 			FpMLDecimal			fpmlDecimal;
 
-			// InnerText equals InnerXml only when the node has no child markup, so bare text is
-			// stored as the element's own text.
-			if (xn.InnerText==xn.InnerXml)
+			// A node with no child elements is bare text, stored as the element's own text.
+			if (xn.SelectSingleNode("*")==null)
 			{
 				innerText=xn.InnerText;
 				hasData=true;
@@ -274,6 +273,8 @@ namespace Drasazo.Finance.FpML
 
 			foreach (XmlNode childNode in xn.ChildNodes)
 			{
+				// Text and comment nodes are no child elements; bare text is taken above.
+				if (childNode.NodeType!=XmlNodeType.Element) continue;
 				switch (childNode.Name)
 				{
 					case "mn" :

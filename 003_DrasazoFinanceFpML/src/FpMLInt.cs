@@ -8,19 +8,15 @@ namespace Drasazo.Finance.FpML
 
 		public static implicit operator int(FpMLInt i )
 		{
-			// Converts through Int16, so text outside -32768 to 32767 throws OverflowException
-			// even though the result is an int.
-			return System.Convert.ToInt16(i.innerText);
+			return System.Convert.ToInt32(i.innerText);
 		}
 
 		public static FpMLInt operator *(FpMLInt fv,int i)
 		{
-			// Returns a new value with the same tag and leaves the original unchanged. The operand
-			// must also fit in Int16; for example, "40000" throws before the multiplication
-			// happens.
+			// Returns a new value with the same tag and leaves the original unchanged.
 			FpMLInt newFV = new FpMLInt(fv.tagName);
 			int v=0;
-			v= System.Convert.ToInt16(fv.innerText)*i;
+			v= System.Convert.ToInt32(fv.innerText)*i;
 			newFV.innerText=v.ToString();
 			return newFV;
 		}

@@ -6,7 +6,7 @@ namespace Drasazo.Finance.FpML
   public class RequestMessage : Message 
   {
     /// <summary>
-    /// Header field is declared but not added to elements in this InitElements.
+    /// Header field; InitElements registers it as the Message header.
     /// </summary>
     public RequestMessageHeader header = new RequestMessageHeader("header");
 
@@ -14,6 +14,7 @@ namespace Drasazo.Finance.FpML
 
     public override void InitElements()
     {
+      base.header = header;
       base.InitElements();
     }
   }

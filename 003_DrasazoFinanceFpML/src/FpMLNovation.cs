@@ -45,7 +45,7 @@ namespace Drasazo.Finance.FpML
   public class ResponseMessage : Message 
   {
     /// <summary>
-    /// Header field is declared but not added in this InitElements.
+    /// Header field; InitElements registers it as the Message header.
     /// </summary>
     public ResponseMessageHeader header = new ResponseMessageHeader("header");
 
@@ -53,6 +53,7 @@ namespace Drasazo.Finance.FpML
 
     public override void InitElements()
     {
+      base.header = header;
       base.InitElements();
     }
   }

@@ -173,10 +173,10 @@ namespace Drasazo.Finance.FpML {
 			}
 		}
 		public virtual string htmlEditString() {
-			// The value is HTML-encoded through htmlValueString; innerTextMaxLength of 0 means the
-			// element has no text input.
+			// The value is the HTML-encoded text; innerTextMaxLength of 0 means the element has no
+			// text input.
 			if (innerTextMaxLength>0)
-				return "<input type='text' name='" + htmlTagName + "' value='" + htmlValueString + "' size='" + innerTextMaxLength + "'>";
+				return "<input type='text' name='" + htmlTagName + "' value='" + WebUtility.HtmlEncode(innerText) + "' size='" + innerTextMaxLength + "'>";
 			else
 				return "";
 		}
@@ -200,7 +200,8 @@ namespace Drasazo.Finance.FpML {
 					else
 						s += htmlView;
 
-					s += htmlChildren(isEdit, false);
+					// htmlEdit draws the children itself.
+					if (!isEdit) s += htmlChildren(isEdit, false);
 					s += htmlFooter;
 				} else if (GetChildElements().Count>0) {
 					s += htmlChildren(isEdit, false);
@@ -303,7 +304,7 @@ namespace Drasazo.Finance.FpML {
 		static public string ValueToXml(string tagName, object v) {
 			if (v != null) {
 				string s = "<" + tagName + ">";
-				s += v;
+				s += SecurityElement.Escape(v.ToString());
 				s += "</" + tagName + ">" + Environment.NewLine;
 				return s;
 			} else
@@ -313,9 +314,9 @@ namespace Drasazo.Finance.FpML {
 			// Throws on null v, unlike ValueToXml, which returns "" for null; an empty string
 			// yields nothing.
 			if (v.ToString().Length > 0) {
-				string s = "<" + tagName + " href=";
+				string s = "<" + tagName + " href=\"";
 				s += v;
-				s += "/>" + Environment.NewLine;
+				s += "\"/>" + Environment.NewLine;
 				return s;
 			} else
 				return "";
@@ -324,7 +325,7 @@ namespace Drasazo.Finance.FpML {
 		static public string DateToXml(string tagName, DateTime d) {
 			if (IsValidDate(d)) {
 				string s = "<" + tagName + ">";
-				s += d.ToString("yyyy-MM-dd");
+				s += XmlConvert.ToString(d, "yyyy-MM-dd");
 				s += "</" + tagName + ">" + Environment.NewLine;
 				return s;
 			} else
@@ -333,7 +334,7 @@ namespace Drasazo.Finance.FpML {
 		static public string TimeToXml(string tagName, DateTime d) {
 			if (IsValidDate(d)) {
 				string s = "<" + tagName + ">";
-				s += d.ToString("HH:mm:ss");
+				s += XmlConvert.ToString(d, "HH:mm:ss");
 				s += "</" + tagName + ">" + Environment.NewLine;
 				return s;
 			} else
@@ -455,6 +456,8 @@ namespace Drasazo.Finance.FpML {
 		}
 		public virtual FpMLDoc rootDocument {
 			get {
+				// An element with no parent belongs to no document.
+				if (parent.Equals(this)) return null;
 				return parent.rootDocument;
 			}
 		}
@@ -507,13 +510,13 @@ namespace Drasazo.Finance.FpML {
                 allDescendents = false;
                 x = pattern;
             }
+            // an element outside any document has no root to select from
+            if ((object)d == null) return result;
 
             // check attributes
             if (x.StartsWith("@")) {
                 string name = x.Substring(1);
-                // Attributes are always read from this element, whatever the prefix chose as the
-                // start object.
-                FpMLAttribute b = this.GetAttribute(name);
+                FpMLAttribute b = ((FpMLElementBase)d).GetAttribute(name);
                 if (b.tagName == name) 
                     result.Add(b);
             } else if (x.Length == 0) {
@@ -594,6 +597,7 @@ namespace Drasazo.Finance.FpML {
 
 		// x
 		public static bool operator == (FpMLElement b1, FpMLElement b2) {
+			if ((object)b1 == null || (object)b2 == null) return (object)b1 == (object)b2;
                         bool a=b1.innerText == b2.innerText;
                         bool b=b1.attributes == b2.attributes;
                         bool c=b1.elements == b2.elements;
@@ -601,6 +605,7 @@ namespace Drasazo.Finance.FpML {
 				return r;
 		}
 		public static bool operator != (FpMLElement b1, FpMLElement b2) {
+			if ((object)b1 == null || (object)b2 == null) return (object)b1 != (object)b2;
                         bool a=b1.innerText == b2.innerText;
                         bool b=b1.attributes == b2.attributes;
                         bool c=b1.elements == b2.elements;

@@ -115,14 +115,15 @@ namespace Drasazo.Finance.FpML
         public Message() {}
         public override void InitElements() {
             base.InitElements();
-            // header is the Message field; the NotificationMessage field of the same name hides it
-            // and is not the object added here.
+            // header is the Message field; a message type that declares its own header sets this
+            // field to it first, so the header added here is the one callers fill.
             elements.Add(header, 1);
             elements.Add(validations, 0);
         }
     }
     public class NotificationMessage : Message {
         public override void InitElements() {
+            base.header = header;
             base.InitElements();
         }
         public NotificationMessageHeader header = new NotificationMessageHeader("header");
