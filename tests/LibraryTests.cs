@@ -572,6 +572,8 @@ namespace draterex.FpMLPowerStation.Tests
                     Lib.Read(new SimpleCreditDefaultSwap(), "<simpleCreditDefaultSwap><creditEntityReference href='entity1'/></simpleCreditDefaultSwap>").ToXml());
                 Assert.Contains("<initialLevel>0.2</initialLevel>",
                     Lib.Read(new Variance(), "<variance><initialLevel>0.2</initialLevel></variance>").ToXml());
+                Assert.Contains("<initialPrice>",
+                    Lib.Read(new ReturnLegValuation("valuation"), "<valuation><initialPrice><determinationMethod>ValuationTime</determinationMethod></initialPrice></valuation>").ToXml());
                 string steps = Lib.Read(new Notional("notionalSchedule"), "<notionalSchedule><notionalStepParameters><calculationPeriodDatesReference href='c1'/>" +
                     "<notionalStepAmount>1000000</notionalStepAmount></notionalStepParameters></notionalSchedule>").ToXml();
                 Assert.Contains("<notionalStepParameters>", steps);

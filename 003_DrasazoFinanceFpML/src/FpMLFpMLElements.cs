@@ -429,11 +429,7 @@ namespace Drasazo.Finance.FpML
 	}
 	public class ReturnLegValuation : FpMLElement
 	{
-		/// <summary>
-		/// The field and element name is spelled initalPrice; documents must use that name to
-		/// match.
-		/// </summary>
-		public ReturnLegValuationPrice initalPrice			  = new ReturnLegValuationPrice("initalPrice");
+		public ReturnLegValuationPrice initalPrice			  = new ReturnLegValuationPrice("initialPrice");
 		public FpMLBool				  notionalReset			  = new FpMLBool("notionalReset");
 		public	ReturnLegValuationPrice	 valuationPriceInterim= new ReturnLegValuationPrice("valuationPriceInterim");
 		public	ReturnLegValuationPrice	 valuationPriceFinal  = new ReturnLegValuationPrice("valuationPriceFinal");
