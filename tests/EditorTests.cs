@@ -20,7 +20,7 @@ namespace draterex.FpMLPowerStation.Tests
     {
         static string Data(string name) => Path.Combine(Ui.DataDir, name);
 
-        // ---------------------------------------------------------------- Issue 3, job 1
+        // ---------------------------------------------------------------- job 1
 
         [Fact]
         public void EditorStartShowsMenusAndDataFolderTreeWithoutErrorBox()
@@ -611,7 +611,7 @@ namespace draterex.FpMLPowerStation.Tests
             }
         }
 
-        // ---------------------------------------------------------------- Issue 4
+        // ---------------------------------------------------------------- New menu items
 
         [Fact]
         public void EditorEveryNewItemMakesTheDocumentOrProductItsTextNames()
@@ -681,7 +681,7 @@ namespace draterex.FpMLPowerStation.Tests
             });
         }
 
-        // ---------------------------------------------------------------- Issue 5
+        // ---------------------------------------------------------------- help
 
         [Fact]
         public void EditorHelpFileNamedByTheHelpProviderIsACompiledHelpFileBesideTheProgram()
