@@ -79,11 +79,20 @@ namespace draterex.FpMLPowerStation.Tests
                     string[] row = ed.Rows.Single();
                     Assert.Equal(new[] { Ui.DataDir.TrimEnd('/'), "ed-parse.xml", "draterex-Parse", "Failed" }, row.Take(4).ToArray());
                     Assert.StartsWith("tradeDat: ", row[4]);
+                    // Shown, the results select their first row, which does not read the file again over an edit.
+                    ed.EditLabel(ed.Node("trade", "tradeHeader", "tradeDate").Nodes[0], "2005-01-11");
+                    ed.Item("validationToolStripMenuItem").PerformClick(); Ui.Pump();
+                    Assert.Equal("2005-01-11", ed.Node("trade", "tradeHeader", "tradeDate").Nodes[0].Text);
 
                     // An XML file that holds no FpML document leaves the open one current.
                     ed.OpenWith("openToolStripMenuItem", Data("lib-schema-enums.xsd"));
                     Assert.Equal("ed-parse.xml: DataDocument - draterex FpML Editor", ed.F.Text);
                     Assert.Equal("ed-parse.xml", ed.Get<TextBox>("txtFile").Text);
+
+                    // So does a file that is not well-formed XML, which is reported as a parse problem.
+                    ed.OpenWith("openToolStripMenuItem", Path.Combine(Ui.DataDir, "ed-auto", "ed-broken", "ed-broken.xml"));
+                    Assert.Equal("ed-parse.xml: DataDocument - draterex FpML Editor", ed.F.Text);
+                    Assert.Contains(ed.Rows, r => r[1] == "ed-broken.xml" && r[2] == "draterex-Parse" && r[3] == "Failed");
                 }
             });
         }
@@ -425,6 +434,11 @@ namespace draterex.FpMLPowerStation.Tests
                         var grid = ed.Get<DataGridView>("dgResult");
                         grid.ClearSelection();
                         grid.Rows[0].Selected = true; Ui.Pump();
+                        Assert.Equal("ed-save.xml: DataDocument - draterex FpML Editor", ed.F.Text);
+
+                        // A file that is not well-formed XML fails as a parse problem.
+                        ed.Select(tvDir, auto.Nodes.Cast<TreeNode>().Single(n => n.Text == "ed-broken"));
+                        Assert.Equal(new[] { Path.Combine(autoDir, "ed-broken"), "ed-broken.xml", "draterex-Parse", "Failed" }, ed.Rows.First().Take(4).ToArray());
                         Assert.Equal("ed-save.xml: DataDocument - draterex FpML Editor", ed.F.Text);
 
                         // Selecting a file opens and validates it.

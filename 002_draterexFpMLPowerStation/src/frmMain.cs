@@ -1957,8 +1957,17 @@ namespace draterex.FpMLPowerStation
             bool result = true;
             if (f.Exists & f.Extension.ToLower() == ".xml")
             {
-                Drasazo.Finance.FpML.FpMLDocument doc = new Drasazo.Finance.FpML.FpMLDocument(vFile);
-                result = doc.Validate();
+                try
+                {
+                    Drasazo.Finance.FpML.FpMLDocument doc = new Drasazo.Finance.FpML.FpMLDocument(vFile);
+                    result = doc.Validate();
+                }
+                // A file that is not well-formed XML fails as a parse problem.
+                catch (System.Xml.XmlException ex)
+                {
+                    result = false;
+                    AddResult(path, file, "draterex-Parse", false, ex.Message);
+                }
                 // In auto-validate mode no per-file OK rows are added. Only the folder summary row
                 // is written.
                 if (result && !isAutoValidate)
@@ -2146,11 +2155,15 @@ namespace draterex.FpMLPowerStation
 
         /// <summary>
         /// Loads a file into fdoc and makes it the current path and file. An empty name, or a file
-        /// that holds no FpML document, does nothing.
+        /// that holds no FpML document, does nothing; a file that is not well-formed XML is reported
+        /// as a parse problem of that file.
         /// </summary>
         void ViewFile(string fileName)
         {
-            if (fileName.Length > 0 && fdoc.OpenFile(fileName))
+            bool opened = false;
+            try { opened = fileName.Length > 0 && fdoc.OpenFile(fileName); }
+            catch (System.Xml.XmlException ex) { AddResult(Path.GetDirectoryName(fileName), Path.GetFileName(fileName), "draterex-Parse", false, ex.Message); }
+            if (opened)
             {
                 FileInfo f = new FileInfo(fileName);
                 file = f.Name;
@@ -2200,7 +2213,9 @@ namespace draterex.FpMLPowerStation
         {
         }
         /// <summary>
-        /// Selecting a result row opens the file it refers to. Rows with no directory are ignored.
+        /// Selecting a result row opens the file it refers to. Rows with no directory are ignored,
+        /// and so are rows of the current file, which the grid selects by itself when it is shown:
+        /// reading that file again would drop the edits made to it.
         /// </summary>
         private void dgResult_SelectionChanged(object sender, EventArgs e)
         {
@@ -2210,7 +2225,7 @@ namespace draterex.FpMLPowerStation
                 string dir = row.Cells[0].Value.ToString();
                 string file = row.Cells[1].Value.ToString();
 
-                if (dir.Length > 0)
+                if (dir.Length > 0 && Path.Combine(dir, file) != Path.Combine(path, this.file))
                     ViewFile(Path.Combine(dir, file));
             }
         }
