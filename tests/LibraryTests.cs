@@ -211,6 +211,11 @@ namespace draterex.FpMLPowerStation.Tests
                 x.DocumentElement.RemoveChild(Lib.Node(x, "/f:FpML/f:trade"));
                 Assert.False(new FpMLDocument(x).Validate());
                 Assert.Equal(2, log.ErrorsOf("dp-Required").Count());
+                // Without its parties as well, the required party list fails too.
+                foreach (XmlNode party in x.DocumentElement.SelectNodes("*[local-name()='party']")) { x.DocumentElement.RemoveChild(party); }
+                log.Errors.Clear();
+                Assert.False(new FpMLDocument(x).Validate());
+                Assert.Equal(2, log.ErrorsOf("dp-Required").Count());
                 Assert.Empty(log.ParseErrors);
             }
         }
@@ -644,6 +649,26 @@ namespace draterex.FpMLPowerStation.Tests
                 Assert.Contains("<fra>", xml);
                 Assert.DoesNotContain("<swap>", xml);
                 Assert.DoesNotContain("swapStream", xml);
+
+                // Each stream's rate type switched by tag, as the editor's "Change to" item does, then the first
+                // stream's calculation cleared, which picks the first alternative again.
+                doc = new FpMLDocument(Lib.Data("lib-irs.xml"));
+                InterestRateStreams streams = Lib.Swap(Lib.DataDoc(doc).trades[0]).swapStreams;
+                foreach (InterestRateStream stream in streams)
+                {
+                    Calculation calculation = stream.calculationPeriodAmount.calculation;
+                    FpMLChoice rateType = calculation.GetChildElements().OfType<FpMLChoice>().Single(c => c.tagName == "choiceRateType");
+                    Assert.True(rateType.Choose(calculation.isFloating() ? "fixedRateSchedule" : "floatingRateCalculation"));
+                }
+                Assert.False(streams[0].calculationPeriodAmount.calculation.isFloating());
+                Assert.True(streams[1].calculationPeriodAmount.calculation.isFloating());
+                xml = doc.ToXml();
+                Assert.Single(xml.Split(new[] { "<fixedRateSchedule>" }, StringSplitOptions.None).Skip(1));
+                Assert.Single(xml.Split(new[] { "<floatingRateCalculation>" }, StringSplitOptions.None).Skip(1));
+
+                streams[1].calculationPeriodAmount.calculation.ClearData("1");
+                Assert.False(streams[1].calculationPeriodAmount.calculation.isFloating());
+                Assert.DoesNotContain("<floatingRateCalculation>", doc.ToXml());
             }
         }
 

@@ -23,12 +23,13 @@ namespace Drasazo.Finance.FpML {
 		}
 
     /// <summary>
-    /// True only if every child passes; the loop does not stop at the first failure, so every child
-    /// is checked.
+    /// True only if a required collection has data and every child passes; the loop does not stop
+    /// at the first failure, so every child is checked.
     /// </summary>
     public override bool CheckRequired()
     {
       bool b = true;
+      if(minOccurs > 0 && !hasData) { ValidateResult(this, "dp-Required", false, "Requred " + minOccurs + " but has no data."); b = false; }
 			foreach(FpMLElementBase e in this) {
 				b &= e.CheckRequired();
 			}
@@ -446,6 +447,8 @@ namespace Drasazo.Finance.FpML {
     
 	  public virtual bool Choose(FpMLElementBase c) {
 	    choice.ClearData();
+	    // ClearData leaves a required alternative with data, so every other alternative is emptied.
+	    foreach(FpMLElementBase e in this) { e.hasData = false; }
 	    c.ClearData();
 	    c.hasData = true;
 	    hasData = true;
@@ -467,7 +470,7 @@ namespace Drasazo.Finance.FpML {
 			    hasData = true; 
 			    choice = e; 
 			    ret = true;
-			  }
+			  } else { e.hasData = false; }
 			}
 			return(ret);
 		}

@@ -32,8 +32,9 @@ public class IndexReferenceInformation : FpMLElement {
 		groupIndex.Add(indexName,1);
 		groupIndex.Add(indexIds,0);
 		// The name-plus-ids group and ids on their own are alternatives; only one of them is read.
+		// Both hold the same ids list, which stays optional beside a name.
 		choiceIndex.Add(groupIndex);
-		choiceIndex.Add(indexIds,1);
+		choiceIndex.Add(indexIds);
 		elements.Add(choiceIndex,1);
 		
 		// These optional parts follow the index choice in the declared order.
