@@ -663,8 +663,8 @@ namespace draterex.FpMLPowerStation.Tests
                 Assert.False(streams[0].calculationPeriodAmount.calculation.isFloating());
                 Assert.True(streams[1].calculationPeriodAmount.calculation.isFloating());
                 xml = doc.ToXml();
-                Assert.Single(xml.Split(new[] { "<fixedRateSchedule>" }, StringSplitOptions.None).Skip(1));
-                Assert.Single(xml.Split(new[] { "<floatingRateCalculation>" }, StringSplitOptions.None).Skip(1));
+                Assert.Equal(1, xml.Split(new[] { "<fixedRateSchedule>" }, StringSplitOptions.None).Length - 1);
+                Assert.Equal(1, xml.Split(new[] { "<floatingRateCalculation>" }, StringSplitOptions.None).Length - 1);
 
                 streams[1].calculationPeriodAmount.calculation.ClearData("1");
                 Assert.False(streams[1].calculationPeriodAmount.calculation.isFloating());
