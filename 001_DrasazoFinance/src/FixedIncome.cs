@@ -1,7 +1,6 @@
 using System;
 
-// a named for the public namespace 
-//  used to avoid conflicts when including more than one library
+// A named public namespace, used to avoid conflicts when including more than one library.
 
 namespace Drasazo.Finance {
     public class FixedIncome {
