@@ -588,7 +588,7 @@ namespace Drasazo.Finance.FpML
         public ReportingRoles reportingRoles = new ReportingRoles();
         public Trade trade = new Trade();
         public Empty genericPositionConstituent = new Empty("genericPositionConstituent");    
-        public ScheduledDates scheduleDates = new ScheduledDates();
+        public ScheduledDates scheduledDates = new ScheduledDates();
         public Valuations valuations = new Valuations();
         
         public override void InitElements()
@@ -598,7 +598,7 @@ namespace Drasazo.Finance.FpML
             elements.Add((FpMLElementBase)reportingRoles,1);
             elements.Add((FpMLElementBase)trade,1);
             elements.Add((FpMLElementBase)genericPositionConstituent,0);
-            elements.Add((FpMLElementBase)scheduleDates,0);
+            elements.Add((FpMLElementBase)scheduledDates,0);
             elements.Add((FpMLElementBase)valuations,0);
         }
         
@@ -1074,7 +1074,7 @@ namespace Drasazo.Finance.FpML
     {
         public FpMLString name = new FpMLString("name");
         public Reference definitionReference = new Reference("definitionReference");
-        public Sensitivities sensitivites = new Sensitivities("sensitivity");
+        public Sensitivities sensitivities = new Sensitivities("sensitivity");
         public SensitivitySet()
         {
         }
@@ -1084,7 +1084,7 @@ namespace Drasazo.Finance.FpML
             attributes.Add("id");
             elements.Add((FpMLElementBase)name,0);
             elements.Add((FpMLElementBase)definitionReference,0);
-            elements.Add((FpMLElementBase)sensitivites,0);
+            elements.Add((FpMLElementBase)sensitivities,0);
         }
     }
     

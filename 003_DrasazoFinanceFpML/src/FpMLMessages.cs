@@ -63,14 +63,14 @@ namespace Drasazo.Finance.FpML
 	/// party.
 	/// </summary>
 	public class ConfirmationCancelled : ResponseMessage{
-		public TradeIdentifier tradedentifier = new TradeIdentifier();
+		public TradeIdentifier tradeIdentifier = new TradeIdentifier();
 		public Party party = new Party();
 
 
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)tradedentifier,1);
+			elements.Add((FpMLElementBase)tradeIdentifier,1);
 			elements.Add((FpMLElementBase)party,1);
 		}
 		
@@ -350,7 +350,7 @@ namespace Drasazo.Finance.FpML
 	/// optional.
 	/// </summary>
 	public class TradeDifference : FpMLElement	{
-		public FpMLEnum differencType = new FpMLEnum("differenceType",typeof(DifferenceTypeEnum));
+		public FpMLEnum differenceType = new FpMLEnum("differenceType",typeof(DifferenceTypeEnum));
 		public FpMLEnum differenceSeverity = new FpMLEnum("differenceSeverity",typeof(DifferenceSeverityEnum));
 		public FpMLString element = new FpMLString("element");
 		public FpMLString basePath = new FpMLString("basePath");
@@ -364,7 +364,7 @@ namespace Drasazo.Finance.FpML
 		 public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)differencType,1);
+			elements.Add((FpMLElementBase)differenceType,1);
 			elements.Add((FpMLElementBase)differenceSeverity,1);
 			elements.Add((FpMLElementBase)element,1);
 			elements.Add((FpMLElementBase)basePath,0);

@@ -429,7 +429,7 @@ namespace Drasazo.Finance.FpML
 	}
 	public class ReturnLegValuation : FpMLElement
 	{
-		public ReturnLegValuationPrice initalPrice			  = new ReturnLegValuationPrice("initialPrice");
+		public ReturnLegValuationPrice initialPrice			  = new ReturnLegValuationPrice("initialPrice");
 		public FpMLBool				  notionalReset			  = new FpMLBool("notionalReset");
 		public	ReturnLegValuationPrice	 valuationPriceInterim= new ReturnLegValuationPrice("valuationPriceInterim");
 		public	ReturnLegValuationPrice	 valuationPriceFinal  = new ReturnLegValuationPrice("valuationPriceFinal");
@@ -449,7 +449,7 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add(initalPrice,1);
+			elements.Add(initialPrice,1);
 			elements.Add(notionalReset,1);
 			elements.Add(valuationPriceInterim,0);
 			elements.Add(valuationPriceFinal,1);
