@@ -19,7 +19,7 @@ namespace Drasazo.Finance.FpML
 		// equityAmount
 		public	ReturnSwapAmount			equityAmount			= new ReturnSwapAmount("equityAmount");
 		// returnType
-		public	Return						return1					= new Return();
+		public	Return						@return					= new Return();
 		// notionalAdjustments
 		public	FpMLEnum					notionalAdjustments		= new FpMLEnum("notionalAdjustments",typeof(NotionalAdjustmentEnum));
 		// fxFeature
@@ -39,7 +39,7 @@ namespace Drasazo.Finance.FpML
 			elements.Add(valuation					,1);
 			elements.Add(notional					,1);
 			elements.Add(equityAmount				,1);
-			elements.Add(return1					,1);
+			elements.Add(@return					,1);
 			elements.Add(notionalAdjustments		,1);
 			elements.Add(fxFeature					,0);
 		}

@@ -397,7 +397,7 @@ namespace Drasazo.Finance.FpML
 		// amount
 		public ReturnSwapAmount			amount				  = new ReturnSwapAmount("amount");
 		// returnType
-		public	Return					return1				  = new Return();
+		public	Return					@return				  = new Return();
 		// notionAdjustments
 		public FpMLEnum					notionalAdjustments	  = new FpMLEnum("notionalAdjustments",typeof(NotionalAdjustmentEnum));
 		// fxFeature
@@ -418,7 +418,7 @@ namespace Drasazo.Finance.FpML
 			elements.Add(rateOfReturn				,1);
 			elements.Add(notional					,1);
 			elements.Add(amount						,1);
-			elements.Add(return1					,1);
+			elements.Add(@return					,1);
 			elements.Add(notionalAdjustments		,1);
 			elements.Add(fxFeature					,0);
 		}
