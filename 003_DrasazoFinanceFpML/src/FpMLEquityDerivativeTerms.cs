@@ -19,14 +19,14 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)changeInLaw,1);
-            elements.Add((FpMLElementBase)failureToDeliver,0);
-            elements.Add((FpMLElementBase)insolvencyFiling,1);
-            elements.Add((FpMLElementBase)hedgingDisruption,1);
-            elements.Add((FpMLElementBase)lossOfStockBorrow,1);
-            elements.Add((FpMLElementBase)increasedCostOfStockBorrow,1);
-            elements.Add((FpMLElementBase)increasedCostOfHedging,1);
-            elements.Add((FpMLElementBase)determiningPartyReference,1);
+            elements.Add(changeInLaw,1);
+            elements.Add(failureToDeliver,0);
+            elements.Add(insolvencyFiling,1);
+            elements.Add(hedgingDisruption,1);
+            elements.Add(lossOfStockBorrow,1);
+            elements.Add(increasedCostOfStockBorrow,1);
+            elements.Add(increasedCostOfHedging,1);
+            elements.Add(determiningPartyReference,1);
         }
 
     }
@@ -45,10 +45,10 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)averagingInOut,1);
-            elements.Add((FpMLElementBase)strikeFactor,0);
-            elements.Add((FpMLElementBase)averagingPeriodIn,0);
-            elements.Add((FpMLElementBase)averagingPeriodOut,0);
+            elements.Add(averagingInOut,1);
+            elements.Add(strikeFactor,0);
+            elements.Add(averagingPeriodIn,0);
+            elements.Add(averagingPeriodOut,0);
         }
     }
 
@@ -63,8 +63,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)barrierCap,0);
-            elements.Add((FpMLElementBase)barrierFloor,0);
+            elements.Add(barrierCap,0);
+            elements.Add(barrierFloor,0);
         }
     }
 
@@ -80,9 +80,9 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)determinationMethod,0);
-            elements.Add((FpMLElementBase)relativeDate,0);
-            elements.Add((FpMLElementBase)fxSpotRateSource,0);
+            elements.Add(determinationMethod,0);
+            elements.Add(relativeDate,0);
+            elements.Add(fxSpotRateSource,0);
         }
     }
 
@@ -105,12 +105,12 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)description,1);
-            elements.Add((FpMLElementBase)instrumentIds,1);
-            elements.Add((FpMLElementBase)currency,0);
-            elements.Add((FpMLElementBase)exchangeIds,0);
-            elements.Add((FpMLElementBase)relatedExchangeIds,0);
-            elements.Add((FpMLElementBase)clearanceSystems,0);
+            elements.Add(description,1);
+            elements.Add(instrumentIds,1);
+            elements.Add(currency,0);
+            elements.Add(exchangeIds,0);
+            elements.Add(relatedExchangeIds,0);
+            elements.Add(clearanceSystems,0);
         }
     }
 
@@ -129,9 +129,9 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)schedules,0);
-            elements.Add((FpMLElementBase)averagingDateTimes,0);
-            elements.Add((FpMLElementBase)marketDisruption,0);
+            elements.Add(schedules,0);
+            elements.Add(averagingDateTimes,0);
+            elements.Add(marketDisruption,0);
         }
     }
 
@@ -150,9 +150,9 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)shareForShare,1);
-            elements.Add((FpMLElementBase)shareForOther,1);
-            elements.Add((FpMLElementBase)shareForCombined,1);
+            elements.Add(shareForShare,1);
+            elements.Add(shareForOther,1);
+            elements.Add(shareForCombined,1);
         }
     }
 
@@ -175,12 +175,12 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)startDate,1);
-            elements.Add((FpMLElementBase)endDate,1);
-            elements.Add((FpMLElementBase)frequency,1);
-            elements.Add((FpMLElementBase)frequencyType,1);
-            elements.Add((FpMLElementBase)weekNumber,0);
-            elements.Add((FpMLElementBase)dayOfWeek,0);
+            elements.Add(startDate,1);
+            elements.Add(endDate,1);
+            elements.Add(frequency,1);
+            elements.Add(frequencyType,1);
+            elements.Add(weekNumber,0);
+            elements.Add(dayOfWeek,0);
         }
  
         /// <summary>
@@ -240,13 +240,13 @@ namespace Drasazo.Finance.FpML
             base.InitElements();
             attributes.Add("id");
             // Choice members are added before the choice itself is registered as a child.
-            choiceDate.Add((FpMLElementBase)valuationDate);
-            choiceDate.Add((FpMLElementBase)valuationDates);
-            elements.Add((FpMLElementBase)choiceDate,0);
-            elements.Add((FpMLElementBase)valuationTimeType,0);
-            elements.Add((FpMLElementBase)valuationTime,0);
-            elements.Add((FpMLElementBase)futuresPriceValuation,0);
-            elements.Add((FpMLElementBase)optionsPriceValuation ,0);
+            choiceDate.Add(valuationDate);
+            choiceDate.Add(valuationDates);
+            elements.Add(choiceDate,0);
+            elements.Add(valuationTimeType,0);
+            elements.Add(valuationTime,0);
+            elements.Add(futuresPriceValuation,0);
+            elements.Add(optionsPriceValuation ,0);
         }
     }
 
@@ -267,9 +267,9 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
             attributes.Add("id");
-            choiceDate.Add((FpMLElementBase)adjustableDate);
-            choiceDate.Add((FpMLElementBase)relativeDateSequence);
-            elements.Add((FpMLElementBase)choiceDate,1);
+            choiceDate.Add(adjustableDate);
+            choiceDate.Add(relativeDateSequence);
+            elements.Add(choiceDate,1);
         }
     }
 
@@ -298,17 +298,17 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)mergerEvents,0);
-            elements.Add((FpMLElementBase)tenderOffer,0);
-            elements.Add((FpMLElementBase)tenderOfferEvents,0);
-            elements.Add((FpMLElementBase)compositionOfCombinedConsideration,0);
-            elements.Add((FpMLElementBase)indexAdjustmentEvents,0);
-            choiceEvent.Add((FpMLElementBase)additionalDisruptionEvents);
-            choiceEvent.Add((FpMLElementBase)failureToDeliver);
-            elements.Add((FpMLElementBase)choiceEvent,1);
-            elements.Add((FpMLElementBase)representations,0);
-            elements.Add((FpMLElementBase)nationalisationOrInsolvency,0);
-            elements.Add((FpMLElementBase)delisting,0);
+            elements.Add(mergerEvents,0);
+            elements.Add(tenderOffer,0);
+            elements.Add(tenderOfferEvents,0);
+            elements.Add(compositionOfCombinedConsideration,0);
+            elements.Add(indexAdjustmentEvents,0);
+            choiceEvent.Add(additionalDisruptionEvents);
+            choiceEvent.Add(failureToDeliver);
+            elements.Add(choiceEvent,1);
+            elements.Add(representations,0);
+            elements.Add(nationalisationOrInsolvency,0);
+            elements.Add(delisting,0);
         }
     }
 
@@ -329,14 +329,14 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)payerPartyReference ,1);
-            elements.Add((FpMLElementBase)receiverPartyReference,1);
-            choiceAmount.Add((FpMLElementBase)levelPercentage);
-            choiceAmount.Add((FpMLElementBase)amount);
-            elements.Add((FpMLElementBase)choiceAmount,1);
-            elements.Add((FpMLElementBase)time,0);
-            elements.Add((FpMLElementBase)currency,0);
-            elements.Add((FpMLElementBase)featurePaymentDate,0);
+            elements.Add(payerPartyReference ,1);
+            elements.Add(receiverPartyReference,1);
+            choiceAmount.Add(levelPercentage);
+            choiceAmount.Add(amount);
+            elements.Add(choiceAmount,1);
+            elements.Add(time,0);
+            elements.Add(currency,0);
+            elements.Add(featurePaymentDate,0);
         }
     }
 
@@ -356,10 +356,10 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)referenceCurrency);
-            choiceFeature.Add((FpMLElementBase)composite);
-            choiceFeature.Add((FpMLElementBase)quanto);
-            elements.Add((FpMLElementBase)choiceFeature);
+            elements.Add(referenceCurrency);
+            choiceFeature.Add(composite);
+            choiceFeature.Add(quanto);
+            elements.Add(choiceFeature);
         }
     }
 
@@ -375,9 +375,9 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)indexModification,1);
-            elements.Add((FpMLElementBase)indexCancellation,1);
-            elements.Add((FpMLElementBase)indexDisruption,1);
+            elements.Add(indexModification,1);
+            elements.Add(indexCancellation,1);
+            elements.Add(indexDisruption,1);
         }
     }
 
@@ -389,8 +389,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)knockIn,0);
-            elements.Add((FpMLElementBase)knockOut,0);
+            elements.Add(knockIn,0);
+            elements.Add(knockOut,0);
         }
     }
 
@@ -402,8 +402,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)makeWholeDate,1);
-            elements.Add((FpMLElementBase)recallSpread,1);
+            elements.Add(makeWholeDate,1);
+            elements.Add(recallSpread,1);
         }
     }
 
@@ -436,10 +436,10 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)asian,0);
-            elements.Add((FpMLElementBase)barrier,0);
-            elements.Add((FpMLElementBase)knock,0);
-            elements.Add((FpMLElementBase)passThrough,0);
+            elements.Add(asian,0);
+            elements.Add(barrier,0);
+            elements.Add(knock,0);
+            elements.Add(passThrough,0);
         }
     }
 
@@ -452,7 +452,7 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)passThroughItems,1);
+            elements.Add(passThroughItems,1);
         }
     }
 

@@ -34,13 +34,13 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
             // Both amounts in a group are required whenever that group is the one chosen.
-            groupNotional.Add((FpMLElementBase)decreaseInNotionalAmount,1);
-            groupNotional.Add((FpMLElementBase)outstandingNotionalAmount,1);
-            choiceAmount.Add((FpMLElementBase)groupNotional);
-            groupOption.Add((FpMLElementBase)decreaseInNumberOfOptions,1);
-            groupOption.Add((FpMLElementBase)outstandingNumberOfOptions,1);
-            choiceAmount.Add((FpMLElementBase)groupOption);
-            elements.Add((FpMLElementBase)choiceAmount,1);  
+            groupNotional.Add(decreaseInNotionalAmount,1);
+            groupNotional.Add(outstandingNotionalAmount,1);
+            choiceAmount.Add(groupNotional);
+            groupOption.Add(decreaseInNumberOfOptions,1);
+            groupOption.Add(outstandingNumberOfOptions,1);
+            choiceAmount.Add(groupOption);
+            elements.Add(choiceAmount,1);  
         }
     }
 
@@ -68,9 +68,9 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)blockTradeIdentifier,1);
-            elements.Add((FpMLElementBase)allocations,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(blockTradeIdentifier,1);
+            elements.Add(allocations,1);
+            elements.Add(parties,1);
         }
     }
     
@@ -85,8 +85,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)amendment,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(amendment,1);
+            elements.Add(parties,1);
         }
     }
 
@@ -112,8 +112,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)increase,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(increase,1);
+            elements.Add(parties,1);
         }
     }
     
@@ -128,8 +128,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)novation,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(novation,1);
+            elements.Add(parties,1);
         }
     }
 
@@ -144,8 +144,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)termination,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(termination,1);
+            elements.Add(parties,1);
         }
     }
 
@@ -173,14 +173,14 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)resourceId,1);
-            elements.Add((FpMLElementBase)language,0);
-            elements.Add((FpMLElementBase)sizeInBytes,0);
-            elements.Add((FpMLElementBase)length,0);
-            elements.Add((FpMLElementBase)mimeType,1);
-            elements.Add((FpMLElementBase)name,0);
-            elements.Add((FpMLElementBase)comments,0);
-            elements.Add((FpMLElementBase)url,0);
+            elements.Add(resourceId,1);
+            elements.Add(language,0);
+            elements.Add(sizeInBytes,0);
+            elements.Add(length,0);
+            elements.Add(mimeType,1);
+            elements.Add(name,0);
+            elements.Add(comments,0);
+            elements.Add(url,0);
         }
     }
 
@@ -198,7 +198,7 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
             FpMLSchemeAttribute s = new FpMLSchemeAttribute("resourceIdScheme");
-            attributes.Add((FpMLAttribute)s);
+            attributes.Add(s);
         }
   
     }
@@ -219,8 +219,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)lengthUnit,1);
-            elements.Add((FpMLElementBase)lengthValue,1);
+            elements.Add(lengthUnit,1);
+            elements.Add(lengthValue,1);
         }
     }
 
@@ -235,7 +235,7 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)partialExerciseAmount,0);
+            elements.Add(partialExerciseAmount,0);
         }
     }
     
@@ -274,15 +274,15 @@ namespace Drasazo.Finance.FpML
             base.InitElements();
             // The order of Add calls sets the order of the child elements, and with it the XML and
             // HTML order.
-            choiceTrade.Add((FpMLElementBase)trade);
-            choiceTrade.Add((FpMLElementBase)tradeReference);
-            elements.Add((FpMLElementBase)choiceTrade,1);
-            elements.Add((FpMLElementBase)terminationTradeDate,1);
-            elements.Add((FpMLElementBase)terminationEffectiveDate,1);
-            choiceType.Add((FpMLElementBase)full);
-            choiceType.Add((FpMLElementBase)partial);
-            elements.Add((FpMLElementBase)choiceType,1);
-            elements.Add((FpMLElementBase)payment,0);
+            choiceTrade.Add(trade);
+            choiceTrade.Add(tradeReference);
+            elements.Add(choiceTrade,1);
+            elements.Add(terminationTradeDate,1);
+            elements.Add(terminationEffectiveDate,1);
+            choiceType.Add(full);
+            choiceType.Add(partial);
+            elements.Add(choiceType,1);
+            elements.Add(payment,0);
         }
     }
     
@@ -297,8 +297,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)termination,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(termination,1);
+            elements.Add(parties,1);
         }
     }
     
@@ -313,8 +313,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)trade,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(trade,1);
+            elements.Add(parties,1);
         }
     }
     
@@ -339,10 +339,10 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            choiceTrade.Add((FpMLElementBase)originalTrade);
-            choiceTrade.Add((FpMLElementBase)originalTradeIdentifier);
-            elements.Add((FpMLElementBase)choiceTrade,0);
-            elements.Add((FpMLElementBase)amendedTrade,1);
+            choiceTrade.Add(originalTrade);
+            choiceTrade.Add(originalTradeIdentifier);
+            elements.Add(choiceTrade,0);
+            elements.Add(amendedTrade,1);
         }
     }
     
@@ -357,8 +357,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)amendment,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(amendment,1);
+            elements.Add(parties,1);
         }
     }
     
@@ -373,8 +373,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)amendment,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(amendment,1);
+            elements.Add(parties,1);
         }
     }
     
@@ -389,8 +389,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)tradeIdentifiers,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(tradeIdentifiers,1);
+            elements.Add(parties,1);
         }
     }
     
@@ -405,8 +405,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)trade,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(trade,1);
+            elements.Add(parties,1);
         }
     }
     
@@ -421,8 +421,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)increase,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(increase,1);
+            elements.Add(parties,1);
         }
     }
     
@@ -437,8 +437,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)increase,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(increase,1);
+            elements.Add(parties,1);
         }
     }
     
@@ -453,8 +453,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)novation,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(novation,1);
+            elements.Add(parties,1);
         }
     }
 
@@ -485,8 +485,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)termination,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(termination,1);
+            elements.Add(parties,1);
         }
     }
 
@@ -501,8 +501,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)termination,1);
-            elements.Add((FpMLElementBase)parties,1);
+            elements.Add(termination,1);
+            elements.Add(parties,1);
         }
     }
 
@@ -526,8 +526,8 @@ namespace Drasazo.Finance.FpML
             base.InitElements();
             attributes.Add("id");
             attributes.Add("definitionRef");
-            elements.Add((FpMLElementBase)objectReference,1);
-            elements.Add((FpMLElementBase)valuationScenarioReference,0);
+            elements.Add(objectReference,1);
+            elements.Add(valuationScenarioReference,0);
         }
     }
     
@@ -550,8 +550,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)quotes,0);
-            elements.Add((FpMLElementBase)fxRates,0);
+            elements.Add(quotes,0);
+            elements.Add(fxRates,0);
         }
     }
     
@@ -566,11 +566,11 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
             attributes.Add("id");
-            elements.Add((FpMLElementBase)name,0);
-            elements.Add((FpMLElementBase)baseValuationScenario,1);
-            elements.Add((FpMLElementBase)valuationDate,0);
-            elements.Add((FpMLElementBase)marketReference,0);
-            elements.Add((FpMLElementBase)shifts,0);
+            elements.Add(name,0);
+            elements.Add(baseValuationScenario,1);
+            elements.Add(valuationDate,0);
+            elements.Add(marketReference,0);
+            elements.Add(shifts,0);
         }
 
         public FpMLString name = new FpMLString("name");
@@ -595,11 +595,11 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
             attributes.Add("id");
-            elements.Add((FpMLElementBase)reportingRoles,1);
-            elements.Add((FpMLElementBase)trade,1);
-            elements.Add((FpMLElementBase)genericPositionConstituent,0);
-            elements.Add((FpMLElementBase)scheduledDates,0);
-            elements.Add((FpMLElementBase)valuations,0);
+            elements.Add(reportingRoles,1);
+            elements.Add(trade,1);
+            elements.Add(genericPositionConstituent,0);
+            elements.Add(scheduledDates,0);
+            elements.Add(valuations,0);
         }
         
         public Position()
@@ -621,8 +621,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)trade);
-            elements.Add((FpMLElementBase)tradeReference);
+            elements.Add(trade);
+            elements.Add(tradeReference);
         }
         
         public PositionConstituent()
@@ -640,8 +640,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)originalInputReference,1);
-            elements.Add((FpMLElementBase)replacementInputReference,1);
+            elements.Add(originalInputReference,1);
+            elements.Add(replacementInputReference,1);
         }
     }
 
@@ -674,19 +674,19 @@ namespace Drasazo.Finance.FpML
         /// </summary>
         public override void InitElements() 
         {
-            elements.Add((FpMLElementBase)value,0);
-            elements.Add((FpMLElementBase)measureType,0);
-            elements.Add((FpMLElementBase)quoteUnits,0);
-            elements.Add((FpMLElementBase)side,0);
-            elements.Add((FpMLElementBase)currency,0);
-            elements.Add((FpMLElementBase)timing,0);
-            choiceSite.Add((FpMLElementBase)businessCenter);
-            choiceSite.Add((FpMLElementBase)exchangeId);
-            elements.Add((FpMLElementBase)choiceSite,1);
-            elements.Add((FpMLElementBase)time,0);
-            elements.Add((FpMLElementBase)expiryTime,0);
-            elements.Add((FpMLElementBase)cashFlowType,0);
-            elements.Add((FpMLElementBase)sensitivitySet,0);
+            elements.Add(value,0);
+            elements.Add(measureType,0);
+            elements.Add(quoteUnits,0);
+            elements.Add(side,0);
+            elements.Add(currency,0);
+            elements.Add(timing,0);
+            choiceSite.Add(businessCenter);
+            choiceSite.Add(exchangeId);
+            elements.Add(choiceSite,1);
+            elements.Add(time,0);
+            elements.Add(expiryTime,0);
+            elements.Add(cashFlowType,0);
+            elements.Add(sensitivitySet,0);
         }
     }
 
@@ -703,10 +703,10 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)baseParty,1);
-            elements.Add((FpMLElementBase)activityProvider,0);
-            elements.Add((FpMLElementBase)positionProvider,0);
-            elements.Add((FpMLElementBase)valuationProvider,0);
+            elements.Add(baseParty,1);
+            elements.Add(activityProvider,0);
+            elements.Add(positionProvider,0);
+            elements.Add(valuationProvider,0);
         }
     }
 
@@ -729,13 +729,13 @@ namespace Drasazo.Finance.FpML
 
         public override void InitElements() 
         {
-            elements.Add((FpMLElementBase)adjustedDate,0);
-            elements.Add((FpMLElementBase)unadjustedDate,0);
-            elements.Add((FpMLElementBase)type,1);
-            elements.Add((FpMLElementBase)assetReference,0);
-            choiceAssociatedValue.Add((FpMLElementBase)associatedValue);
-            choiceAssociatedValue.Add((FpMLElementBase)associatedValueReference);
-            elements.Add((FpMLElementBase)choiceAssociatedValue,1);
+            elements.Add(adjustedDate,0);
+            elements.Add(unadjustedDate,0);
+            elements.Add(type,1);
+            elements.Add(assetReference,0);
+            choiceAssociatedValue.Add(associatedValue);
+            choiceAssociatedValue.Add(associatedValueReference);
+            elements.Add(choiceAssociatedValue,1);
         }
     }
  
@@ -1023,7 +1023,7 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
             FpMLSchemeAttribute s = new FpMLSchemeAttribute("scheduledDateTypeScheme");
-            attributes.Add((FpMLAttribute)s);
+            attributes.Add(s);
         }
     }
     
@@ -1082,9 +1082,9 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             attributes.Add("id");
-            elements.Add((FpMLElementBase)name,0);
-            elements.Add((FpMLElementBase)definitionReference,0);
-            elements.Add((FpMLElementBase)sensitivities,0);
+            elements.Add(name,0);
+            elements.Add(definitionReference,0);
+            elements.Add(sensitivities,0);
         }
     }
     
@@ -1102,8 +1102,8 @@ namespace Drasazo.Finance.FpML
 
         public override void InitElements()
         {
-            Add((FpMLElementBase)valuation);
-            Add((FpMLElementBase)valuationReference);
+            Add(valuation);
+            Add(valuationReference);
         }
     }
 
@@ -1119,11 +1119,11 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
             attributes.Add("id");
-            elements.Add((FpMLElementBase)name,0);
-            elements.Add((FpMLElementBase)valuationDate,1);
-            elements.Add((FpMLElementBase)marketReference,0);
-            elements.Add((FpMLElementBase)shifts,0);
-            elements.Add((FpMLElementBase)replacements,0);
+            elements.Add(name,0);
+            elements.Add(valuationDate,1);
+            elements.Add(marketReference,0);
+            elements.Add(shifts,0);
+            elements.Add(replacements,0);
         }
         
         public ValuationScenario()
@@ -1153,14 +1153,14 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
             attributes.Add("id");
-            elements.Add((FpMLElementBase)name,0);
-            elements.Add((FpMLElementBase)valuationScenarios,0);
-            elements.Add((FpMLElementBase)valuationScenarioReferences,0);
-            elements.Add((FpMLElementBase)baseParty,0);
-            elements.Add((FpMLElementBase)quotationCharacteristics,0);
-            elements.Add((FpMLElementBase)sensitivitySetDefinitions,0);
-            elements.Add((FpMLElementBase)detail,0);
-            elements.Add((FpMLElementBase)assetValuations,0);
+            elements.Add(name,0);
+            elements.Add(valuationScenarios,0);
+            elements.Add(valuationScenarioReferences,0);
+            elements.Add(baseParty,0);
+            elements.Add(quotationCharacteristics,0);
+            elements.Add(sensitivitySetDefinitions,0);
+            elements.Add(detail,0);
+            elements.Add(assetValuations,0);
         }
         
         public ValuationSet()
@@ -1178,7 +1178,7 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
             FpMLSchemeAttribute s = new FpMLSchemeAttribute("valuationSetDetailScheme");
-            attributes.Add((FpMLAttribute)s);
+            attributes.Add(s);
         }
     }
 
@@ -1193,8 +1193,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)weightedPartial,1);
-            elements.Add((FpMLElementBase)power,1);
+            elements.Add(weightedPartial,1);
+            elements.Add(power,1);
         }
         
         public DenominatorTerm()
@@ -1211,7 +1211,7 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
             FpMLSchemeAttribute s = new FpMLSchemeAttribute("derivativeCalculationMethodScheme");
-            attributes.Add((FpMLAttribute)s);
+            attributes.Add(s);
         }   
     }
 
@@ -1241,16 +1241,16 @@ namespace Drasazo.Finance.FpML
         public override void InitElements()
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)method,0);
+            elements.Add(method,0);
             // The finite-difference members are added without a count, so they take the default
             // occurrence of that Add overload.
-            groupFiniteDifference.Add((FpMLElementBase)perturbationAmount);
-            groupFiniteDifference.Add((FpMLElementBase)averaged);
-            groupFiniteDifference.Add((FpMLElementBase)perturbationType);
-            choiceParameter.Add((FpMLElementBase)groupFiniteDifference);
-            choiceParameter.Add((FpMLElementBase)derivativeFormula);
-            choiceParameter.Add((FpMLElementBase)replacementMarketInput);
-            elements.Add((FpMLElementBase)choiceParameter,1);
+            groupFiniteDifference.Add(perturbationAmount);
+            groupFiniteDifference.Add(averaged);
+            groupFiniteDifference.Add(perturbationType);
+            choiceParameter.Add(groupFiniteDifference);
+            choiceParameter.Add(derivativeFormula);
+            choiceParameter.Add(replacementMarketInput);
+            elements.Add(choiceParameter,1);
         }
     }
 
@@ -1264,8 +1264,8 @@ namespace Drasazo.Finance.FpML
         public override void InitElements() 
         {
             base.InitElements();
-            elements.Add((FpMLElementBase)term,1);
-            elements.Add((FpMLElementBase)denominatorTerm,1);
+            elements.Add(term,1);
+            elements.Add(denominatorTerm,1);
         }
     }
 

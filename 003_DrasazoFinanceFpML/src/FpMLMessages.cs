@@ -12,8 +12,8 @@ namespace Drasazo.Finance.FpML
 		 public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)tradeIdentifier,1);
-			elements.Add((FpMLElementBase)differences,0);
+			elements.Add(tradeIdentifier,1);
+			elements.Add(differences,0);
 		}
 		
 		public BestFitTrade()
@@ -31,8 +31,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)partyTradeIdentifier,1);
-			elements.Add((FpMLElementBase)party,1);
+			elements.Add(partyTradeIdentifier,1);
+			elements.Add(party,1);
 		}
 		public CancelTradeConfirmation()	{
 		}
@@ -50,8 +50,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)partyTradeIdentifier,1);
-			elements.Add((FpMLElementBase)party,1);
+			elements.Add(partyTradeIdentifier,1);
+			elements.Add(party,1);
 		}
 		
 		public CancelTradeMatch()	{
@@ -70,8 +70,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)tradeIdentifier,1);
-			elements.Add((FpMLElementBase)party,1);
+			elements.Add(tradeIdentifier,1);
+			elements.Add(party,1);
 		}
 		
 		public ConfirmationCancelled()	{
@@ -88,8 +88,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)partyTradeIdentifier,1);
-			elements.Add((FpMLElementBase)party,1);
+			elements.Add(partyTradeIdentifier,1);
+			elements.Add(party,1);
 		}
 		public ConfirmTrade()	{
 		}
@@ -106,8 +106,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)trade,1);
-			elements.Add((FpMLElementBase)parties,1);
+			elements.Add(trade,1);
+			elements.Add(parties,1);
 		}
 		
 		public ModifyTradeConfirmation()	{
@@ -126,8 +126,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)trade,1);
-			elements.Add((FpMLElementBase)parties,1);
+			elements.Add(trade,1);
+			elements.Add(parties,1);
 		}
 		
 		
@@ -147,8 +147,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)trade,1);
-			elements.Add((FpMLElementBase)parties,1);
+			elements.Add(trade,1);
+			elements.Add(parties,1);
 		}
 		
 		
@@ -167,8 +167,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)trade,1);
-			elements.Add((FpMLElementBase)parties,1);
+			elements.Add(trade,1);
+			elements.Add(parties,1);
 		}
 		
 		public RequestTradeMatch()	{
@@ -185,8 +185,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)trade,1);
-			elements.Add((FpMLElementBase)parties,1);
+			elements.Add(trade,1);
+			elements.Add(parties,1);
 		}
 		public TradeAffirmation()	{
 		}
@@ -202,8 +202,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)tradeIdentifiers,1);
-			elements.Add((FpMLElementBase)parties,1);
+			elements.Add(tradeIdentifiers,1);
+			elements.Add(parties,1);
 		}
 		
 		public TradeAffirmed()	{
@@ -226,9 +226,9 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)tradeIdentifier,1);
-			elements.Add((FpMLElementBase)bestFitTradeIds,0);
-			elements.Add((FpMLElementBase)parties,1);
+			elements.Add(tradeIdentifier,1);
+			elements.Add(bestFitTradeIds,0);
+			elements.Add(parties,1);
 		}
 		
 		public TradeAlleged()	{
@@ -247,8 +247,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)tradeIdentifier,1);
-			elements.Add((FpMLElementBase)party,1);
+			elements.Add(tradeIdentifier,1);
+			elements.Add(party,1);
 		}
 		public TradeAlreadyMatched()	{
 		}
@@ -265,8 +265,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)tradeIdentifier,1);
-			elements.Add((FpMLElementBase)party,1);
+			elements.Add(tradeIdentifier,1);
+			elements.Add(party,1);
 		}
 		public TradeAlreadySubmitted()	{
 		}
@@ -283,8 +283,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)trade,1);
-			elements.Add((FpMLElementBase)parties,1);
+			elements.Add(trade,1);
+			elements.Add(parties,1);
 		}
 		
 		public TradeConfirmed()	{
@@ -364,16 +364,16 @@ namespace Drasazo.Finance.FpML
 		 public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)differenceType,1);
-			elements.Add((FpMLElementBase)differenceSeverity,1);
-			elements.Add((FpMLElementBase)element,1);
-			elements.Add((FpMLElementBase)basePath,0);
-			elements.Add((FpMLElementBase)baseValue,0);
-			elements.Add((FpMLElementBase)otherPath,0);
-			elements.Add((FpMLElementBase)otherValue,0);
-			elements.Add((FpMLElementBase)missingElements,0);
-			elements.Add((FpMLElementBase)extraElements,0);
-			elements.Add((FpMLElementBase)message,1);
+			elements.Add(differenceType,1);
+			elements.Add(differenceSeverity,1);
+			elements.Add(element,1);
+			elements.Add(basePath,0);
+			elements.Add(baseValue,0);
+			elements.Add(otherPath,0);
+			elements.Add(otherValue,0);
+			elements.Add(missingElements,0);
+			elements.Add(extraElements,0);
+			elements.Add(message,1);
 		}
 		
 		public TradeDifference()	{
@@ -392,9 +392,9 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)tradeIdentifiers,1);
-			elements.Add((FpMLElementBase)differences,0);
-			elements.Add((FpMLElementBase)parties,1);
+			elements.Add(tradeIdentifiers,1);
+			elements.Add(differences,0);
+			elements.Add(parties,1);
 		}
 		
 		public TradeMatched()	{
@@ -415,9 +415,9 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)tradeIdentifier,1);
-			elements.Add((FpMLElementBase)bestFitTrades);
-			elements.Add((FpMLElementBase)parties,1);
+			elements.Add(tradeIdentifier,1);
+			elements.Add(bestFitTrades);
+			elements.Add(parties,1);
 		}
 		
 		public TradeMismatched()	{
@@ -438,9 +438,9 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add((FpMLElementBase)tradeIdentifier,1);
-			elements.Add((FpMLElementBase)bestFitTrades,0);
-			elements.Add((FpMLElementBase)parties,1);
+			elements.Add(tradeIdentifier,1);
+			elements.Add(bestFitTrades,0);
+			elements.Add(parties,1);
 		}
 		
 		public TradeUnmatched()

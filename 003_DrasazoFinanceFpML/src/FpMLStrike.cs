@@ -29,9 +29,9 @@ namespace Drasazo.Finance.FpML
 			attributes.Add("id");
 			// The second argument is the required flag: 1 marks the child as mandatory, 0 as
 			// optional.
-			elements.Add((FpMLElementBase)strikeRate,1);
-			elements.Add((FpMLElementBase)buyer,0);
-			elements.Add((FpMLElementBase)seller,0);
+			elements.Add(strikeRate,1);
+			elements.Add(buyer,0);
+			elements.Add(seller,0);
 		}
 		
 		
@@ -56,8 +56,8 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements ();
-			elements.Add((FpMLElementBase)buyer,0);
-			elements.Add((FpMLElementBase)seller,0);
+			elements.Add(buyer,0);
+			elements.Add(seller,0);
 		}
 		
 		
