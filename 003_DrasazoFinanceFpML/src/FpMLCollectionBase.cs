@@ -72,7 +72,7 @@ namespace Drasazo.Finance.FpML {
 		public void RemoveAt(int index) {
 		}
 		public void Insert(int index, object value) {
-			List.Insert(index, (object)value);
+			List.Insert(index, value);
 		}
 		public void Remove(object value) {
 		}

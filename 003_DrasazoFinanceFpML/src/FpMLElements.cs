@@ -389,9 +389,9 @@ namespace Drasazo.Finance.FpML {
 			          // declared in this collection.
 			          FpMLElement rr = (FpMLElement)this["receiverPartyReference"];
 			          if(rr.hasData) {
-			   	        if((FpMLBase)rr.attributes.GetAttribute("href") == (FpMLBase)p.attributes.GetAttribute("href")) { sub = false; debug = "payerPartyReference=receiverPartyReference"; } else { sub = true; debug = "payerPartyReference is not equal to receivePartyReference"; }
+			   	        if(rr.attributes.GetAttribute("href") == p.attributes.GetAttribute("href")) { sub = false; debug = "payerPartyReference=receiverPartyReference"; } else { sub = true; debug = "payerPartyReference is not equal to receivePartyReference"; }
 			          } else {
-			   	        sub = true; debug = "payerPartyReference=" + (string)(FpMLBase)p.attributes.GetAttribute("href") + " but no receiverPartyReference";
+			   	        sub = true; debug = "payerPartyReference=" + (string)p.attributes.GetAttribute("href") + " but no receiverPartyReference";
 			          }
 			          FpMLDocument.rules.ValidateResult(p, rule, sub, debug);
 			          ret &= sub;

@@ -79,7 +79,7 @@ namespace Drasazo.Finance.FpML
 		/// </summary>
 		public static implicit operator Decimal(Money m)
 		{
-			return (Decimal)m.amount;
+			return m.amount;
 		}
 		public override void InitElements()
 		{

@@ -216,27 +216,27 @@ namespace Drasazo.Finance.FpML
 		public Interval ToShorter(string name)
 		{
 			Interval re=new Interval(name);
-			switch ((string)this.period.innerText)
+			switch (this.period.innerText)
 			{
 				case "Y":				
 					re.period.innerText="M";
-					re.periodMultiplier=(FpMLInt)this.periodMultiplier *12;
+					re.periodMultiplier=this.periodMultiplier *12;
 					break;
 				case "M":
 					re.period.innerText="M";
-					re.periodMultiplier=(FpMLInt)this.periodMultiplier;
+					re.periodMultiplier=this.periodMultiplier;
 					break;
 				case "W":
 					re.period.innerText="D";
-					re.periodMultiplier=(FpMLInt)this.periodMultiplier*7;
+					re.periodMultiplier=this.periodMultiplier*7;
 					break;
 				case "D":
 					re.period.innerText="D";
-					re.periodMultiplier=(FpMLInt)this.periodMultiplier;
+					re.periodMultiplier=this.periodMultiplier;
 					break;
 				case "T":
 					re.period.innerText="M";
-					re.periodMultiplier=(FpMLInt)this.periodMultiplier*3;
+					re.periodMultiplier=this.periodMultiplier*3;
 					break;
 				// Any other period text returns this same instance rather than a copy, so changing
 				// the result also changes the original.
@@ -694,11 +694,11 @@ namespace Drasazo.Finance.FpML
 		public BusinessCenterTime(string name):base(name){}
 		public static bool operator <(BusinessCenterTime t1,BusinessCenterTime t2)
 		{
-			return (FpMLDate)t1.hourMinuteTime<(FpMLDate)t2.hourMinuteTime;
+			return t1.hourMinuteTime<t2.hourMinuteTime;
 		}
 		public static bool operator >(BusinessCenterTime t1,BusinessCenterTime t2)
 		{
-			return (FpMLDate)t1.hourMinuteTime>(FpMLDate)t2.hourMinuteTime;
+			return t1.hourMinuteTime>t2.hourMinuteTime;
 		}
 		/// <summary>
 		/// The hash is based on the time only, so it agrees with the time-only ordering operators.
