@@ -87,8 +87,7 @@ namespace Drasazo.Finance.FpML
 			// A required attribute is written even when empty, for example as ` name=""`.
 			if (hasData || minOccurs>0)
 			{
-				string str =  " "+tagName+"=\""+SecurityElement.Escape(innerText)+"\"";
-				return str;
+				return " "+tagName+"=\""+SecurityElement.Escape(innerText)+"\"";
 			}
 			return "";
 		}

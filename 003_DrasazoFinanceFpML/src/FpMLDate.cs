@@ -24,8 +24,7 @@ namespace Drasazo.Finance.FpML
 		{
 			try{
 				// Conversion parses the XML text on every call rather than reading m_v.
-				DateTime v = System.Xml.XmlConvert.ToDateTime(d.innerText);
-				return v;
+				return System.Xml.XmlConvert.ToDateTime(d.innerText);
 			}
 			catch
 			{
@@ -125,8 +124,7 @@ namespace Drasazo.Finance.FpML
 		{
 			// Writes from the stored m_v rather than innerText, so it shows only values that were
 			// parsed or set through v.
-			string aStr = TimeToXml(tagName,m_v);
-			return aStr;
+			return TimeToXml(tagName,m_v);
 		}
 	}
 

@@ -15,8 +15,7 @@ namespace Drasazo.Finance.FpML
 		{
 			// Returns a new value with the same tag and leaves the original unchanged.
 			FpMLInt newFV = new FpMLInt(fv.tagName);
-			int v=0;
-			v= System.Convert.ToInt32(fv.innerText)*i;
+			int v= System.Convert.ToInt32(fv.innerText)*i;
 			newFV.innerText=v.ToString();
 			return newFV;
 		}

@@ -871,8 +871,7 @@ namespace Drasazo.Finance.FpML
             }
             else
             {
-                FpMLElementBase e = new FpMLElementBase();
-                return e;
+                return new FpMLElementBase();
             }
         }
 

@@ -45,8 +45,6 @@ namespace Drasazo.Finance.FpML
                 // Throws if a documentation element has no xml:lang attribute.
                 language = annot.Attributes["xml:lang"].Value;
                 descriptionText = annot.InnerText;
-                xmlkey = "";
-
                 xmlkey = language + ":" + keyName;
                 if (description.ContainsKey(xmlkey)) description.Remove(xmlkey);
                 description.Add(xmlkey, descriptionText);

@@ -166,8 +166,7 @@ namespace Drasazo.Finance.FpML
 								}
 								// The scheme file is loaded from the same folder as the code-list
 								// set.
-								FpMLScheme fpmlScheme = new FpMLScheme(this.path,cl.fileName);
-								cl.scheme=fpmlScheme;
+								cl.scheme=new FpMLScheme(this.path,cl.fileName);
 								this.codeList.Add(cl);
 								break;
 							case "Identification":

@@ -546,8 +546,7 @@ namespace Drasazo.Finance.FpML
 
 		public override bool Validate()
 		{
-            bool b = true;
-            return b & base.Validate();
+            return base.Validate();
 
 		}
 	}

@@ -68,8 +68,7 @@ namespace Drasazo.Finance.FpML {
 			set { m_htmlIsCell = value; }
 		}
 		public virtual System.Collections.ArrayList GetValueList() {
-			System.Collections.ArrayList a = new System.Collections.ArrayList();
-			return a;
+			return new System.Collections.ArrayList();
 		}
 
 		// type stuff
@@ -92,8 +91,7 @@ namespace Drasazo.Finance.FpML {
 			return this.GetType().ToString().Replace("Drasazo.Finance.FpML.","");
 		}
 		public virtual FpMLElements GetChildElements() {
-			FpMLElements elements = new FpMLElements();
-			return elements;
+			return new FpMLElements();
 		}
 
 		public virtual bool Validate() {
@@ -409,8 +407,7 @@ namespace Drasazo.Finance.FpML {
                                 return false;
                 }
                 public static FpMLBase GetNull() {
-                        FpMLBase e = new FpMLBase("Null");
-                        return e;
+                        return new FpMLBase("Null");
                 }
 
 		public override bool Validate() {
@@ -601,16 +598,14 @@ namespace Drasazo.Finance.FpML {
                         bool a=b1.innerText == b2.innerText;
                         bool b=b1.attributes == b2.attributes;
                         bool c=b1.elements == b2.elements;
-                        bool r = (a&&b&&c);
-				return r;
+				return (a&&b&&c);
 		}
 		public static bool operator != (FpMLElement b1, FpMLElement b2) {
 			if ((object)b1 == null || (object)b2 == null) return (object)b1 != (object)b2;
                         bool a=b1.innerText == b2.innerText;
                         bool b=b1.attributes == b2.attributes;
                         bool c=b1.elements == b2.elements;
-                        bool r = (a&&b&&c);
-			return !r;
+			return !(a&&b&&c);
 		}
 
                 public FpMLBase this[string name] {
