@@ -561,12 +561,12 @@ namespace Drasazo.Finance.FpML {
 		  if(!hasData) { return(true); }
 		  if(Count == 0) { return(true); }
 		  valid = true;
-		  FpMLElementBase cure = this;
+		  FpMLElementBase current = this;
 			try
 			{
 			  foreach(FpMLElementBase e in this) {
 			    try {
-			      cure = e;
+			      current = e;
   			    valid &= e.Validate();
 			      validationMsg += e.validationMsg;
 			    }
@@ -574,7 +574,7 @@ namespace Drasazo.Finance.FpML {
 			  }
 			  return(valid);
 			}
-			catch(Exception e) { ValidateResult(cure, "rule-FpMLChoiceException", false, e.Message); base.Validate(); } 
+			catch(Exception e) { ValidateResult(current, "rule-FpMLChoiceException", false, e.Message); base.Validate(); } 
 		  return(false);
 		}
 	}

@@ -310,7 +310,7 @@ namespace Drasazo.Finance.FpML
 			bool b=true;
 			bool r=true;
 			string msg="";
-			string scheme="";
+			string rule="";
 			if(dayType.hasData)
 			{
 				// A zero multiplier is the only D offset allowed without a dayType.
@@ -344,8 +344,8 @@ namespace Drasazo.Finance.FpML
 					msg="dayType has no data and period is OK";
 				}
 			}
-			scheme="shared-15";
-			ValidateResult(scheme,r,msg);
+			rule="shared-15";
+			ValidateResult(rule,r,msg);
 			b&=r;msg="";
 			// Non-short-circuit & so that the base rules also run and record their results even
 			// when this rule fails.
@@ -378,7 +378,7 @@ namespace Drasazo.Finance.FpML
 			bool b=true;
 			bool r=true;
 			string msg="";
-			string scheme="";
+			string rule="";
 			if (this.dayType.innerText=="Business")
 				if (this.businessDayConvention.innerText=="NONE" || this.businessDayConvention.innerText.Length==0)
 				{
@@ -396,8 +396,8 @@ namespace Drasazo.Finance.FpML
 				msg="N/A because dayType is not 'Business'";
 			}
 
-			scheme="shared-4";
-			ValidateResult(scheme,r,msg);b&=r;msg="";
+			rule="shared-4";
+			ValidateResult(rule,r,msg);b&=r;msg="";
 			return b&base.Validate();
 		}
 	}
@@ -449,7 +449,7 @@ namespace Drasazo.Finance.FpML
 			bool b=true;
 			bool r=true;
 			string msg="";
-			string scheme="";
+			string rule="";
 			if (this.latestExerciseTime.hasData)
 			{
 				// Compares only the hour and minute parts via the FpMLDate casts; the business
@@ -471,8 +471,8 @@ namespace Drasazo.Finance.FpML
 				msg="N/A because no latestExerciseTime";
 			}
 
-			scheme="shared-6";
-			FpMLDocument.rules.ValidateResult(this,scheme,r,msg);b&=r;msg="";
+			rule="shared-6";
+			FpMLDocument.rules.ValidateResult(this,rule,r,msg);b&=r;msg="";
 			return b&base.Validate();
 		}
 	}
@@ -501,7 +501,7 @@ namespace Drasazo.Finance.FpML
 		public override bool Validate()
 		{
 			if (!hasData) return true;
-			string scheme="";
+			string rule="";
 			bool b=true;
 			bool r=true;
 			string msg="";
@@ -523,8 +523,8 @@ namespace Drasazo.Finance.FpML
 				r=true;
 				msg="has steps";
 			}
-			scheme="ird-25";
-			ValidateResult(scheme,r,msg);
+			rule="ird-25";
+			ValidateResult(rule,r,msg);
 			b&=r;msg="";
 			return b&base.Validate();
 		}
@@ -593,7 +593,7 @@ namespace Drasazo.Finance.FpML
 			bool b=true;
 			bool r=true;
 			string msg="";
-			string scheme="";
+			string rule="";
 			if (this.latestExerciseTime.hasData)
 			{
 				if (earliestExerciseTime<latestExerciseTime)
@@ -613,8 +613,8 @@ namespace Drasazo.Finance.FpML
 				msg="N/A because no latestExerciseTime";
 			}
 
-			scheme="shared-7";
-			FpMLDocument.rules.ValidateResult(this,scheme,r,msg);b&=r;msg="";
+			rule="shared-7";
+			FpMLDocument.rules.ValidateResult(this,rule,r,msg);b&=r;msg="";
 			return b&base.Validate();
 		}
 	}
@@ -746,7 +746,7 @@ namespace Drasazo.Finance.FpML
 			bool b=true;
 			bool r=true;
 			string msg="";
-			string scheme="";
+			string rule="";
 			if (this.unadjustedFirstDate<this.unadjustedLastDate)
 			{
 				r=true;
@@ -758,8 +758,8 @@ namespace Drasazo.Finance.FpML
 				msg="unadjustedFirstDate "+unadjustedFirstDate.innerText+" >" +
 					"unadjustedLastDate "+unadjustedLastDate.innerText;
 			}
-			scheme="shared-8";
-			FpMLDocument.rules.ValidateResult(this,scheme,r,msg);b&=r;msg="";
+			rule="shared-8";
+			FpMLDocument.rules.ValidateResult(this,rule,r,msg);b&=r;msg="";
 			return b&base.Validate();
 		}
 	}
