@@ -220,9 +220,8 @@ namespace Drasazo.Finance.FpML
 					}
 				}
 			}
-			catch(Exception ex)
+			catch
 			{
-				string blah=ex.Message;
 			}
 			return retVal;
 		}

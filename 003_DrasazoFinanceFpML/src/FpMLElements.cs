@@ -90,8 +90,8 @@ namespace Drasazo.Finance.FpML {
 			  bool hasText = true;
 			  bool hasElement = false;
 		    try { string dummy = ((FpMLElement)e1).innerText; }
-		    catch(Exception e) { string dummy2 = e.Message; hasText = false; }	
-		    if(!hasText) { try { string dummy = ((FpMLElements)e1).innerText; hasElement = true; } catch(Exception e) { string dummy2 = e.Message; hasElement = false; } } 
+		    catch { hasText = false; }	
+		    if(!hasText) { try { string dummy = ((FpMLElements)e1).innerText; hasElement = true; } catch { hasElement = false; } } 
 				ret = false;
 				foreach(FpMLBase e2 in b2.List)
 				{
@@ -125,8 +125,8 @@ namespace Drasazo.Finance.FpML {
 			  bool hasText = true;
 			  bool hasElement = false;
 		    try { string dummy = ((FpMLElement)e2).innerText; }
-		    catch(Exception e) { string dummy2 = e.Message; hasText = false; }	
-		    if(!hasText) { try { string dummy = ((FpMLElements)e2).innerText; hasElement = true; } catch(Exception e) { string dummy2 = e.Message; hasElement = false; } } 
+		    catch { hasText = false; }	
+		    if(!hasText) { try { string dummy = ((FpMLElements)e2).innerText; hasElement = true; } catch { hasElement = false; } } 
 				ret = false;
 				foreach(FpMLBase e1 in b1.List)
 				{
@@ -167,8 +167,8 @@ namespace Drasazo.Finance.FpML {
 			  bool hasText = true;
 			  bool hasElement = false;
 		    try { string dummy = ((FpMLElement)e1).innerText; }
-		    catch(Exception e) { string dummy2 = e.Message; hasText = false; }	
-		    if(!hasText) { try { string dummy = ((FpMLElements)e1).innerText; hasElement = true; } catch(Exception e) { string dummy2 = e.Message; hasElement = false; } } 
+		    catch { hasText = false; }	
+		    if(!hasText) { try { string dummy = ((FpMLElements)e1).innerText; hasElement = true; } catch { hasElement = false; } } 
 				ret = false;
 				foreach(FpMLBase e2 in b2.List)
 				{
@@ -199,8 +199,8 @@ namespace Drasazo.Finance.FpML {
 			  bool hasText = true;
 			  bool hasElement = false;
 		    try { string dummy = ((FpMLElement)e2).innerText; }
-		    catch(Exception e) { string dummy2 = e.Message; hasText = false; }	
-		    if(!hasText) { try { string dummy = ((FpMLElements)e2).innerText; hasElement = true; } catch(Exception e) { string dummy2 = e.Message; hasElement = false; } } 
+		    catch { hasText = false; }	
+		    if(!hasText) { try { string dummy = ((FpMLElements)e2).innerText; hasElement = true; } catch { hasElement = false; } } 
 				ret = false;
 				foreach(FpMLBase e1 in b1.List)
 				{
