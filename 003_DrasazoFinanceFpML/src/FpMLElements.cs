@@ -90,8 +90,8 @@ namespace Drasazo.Finance.FpML {
 			  bool hasText = true;
 			  bool hasElement = false;
 		    try { string dummy = ((FpMLElement)e1).innerText; }
-		    catch(Exception e) { string dummy2 = e.Message; hasText = false; }	
-		    if(!hasText) { try { string dummy = ((FpMLElements)e1).innerText; hasElement = true; } catch(Exception e) { string dummy2 = e.Message; hasElement = false; } } 
+		    catch { hasText = false; }	
+		    if(!hasText) { try { string dummy = ((FpMLElements)e1).innerText; hasElement = true; } catch { hasElement = false; } } 
 				ret = false;
 				foreach(FpMLBase e2 in b2.List)
 				{
@@ -125,8 +125,8 @@ namespace Drasazo.Finance.FpML {
 			  bool hasText = true;
 			  bool hasElement = false;
 		    try { string dummy = ((FpMLElement)e2).innerText; }
-		    catch(Exception e) { string dummy2 = e.Message; hasText = false; }	
-		    if(!hasText) { try { string dummy = ((FpMLElements)e2).innerText; hasElement = true; } catch(Exception e) { string dummy2 = e.Message; hasElement = false; } } 
+		    catch { hasText = false; }	
+		    if(!hasText) { try { string dummy = ((FpMLElements)e2).innerText; hasElement = true; } catch { hasElement = false; } } 
 				ret = false;
 				foreach(FpMLBase e1 in b1.List)
 				{
@@ -167,8 +167,8 @@ namespace Drasazo.Finance.FpML {
 			  bool hasText = true;
 			  bool hasElement = false;
 		    try { string dummy = ((FpMLElement)e1).innerText; }
-		    catch(Exception e) { string dummy2 = e.Message; hasText = false; }	
-		    if(!hasText) { try { string dummy = ((FpMLElements)e1).innerText; hasElement = true; } catch(Exception e) { string dummy2 = e.Message; hasElement = false; } } 
+		    catch { hasText = false; }	
+		    if(!hasText) { try { string dummy = ((FpMLElements)e1).innerText; hasElement = true; } catch { hasElement = false; } } 
 				ret = false;
 				foreach(FpMLBase e2 in b2.List)
 				{
@@ -199,8 +199,8 @@ namespace Drasazo.Finance.FpML {
 			  bool hasText = true;
 			  bool hasElement = false;
 		    try { string dummy = ((FpMLElement)e2).innerText; }
-		    catch(Exception e) { string dummy2 = e.Message; hasText = false; }	
-		    if(!hasText) { try { string dummy = ((FpMLElements)e2).innerText; hasElement = true; } catch(Exception e) { string dummy2 = e.Message; hasElement = false; } } 
+		    catch { hasText = false; }	
+		    if(!hasText) { try { string dummy = ((FpMLElements)e2).innerText; hasElement = true; } catch { hasElement = false; } } 
 				ret = false;
 				foreach(FpMLBase e1 in b1.List)
 				{
@@ -389,9 +389,9 @@ namespace Drasazo.Finance.FpML {
 			          // declared in this collection.
 			          FpMLElement rr = (FpMLElement)this["receiverPartyReference"];
 			          if(rr.hasData) {
-			   	        if((FpMLBase)rr.attributes.GetAttribute("href") == (FpMLBase)p.attributes.GetAttribute("href")) { sub = false; debug = "payerPartyReference=receiverPartyReference"; } else { sub = true; debug = "payerPartyReference is not equal to receivePartyReference"; }
+			   	        if(rr.attributes.GetAttribute("href") == p.attributes.GetAttribute("href")) { sub = false; debug = "payerPartyReference=receiverPartyReference"; } else { sub = true; debug = "payerPartyReference is not equal to receivePartyReference"; }
 			          } else {
-			   	        sub = true; debug = "payerPartyReference=" + (string)(FpMLBase)p.attributes.GetAttribute("href") + " but no receiverPartyReference";
+			   	        sub = true; debug = "payerPartyReference=" + (string)p.attributes.GetAttribute("href") + " but no receiverPartyReference";
 			          }
 			          FpMLDocument.rules.ValidateResult(p, rule, sub, debug);
 			          ret &= sub;
@@ -561,12 +561,12 @@ namespace Drasazo.Finance.FpML {
 		  if(!hasData) { return(true); }
 		  if(Count == 0) { return(true); }
 		  valid = true;
-		  FpMLElementBase cure = this;
+		  FpMLElementBase current = this;
 			try
 			{
 			  foreach(FpMLElementBase e in this) {
 			    try {
-			      cure = e;
+			      current = e;
   			    valid &= e.Validate();
 			      validationMsg += e.validationMsg;
 			    }
@@ -574,7 +574,7 @@ namespace Drasazo.Finance.FpML {
 			  }
 			  return(valid);
 			}
-			catch(Exception e) { ValidateResult(cure, "rule-FpMLChoiceException", false, e.Message); base.Validate(); } 
+			catch(Exception e) { ValidateResult(current, "rule-FpMLChoiceException", false, e.Message); base.Validate(); } 
 		  return(false);
 		}
 	}

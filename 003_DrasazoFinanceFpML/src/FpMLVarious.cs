@@ -216,27 +216,27 @@ namespace Drasazo.Finance.FpML
 		public Interval ToShorter(string name)
 		{
 			Interval re=new Interval(name);
-			switch ((string)this.period.innerText)
+			switch (this.period.innerText)
 			{
 				case "Y":				
 					re.period.innerText="M";
-					re.periodMultiplier=(FpMLInt)this.periodMultiplier *12;
+					re.periodMultiplier=this.periodMultiplier *12;
 					break;
 				case "M":
 					re.period.innerText="M";
-					re.periodMultiplier=(FpMLInt)this.periodMultiplier;
+					re.periodMultiplier=this.periodMultiplier;
 					break;
 				case "W":
 					re.period.innerText="D";
-					re.periodMultiplier=(FpMLInt)this.periodMultiplier*7;
+					re.periodMultiplier=this.periodMultiplier*7;
 					break;
 				case "D":
 					re.period.innerText="D";
-					re.periodMultiplier=(FpMLInt)this.periodMultiplier;
+					re.periodMultiplier=this.periodMultiplier;
 					break;
 				case "T":
 					re.period.innerText="M";
-					re.periodMultiplier=(FpMLInt)this.periodMultiplier*3;
+					re.periodMultiplier=this.periodMultiplier*3;
 					break;
 				// Any other period text returns this same instance rather than a copy, so changing
 				// the result also changes the original.
@@ -310,7 +310,7 @@ namespace Drasazo.Finance.FpML
 			bool b=true;
 			bool r=true;
 			string msg="";
-			string scheme="";
+			string rule="";
 			if(dayType.hasData)
 			{
 				// A zero multiplier is the only D offset allowed without a dayType.
@@ -344,8 +344,8 @@ namespace Drasazo.Finance.FpML
 					msg="dayType has no data and period is OK";
 				}
 			}
-			scheme="shared-15";
-			ValidateResult(scheme,r,msg);
+			rule="shared-15";
+			ValidateResult(rule,r,msg);
 			b&=r;msg="";
 			// Non-short-circuit & so that the base rules also run and record their results even
 			// when this rule fails.
@@ -378,7 +378,7 @@ namespace Drasazo.Finance.FpML
 			bool b=true;
 			bool r=true;
 			string msg="";
-			string scheme="";
+			string rule="";
 			if (this.dayType.innerText=="Business")
 				if (this.businessDayConvention.innerText=="NONE" || this.businessDayConvention.innerText.Length==0)
 				{
@@ -396,8 +396,8 @@ namespace Drasazo.Finance.FpML
 				msg="N/A because dayType is not 'Business'";
 			}
 
-			scheme="shared-4";
-			ValidateResult(scheme,r,msg);b&=r;msg="";
+			rule="shared-4";
+			ValidateResult(rule,r,msg);b&=r;msg="";
 			return b&base.Validate();
 		}
 	}
@@ -449,7 +449,7 @@ namespace Drasazo.Finance.FpML
 			bool b=true;
 			bool r=true;
 			string msg="";
-			string scheme="";
+			string rule="";
 			if (this.latestExerciseTime.hasData)
 			{
 				// Compares only the hour and minute parts via the FpMLDate casts; the business
@@ -471,8 +471,8 @@ namespace Drasazo.Finance.FpML
 				msg="N/A because no latestExerciseTime";
 			}
 
-			scheme="shared-6";
-			FpMLDocument.rules.ValidateResult(this,scheme,r,msg);b&=r;msg="";
+			rule="shared-6";
+			FpMLDocument.rules.ValidateResult(this,rule,r,msg);b&=r;msg="";
 			return b&base.Validate();
 		}
 	}
@@ -501,7 +501,7 @@ namespace Drasazo.Finance.FpML
 		public override bool Validate()
 		{
 			if (!hasData) return true;
-			string scheme="";
+			string rule="";
 			bool b=true;
 			bool r=true;
 			string msg="";
@@ -523,8 +523,8 @@ namespace Drasazo.Finance.FpML
 				r=true;
 				msg="has steps";
 			}
-			scheme="ird-25";
-			ValidateResult(scheme,r,msg);
+			rule="ird-25";
+			ValidateResult(rule,r,msg);
 			b&=r;msg="";
 			return b&base.Validate();
 		}
@@ -546,8 +546,7 @@ namespace Drasazo.Finance.FpML
 
 		public override bool Validate()
 		{
-            bool b = true;
-            return b & base.Validate();
+            return base.Validate();
 
 		}
 	}
@@ -594,7 +593,7 @@ namespace Drasazo.Finance.FpML
 			bool b=true;
 			bool r=true;
 			string msg="";
-			string scheme="";
+			string rule="";
 			if (this.latestExerciseTime.hasData)
 			{
 				if (earliestExerciseTime<latestExerciseTime)
@@ -614,8 +613,8 @@ namespace Drasazo.Finance.FpML
 				msg="N/A because no latestExerciseTime";
 			}
 
-			scheme="shared-7";
-			FpMLDocument.rules.ValidateResult(this,scheme,r,msg);b&=r;msg="";
+			rule="shared-7";
+			FpMLDocument.rules.ValidateResult(this,rule,r,msg);b&=r;msg="";
 			return b&base.Validate();
 		}
 	}
@@ -694,11 +693,11 @@ namespace Drasazo.Finance.FpML
 		public BusinessCenterTime(string name):base(name){}
 		public static bool operator <(BusinessCenterTime t1,BusinessCenterTime t2)
 		{
-			return (FpMLDate)t1.hourMinuteTime<(FpMLDate)t2.hourMinuteTime;
+			return t1.hourMinuteTime<t2.hourMinuteTime;
 		}
 		public static bool operator >(BusinessCenterTime t1,BusinessCenterTime t2)
 		{
-			return (FpMLDate)t1.hourMinuteTime>(FpMLDate)t2.hourMinuteTime;
+			return t1.hourMinuteTime>t2.hourMinuteTime;
 		}
 		/// <summary>
 		/// The hash is based on the time only, so it agrees with the time-only ordering operators.
@@ -747,7 +746,7 @@ namespace Drasazo.Finance.FpML
 			bool b=true;
 			bool r=true;
 			string msg="";
-			string scheme="";
+			string rule="";
 			if (this.unadjustedFirstDate<this.unadjustedLastDate)
 			{
 				r=true;
@@ -759,8 +758,8 @@ namespace Drasazo.Finance.FpML
 				msg="unadjustedFirstDate "+unadjustedFirstDate.innerText+" >" +
 					"unadjustedLastDate "+unadjustedLastDate.innerText;
 			}
-			scheme="shared-8";
-			FpMLDocument.rules.ValidateResult(this,scheme,r,msg);b&=r;msg="";
+			rule="shared-8";
+			FpMLDocument.rules.ValidateResult(this,rule,r,msg);b&=r;msg="";
 			return b&base.Validate();
 		}
 	}

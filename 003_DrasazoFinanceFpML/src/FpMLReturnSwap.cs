@@ -397,7 +397,7 @@ namespace Drasazo.Finance.FpML
 		// amount
 		public ReturnSwapAmount			amount				  = new ReturnSwapAmount("amount");
 		// returnType
-		public	Return					return1				  = new Return();
+		public	Return					@return				  = new Return();
 		// notionAdjustments
 		public FpMLEnum					notionalAdjustments	  = new FpMLEnum("notionalAdjustments",typeof(NotionalAdjustmentEnum));
 		// fxFeature
@@ -418,7 +418,7 @@ namespace Drasazo.Finance.FpML
 			elements.Add(rateOfReturn				,1);
 			elements.Add(notional					,1);
 			elements.Add(amount						,1);
-			elements.Add(return1					,1);
+			elements.Add(@return					,1);
 			elements.Add(notionalAdjustments		,1);
 			elements.Add(fxFeature					,0);
 		}
@@ -429,7 +429,7 @@ namespace Drasazo.Finance.FpML
 	}
 	public class ReturnLegValuation : FpMLElement
 	{
-		public ReturnLegValuationPrice initalPrice			  = new ReturnLegValuationPrice("initialPrice");
+		public ReturnLegValuationPrice initialPrice			  = new ReturnLegValuationPrice("initialPrice");
 		public FpMLBool				  notionalReset			  = new FpMLBool("notionalReset");
 		public	ReturnLegValuationPrice	 valuationPriceInterim= new ReturnLegValuationPrice("valuationPriceInterim");
 		public	ReturnLegValuationPrice	 valuationPriceFinal  = new ReturnLegValuationPrice("valuationPriceFinal");
@@ -449,7 +449,7 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			elements.Add(initalPrice,1);
+			elements.Add(initialPrice,1);
 			elements.Add(notionalReset,1);
 			elements.Add(valuationPriceInterim,0);
 			elements.Add(valuationPriceFinal,1);
