@@ -51,7 +51,7 @@ namespace Drasazo.Finance.FpML
             elements.Add(dealers, 0);//@
             elements.Add(cashSettlementBusinessDays, 0);//@
             elements.Add(cashSettlementAmount, 0);//@
-            elements.Add(accuredInterest, 0);//@
+            elements.Add(accruedInterest, 0);//@
             elements.Add(valuationMethod, 0);//@
         }
 
@@ -66,7 +66,7 @@ namespace Drasazo.Finance.FpML
         public FpMLStrings dealers = new FpMLStrings("dealer");//@
         public FpMLNonNegativeInt cashSettlementBusinessDays = new FpMLNonNegativeInt("cashSettlementBusinessDays");//@
         public Money cashSettlementAmount = new Money("cashSettlementAmount");//@
-        public FpMLBool accuredInterest = new FpMLBool("accruedInterest");//@
+        public FpMLBool accruedInterest = new FpMLBool("accruedInterest");//@
         public FpMLEnum valuationMethod = new FpMLEnum("valuationMethod", typeof(Drasazo.Finance.FpML.ValuationMethodEnum));//@
 	}
 }
