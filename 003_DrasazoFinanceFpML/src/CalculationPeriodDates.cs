@@ -44,7 +44,7 @@ namespace Drasazo.Finance.FpML
             if(firstRegularPeriodStartDate.hasData)
                 return (DateTime)firstRegularPeriodStartDate;
             else
-                return (DateTime)(FpMLDate)effectiveDate.unadjustedDate;
+                return (DateTime)effectiveDate.unadjustedDate;
         }
     }
 
@@ -59,7 +59,7 @@ namespace Drasazo.Finance.FpML
             if(lastRegularPeriodEndDate.hasData)
                 return (DateTime)lastRegularPeriodEndDate;
             else
-                return (DateTime)(FpMLDate)terminationDate.unadjustedDate;
+                return (DateTime)terminationDate.unadjustedDate;
         }
     }
 
@@ -148,7 +148,7 @@ namespace Drasazo.Finance.FpML
             {
                 if (this.firstRegularPeriodStartDate.hasData) 
                     previousPeriodStart = (DateTime)this.firstRegularPeriodStartDate;
-                else previousPeriodStart = (DateTime)(FpMLDate)this.effectiveDate.unadjustedDate;
+                else previousPeriodStart = (DateTime)this.effectiveDate.unadjustedDate;
                 // A value that starts with a digit but is not a whole number throws here, and the
                 // catch records it as a failure.
                 rollConvention = System.Convert.ToInt16(calculationPeriodFrequency.rollConvention.innerText);
@@ -191,7 +191,7 @@ namespace Drasazo.Finance.FpML
             {
                 if (this.lastRegularPeriodEndDate.hasData)
                     regularPeriodEndDate = (DateTime)this.lastRegularPeriodEndDate; 
-                else regularPeriodEndDate = (DateTime)(FpMLDate)this.terminationDate.unadjustedDate;
+                else regularPeriodEndDate = (DateTime)this.terminationDate.unadjustedDate;
                 rollConvention1 = System.Convert.ToInt16(calculationPeriodFrequency.rollConvention.innerText);
                 // Same month-end calculation as ird-10, applied to the end of the regular period.
                 endDate1 = regularPeriodEndDate.AddMonths(1).AddDays(-regularPeriodEndDate.Day);
@@ -258,7 +258,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "effectiveDate/unadjustedDate has no data.";
             }else
-                if ((FpMLDate)terminationDate.unadjustedDate > (FpMLDate)effectiveDate.unadjustedDate)
+                if (terminationDate.unadjustedDate > effectiveDate.unadjustedDate)
                 {
                     valid = true;
                     message = "terminationDate/unadjustedDate > effectiveDate/unadjustedDate";
@@ -284,7 +284,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "firstPeriodStartDate/unadjustedDate has no data.";
             }else
-                if ((FpMLDate)terminationDate.unadjustedDate > (FpMLDate)firstPeriodStartDate.unadjustedDate)
+                if (terminationDate.unadjustedDate > firstPeriodStartDate.unadjustedDate)
                     valid = true;
                 else
                     valid = false;
@@ -305,7 +305,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "firstRegularPeriodStartDate has no data.";
             }else
-            if ((FpMLDate)terminationDate.unadjustedDate > firstRegularPeriodStartDate)
+            if (terminationDate.unadjustedDate > firstRegularPeriodStartDate)
                 {
                     valid = true;
                     message = "terminationDate.unadjustedDate>firstRegularPeriodStartDate";
@@ -331,7 +331,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "lastRegularPeriodEndDate has no data.";
             }else
-            if ((FpMLDate)terminationDate.unadjustedDate > lastRegularPeriodEndDate)
+            if (terminationDate.unadjustedDate > lastRegularPeriodEndDate)
                 {
                     valid = true;
                     message = "terminationDate.unadjustedDate>lastRegularPeriodEndDate";
@@ -377,7 +377,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "firstPeriodStartDate/unadjustedDate has no data.";
             }else
-                if (lastRegularPeriodEndDate > (FpMLDate)firstPeriodStartDate.unadjustedDate)
+                if (lastRegularPeriodEndDate > firstPeriodStartDate.unadjustedDate)
                     valid = true;
                 else
                     valid = false;
@@ -397,7 +397,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "lastRegularPeriodEndDate has no data.";
             }else
-                if (lastRegularPeriodEndDate > (FpMLDate)effectiveDate.unadjustedDate)
+                if (lastRegularPeriodEndDate > effectiveDate.unadjustedDate)
                     valid = true;
                 else
                     valid = false;
@@ -419,7 +419,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "firstPeriodStartDate/unadjustedDate has no data.";
             }else
-                if ((FpMLDate)firstPeriodStartDate.unadjustedDate < (FpMLDate)effectiveDate.unadjustedDate)
+                if (firstPeriodStartDate.unadjustedDate < effectiveDate.unadjustedDate)
                     valid = true;
                 else
                     valid = false;
@@ -439,7 +439,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "firstRegularPeriodStartDate has no data.";
             }else
-                if ((FpMLDate)firstPeriodStartDate.unadjustedDate < firstRegularPeriodStartDate)
+                if (firstPeriodStartDate.unadjustedDate < firstRegularPeriodStartDate)
                     valid = true;
                 else
                     valid = false;

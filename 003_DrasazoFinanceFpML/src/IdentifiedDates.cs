@@ -38,7 +38,7 @@ namespace Drasazo.Finance.FpML
 			// hasData is set before the add, so the list reports data even when the base Add does
 			// not store the value.
 			hasData = true;
-			return(base.Add((FpMLElementBase) value));
+			return(base.Add(value));
 		}
 		/// <summary>
 		/// 
