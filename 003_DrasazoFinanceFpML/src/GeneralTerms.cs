@@ -57,11 +57,11 @@ namespace Drasazo.Finance.FpML
             if (!hasData) return true;
             bool isValid = true;
             bool booIsValid;
-            string str;
-            string x;
+            string message;
+            string ruleID;
 
             //2.1 X1
-            x = "cd-5";
+            ruleID = "cd-5";
 
             // cd-5 compares dates only when both are present; with either missing the rule passes.
             // Both sides of & are always evaluated.
@@ -72,40 +72,40 @@ namespace Drasazo.Finance.FpML
                 if (effectiveDate.unadjustedDate < scheduledTerminationDate.adjustableDate.unadjustedDate)
                 {//if-date
                     booIsValid = true;
-                    str = "effectiveDate/unadjustedDate < scheduledTerminationDate/adjustableDate/unadjustedDate.";
+                    message = "effectiveDate/unadjustedDate < scheduledTerminationDate/adjustableDate/unadjustedDate.";
                 }//if-date
                 else
                 {
                     booIsValid = false;
-                    str = "effectiveDate/unadjustedDate >= scheduledTerminationDate/adjustableDate/unadjustedDate.";
+                    message = "effectiveDate/unadjustedDate >= scheduledTerminationDate/adjustableDate/unadjustedDate.";
                 }
             }//if-data
             else
             {
                 booIsValid = true;
-                str = "schdeuledTerminationDate/adjustableDate has no data.";
+                message = "schdeuledTerminationDate/adjustableDate has no data.";
             }
 
-            ValidateResult(x, booIsValid, str);
+            ValidateResult(ruleID, booIsValid, message);
             isValid &= booIsValid;
-            str = "";
+            message = "";
 
             //2.2 X1 cd-6
-            x = "cd-6";
+            ruleID = "cd-6";
             // cd-6: buyer and seller hrefs must differ.
             if (buyerPartyReference.GetAttribute("href") != sellerPartyReference.GetAttribute("href"))
             {
                 booIsValid = true;
-                str = "buyerPartyReference/@href is not equal to sellerPartyReference/@href";
+                message = "buyerPartyReference/@href is not equal to sellerPartyReference/@href";
             }
             else
             {
                 booIsValid = false;
-                str = "buyerPartyReference/@href is equal to sellerPartyReference/@href";
+                message = "buyerPartyReference/@href is equal to sellerPartyReference/@href";
             }
-            ValidateResult(x, booIsValid, str);
+            ValidateResult(ruleID, booIsValid, message);
             isValid &= booIsValid;
-            str = "";
+            message = "";
             return isValid & base.Validate();
         }
 	}
