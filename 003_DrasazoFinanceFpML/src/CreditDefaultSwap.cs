@@ -55,10 +55,10 @@ namespace Drasazo.Finance.FpML
             bool isValid = true;
             bool check = true;
             string result = "";
-            string myName = "";
+            string ruleID = "";
 
             //#3.1.43 cd-13
-            myName = "cd-13";
+            ruleID = "cd-13";
             // cd-13: when the notifying party names a buyer, its href must equal the general terms
             // buyer href; an absent buyer passes.
             if (protectionTerms.creditEvents.creditEventNotice.notifyingParty.buyerPartyReference.hasData)
@@ -80,12 +80,12 @@ namespace Drasazo.Finance.FpML
                 result = "protectionTerms/creditEvents/creditEventNotice/notifyingParty/buyerPartyReference has no data.";
             }
             // Each rule reports its own outcome before the next rule resets the result text.
-            ValidateResult(myName, check, result);
+            ValidateResult(ruleID, check, result);
             isValid &= check;
             result = "";
 
             //#3.1.44 cd-14
-            myName = "cd-14";
+            ruleID = "cd-14";
             // cd-14 applies the same rule to the seller reference.
             if (protectionTerms.creditEvents.creditEventNotice.notifyingParty.sellerPartyReference.hasData)
             {//if-data
@@ -105,12 +105,12 @@ namespace Drasazo.Finance.FpML
                 check = true;
                 result = "protectionTerms/creditEvents/creditEventNotice/notifyingParty/sellerPartyReference has no data.";
             }
-            ValidateResult(myName, check, result);
+            ValidateResult(ruleID, check, result);
             isValid &= check;
             result = "";
 
             //#3.1.45 cd-15
-            myName = "cd-15";
+            ruleID = "cd-15";
 
             // cd-15: with exactly one reference obligation and a single valuation date, the
             // valuation method must be Market or Highest.
@@ -143,12 +143,12 @@ namespace Drasazo.Finance.FpML
                 result = "cashSettlementTerms/valuationDate/singleValuationDate has no data.";
             }
 
-            ValidateResult(myName, check, result);
+            ValidateResult(ruleID, check, result);
             isValid &= check;
             result = "";
 
             //#3.1.46 cd-16
-            myName = "cd-16";
+            ruleID = "cd-16";
 
             // cd-16: with exactly one reference obligation and multiple valuation dates, the
             // method must be AverageMarket, Highest or AverageHighest.
@@ -186,12 +186,12 @@ namespace Drasazo.Finance.FpML
                 result = "cashSettlementTerms/valuationDate/multipleValuationDates has no data.";
             }
 
-            ValidateResult(myName, check, result);
+            ValidateResult(ruleID, check, result);
             isValid &= check;
             result = "";
 
             //#3.1.49 cd-17
-            myName = "cd-17";
+            ruleID = "cd-17";
 
             // cd-17: with more than one reference obligation and a single valuation date, the
             // method must be BlendedMarket or BlendedHighest.
@@ -224,12 +224,12 @@ namespace Drasazo.Finance.FpML
                 result = "cashSettlementTerms/valuationDate/singleValuationDate has no data.";
             }
 
-            ValidateResult(myName, check, result);
+            ValidateResult(ruleID, check, result);
             isValid &= check;
             result = "";
 
             //#3.1.51 cd-18
-            myName = "cd-18";
+            ruleID = "cd-18";
 
             // cd-18: with more than one reference obligation and multiple valuation dates, the
             // method must be AverageBlendedMarket or AverageBlendedHighest.
@@ -262,7 +262,7 @@ namespace Drasazo.Finance.FpML
                 result = "cashSettlementTerms/valuationDate/multipleValuationDates has no data.";
             }
 
-            ValidateResult(myName, check, result);
+            ValidateResult(ruleID, check, result);
             isValid &= check;
             result = "";
 

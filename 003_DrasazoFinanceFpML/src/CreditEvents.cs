@@ -106,9 +106,9 @@ namespace Drasazo.Finance.FpML
             bool isValid = true;
             bool check = true;
             string result = "";
-            string myName = "";
+            string ruleID = "";
             //#4.6 cd-35
-            myName = "cd-35";
+            ruleID = "cd-35";
             // cd-35: at least one child element must hold data. Unlike other validators here,
             // there is no early return on an empty element, so an absent creditEvents block fails
             // this rule.
@@ -123,7 +123,7 @@ namespace Drasazo.Finance.FpML
                 result = "creditEvents has no data.";
             }
 
-            ValidateResult(myName, check, result);
+            ValidateResult(ruleID, check, result);
             isValid &= check;
             result = "";
 

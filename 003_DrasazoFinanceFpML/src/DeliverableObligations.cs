@@ -48,10 +48,10 @@ namespace Drasazo.Finance.FpML
             bool isValid = true;
             bool check = true;
             string result = "";
-            string myName = "";
+            string ruleID = "";
 
             //: 3.1.41 cd-34
-            myName = "cd-34";
+            ruleID = "cd-34";
             // cd-34: the category ReferenceObligationsOnly forbids every other child from holding
             // data.
             if (category.innerText == "ReferenceObligationsOnly")
@@ -66,25 +66,25 @@ namespace Drasazo.Finance.FpML
                         check = false;
                         isValid &= check;
                         result = "category is '" + category.innerText + "' but " + b.tagName + " has data.";
-                        ValidateResult(this, myName, check, result);
+                        ValidateResult(this, ruleID, check, result);
                     }
                 }
                 if (check)
                 {
                     result = "category is '" + category.innerText + "' and no other elements has data.";
-                    ValidateResult(this, myName, check, result);
-                    ValidateResult(myName, check, result);
+                    ValidateResult(this, ruleID, check, result);
+                    ValidateResult(ruleID, check, result);
                 }
             }
             else
             {
                 check = true;
                 result = "category is '" + category.innerText + "'.";
-                ValidateResult(myName, check, result);
+                ValidateResult(ruleID, check, result);
             }
             // This report runs after the branch-specific ones, so each path reports cd-34 more
             // than once.
-            ValidateResult(myName, check, result);
+            ValidateResult(ruleID, check, result);
             isValid &= check;
             result = "";
 
