@@ -51,7 +51,7 @@ namespace Drasazo.Finance.FpML
 			{
 				return true;
 			}
-			bool should = true;
+			bool isValid = true;
 			bool result = true;
 			string message = "";
 			string ruleNo = "";
@@ -70,9 +70,9 @@ namespace Drasazo.Finance.FpML
 			}
 			ruleNo = "ird-33";
 			ValidateResult(ruleNo, result, message);
-			should &= result;
+			isValid &= result;
 			message = "";
-			return should & base.Validate();
+			return isValid & base.Validate();
 		}
 	}
 }

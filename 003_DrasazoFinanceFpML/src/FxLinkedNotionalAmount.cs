@@ -31,7 +31,7 @@ namespace Drasazo.Finance.FpML
 		/// </summary>
 		public override bool Validate() 
 		{
-			bool should = true;
+			bool isValid = true;
 			bool result = true;
 			string message = "";
 			string ruleNo = "";
@@ -52,9 +52,9 @@ namespace Drasazo.Finance.FpML
 			}
 			ruleNo = "ird-43";
 			ValidateResult(ruleNo, result, message);
-			should &= result;
+			isValid &= result;
 			message = "";
-			return should & base.Validate();
+			return isValid & base.Validate();
 		}
 	}
 }

@@ -98,7 +98,7 @@ namespace Drasazo.Finance.FpML
 				return true;
 			}
 			string ruleNo = "";
-			bool should = true;
+			bool isValid = true;
 			bool result = true;
 			string message = "";
 			try 
@@ -131,7 +131,7 @@ namespace Drasazo.Finance.FpML
 					message = "resetDates has no data but calculationPeriodAmount/calculation has data.";
 				}
 				FpMLDocument.rules.ValidateResult(this, ruleNo, result, message);
-				should &= result;
+				isValid &= result;
 				// Rules ird-2 to ird-7 and ird-50 to ird-54 compare dates and frequencies that
 				// come from the parameters, so they only run when the stream is parametric.
 				if(isParametric()) 
@@ -141,7 +141,7 @@ namespace Drasazo.Finance.FpML
 					// for example 6M payments over 3M periods.
 					result = paymentDates.paymentFrequency.isMultipleOf(calculationPeriodDates.calculationPeriodFrequency);
 					FpMLDocument.rules.ValidateResult(this, "ird-2", result);
-					should &= result;
+					isValid &= result;
 					ruleNo = "ird-3";
 					if (paymentDates.firstPaymentDate.hasData) 
 					{
@@ -159,7 +159,7 @@ namespace Drasazo.Finance.FpML
 						result = true;
 					}
 					FpMLDocument.rules.ValidateResult(this, "ird-3", result);
-					should &= result;
+					isValid &= result;
 					ruleNo = "ird-4";
 					if (paymentDates.lastRegularPaymentDate.hasData) 
 					{
@@ -174,7 +174,7 @@ namespace Drasazo.Finance.FpML
 						result = true;
 					}
 					FpMLDocument.rules.ValidateResult(this, "ird-4", result, message);
-					should &= result;
+					isValid &= result;
 					message = "";
 					ruleNo = "ird-5";
 					if (resetDates.hasData) 
@@ -189,7 +189,7 @@ namespace Drasazo.Finance.FpML
 						message = "No resetDates";
 					}
 					FpMLDocument.rules.ValidateResult(this, "ird-5", result, message);
-					should &= result;
+					isValid &= result;
 					message = "";
 					ruleNo = "ird-6";
 					if (paymentDates.firstPaymentDate.hasData) 
@@ -203,14 +203,14 @@ namespace Drasazo.Finance.FpML
 					}
 					FpMLDocument.rules.ValidateResult(this, "ird-6", result, message);
 					message = "";
-					should &= result;
+					isValid &= result;
 					ruleNo = "ird-7";
 					// Rule ird-7 passes exactly when compounding is present if and only if the
 					// payment and calculation frequencies differ.
 					result = !((calculationPeriodAmount.calculation.compoundingMethod.hasData) 
 						^ (paymentDates.paymentFrequency != calculationPeriodDates.calculationPeriodFrequency));
 					FpMLDocument.rules.ValidateResult(this, "ird-7", result, message);
-					should &= result;
+					isValid &= result;
 					message = "";
 					// Validate all the dates against the CalculationPeriodDates
 					ruleNo = "ird-50";
@@ -227,7 +227,7 @@ namespace Drasazo.Finance.FpML
 							ValidateResult(ruleNo, result, message);
 						}
 					}
-					should &= result;
+					isValid &= result;
 					message = "";
 
 					ruleNo = "ird-51";
@@ -242,7 +242,7 @@ namespace Drasazo.Finance.FpML
 							ValidateResult(ruleNo, result, message);
 						}
 					}
-					should &= result;
+					isValid &= result;
 					message = "";
 
 					ruleNo = "ird-52";
@@ -258,7 +258,7 @@ namespace Drasazo.Finance.FpML
 							ValidateResult(ruleNo, result, message);
 						}
 					}
-					should &= result;
+					isValid &= result;
 					message = "";
 
 					ruleNo = "ird-53";
@@ -274,7 +274,7 @@ namespace Drasazo.Finance.FpML
 							ValidateResult(ruleNo, result, message);
 						}
 					}
-					should &= result;
+					isValid &= result;
 					message = "";
 
 					ruleNo = "ird-54";
@@ -289,7 +289,7 @@ namespace Drasazo.Finance.FpML
 							ValidateResult(ruleNo, result, message);
 						}
 					}
-					should &= result;
+					isValid &= result;
 					message = "";
 				}
 				ruleNo = "ird-8";
@@ -305,7 +305,7 @@ namespace Drasazo.Finance.FpML
 					message = "No party reference";
 				}
 				FpMLDocument.rules.ValidateResult(this, "ird-8", result, message);
-				should &= result;
+				isValid &= result;
 				message = "";
 				ruleNo = "ird-9";
 				// Compounding requires reset dates.
@@ -318,7 +318,7 @@ namespace Drasazo.Finance.FpML
 					result = true;
 				}
 				FpMLDocument.rules.ValidateResult(this, "ird-9", result, message);
-				should &= result;
+				isValid &= result;
 				message = "";
 				ruleNo = "ird-23";
 				if (stubCalculationPeriodAmount.initialStub.hasData) 
@@ -355,7 +355,7 @@ namespace Drasazo.Finance.FpML
 					message = "initialStub has no data.";
 				}
 				FpMLDocument.rules.ValidateResult(this, ruleNo, result, message);
-				should &= result;
+				isValid &= result;
 				message = "";
 				ruleNo = "ird-24";
 				if (stubCalculationPeriodAmount.finalStub.hasData) 
@@ -385,7 +385,7 @@ namespace Drasazo.Finance.FpML
 					message = "finalStub has no data.";
 				}
 				FpMLDocument.rules.ValidateResult(this, ruleNo, result, message);
-				should &= result;
+				isValid &= result;
 				message = "";
 				ruleNo = "ird-55";
 				if (paymentDates.calculationPeriodDatesReference.hasData) 
@@ -411,7 +411,7 @@ namespace Drasazo.Finance.FpML
 					message = "paymentdates/calculationPeriodDatesReference has no data.";
 				}
 				ValidateResult(ruleNo, result, message);
-				should &= result;
+				isValid &= result;
 				message = "";
 				ruleNo = "ird-56";
 				if (paymentDates.resetDatesReference.hasData) 
@@ -436,7 +436,7 @@ namespace Drasazo.Finance.FpML
 					message = "paymentDates/resetDatesReference has no data.";
 				}
 				ValidateResult(ruleNo, result, message);
-				should &= result;
+				isValid &= result;
 				message = "";
 
 			} 
@@ -445,9 +445,9 @@ namespace Drasazo.Finance.FpML
 				// Records the failure under the rule number in effect when the exception was
 				// thrown, then stops checking the rest.
 				FpMLDocument.rules.ValidateResult(this, ruleNo, false, ex.Message);
-				should = false;
+				isValid = false;
 			}
-			return should & base.Validate();
+			return isValid & base.Validate();
 		}
 	}
 }
