@@ -141,7 +141,7 @@ namespace Drasazo.Finance.FpML
             ruleID = "ird-10";
             DateTime previousPeriodStart;
             int rollConvention;
-            DateTime endDate;
+            DateTime startMonthLastDate;
             // Only the first character is tested, so a roll convention such as "EOM" skips the day
             // check and passes.
             if (Char.IsNumber(calculationPeriodFrequency.rollConvention.innerText,0)==true)
@@ -154,15 +154,15 @@ namespace Drasazo.Finance.FpML
                 rollConvention = System.Convert.ToInt16(calculationPeriodFrequency.rollConvention.innerText);
                 // Last day of the start date's month; for example 2024-02-10 plus one month is
                 // 2024-03-10, minus 10 days is 2024-02-29.
-                endDate = previousPeriodStart.AddMonths(1).AddDays(-previousPeriodStart.Day);
+                startMonthLastDate = previousPeriodStart.AddMonths(1).AddDays(-previousPeriodStart.Day);
                 // The start day must equal the roll day and the roll day must exist in that month,
                 // unless the start falls on the month's last day.
-                if  (rollConvention <= endDate.Day && previousPeriodStart.Day == rollConvention)
+                if  (rollConvention <= startMonthLastDate.Day && previousPeriodStart.Day == rollConvention)
                 {
                     valid = true;
                     message = "roll<=lastDate & startDate==roll";
                 }
-                else if (previousPeriodStart == endDate)
+                else if (previousPeriodStart == startMonthLastDate)
                 {
                     valid = true;
                     message = "startDate==lastDate";
@@ -185,22 +185,22 @@ namespace Drasazo.Finance.FpML
             //ird-11
             ruleID = "ird-11";
             DateTime regularPeriodEndDate;
-            int rollConvention1;
-            DateTime endDate1;
+            int endRollConvention;
+            DateTime endMonthLastDate;
             if (Char.IsNumber(calculationPeriodFrequency.rollConvention.innerText, 0) == true)
             {
                 if (this.lastRegularPeriodEndDate.hasData)
                     regularPeriodEndDate = (DateTime)this.lastRegularPeriodEndDate; 
                 else regularPeriodEndDate = (DateTime)this.terminationDate.unadjustedDate;
-                rollConvention1 = System.Convert.ToInt16(calculationPeriodFrequency.rollConvention.innerText);
+                endRollConvention = System.Convert.ToInt16(calculationPeriodFrequency.rollConvention.innerText);
                 // Same month-end calculation as ird-10, applied to the end of the regular period.
-                endDate1 = regularPeriodEndDate.AddMonths(1).AddDays(-regularPeriodEndDate.Day);
-                if (rollConvention1 <= endDate1.Day && regularPeriodEndDate.Day == rollConvention1)
+                endMonthLastDate = regularPeriodEndDate.AddMonths(1).AddDays(-regularPeriodEndDate.Day);
+                if (endRollConvention <= endMonthLastDate.Day && regularPeriodEndDate.Day == endRollConvention)
                 {
                     valid = true;
                     message = "roll < lastDate & endDate==roll";
                 }
-                else if (regularPeriodEndDate == endDate1)
+                else if (regularPeriodEndDate == endMonthLastDate)
                 {
                     valid = true;
                     message = "endDate==lastDate";
@@ -208,7 +208,7 @@ namespace Drasazo.Finance.FpML
                 else
                 {
                     valid = false;
-                    message = "roll date error. endDate=" + regularPeriodEndDate + ", rollConvention=" + rollConvention1;
+                    message = "roll date error. endDate=" + regularPeriodEndDate + ", rollConvention=" + endRollConvention;
                 }
             }
             else
