@@ -23,8 +23,7 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			// The number after each element looks like its minimum occurrence: 1 for required, 0
-			// for optional. The order of these calls is kept as given.
+			// The number after each element is its minimum occurrence: 1 for required, 0 for optional.
 			elements.Add(buyerPartyReference, 1);
 			elements.Add(sellerPartyReference, 1);
 			elements.Add(exercise, 1);
