@@ -31,11 +31,11 @@ namespace Drasazo.Finance.FpML
 		/// </summary>
 		public override int Add(XmlNode xn)
 		{
-			Account newTrade = new Account();
-			if (newTrade.ParseXml(xn))
+			Account newAccount = new Account();
+			if (newAccount.ParseXml(xn))
 			{
 				hasData = true;
-				return base.Add(newTrade);
+				return base.Add(newAccount);
 			}
 			else
 			{
