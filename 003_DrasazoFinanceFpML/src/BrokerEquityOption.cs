@@ -23,7 +23,7 @@ namespace Drasazo.Finance.FpML{
 			if (!hasData) return true;
 
 			bool isValid = true;
-			bool reslt = true;
+			bool result = true;
 			string msg="";
 			string rule="";
 			
@@ -40,20 +40,20 @@ namespace Drasazo.Finance.FpML{
 					*((decimal)numberOfOptions)
 					*((decimal)optionEntitlement)
 					==(decimal)equityPremium.paymentAmount.amount){
-					reslt=true;
+					result=true;
 					msg = "equityPremium/pricePerOption * numberOfOptions * optionEntitlement = equityPremium/paymentAmount/amount";
 				}
 				else{
-					reslt=false;
+					result=false;
 					msg = "equityPremium/pricePerOption * numberOfOptions * optionEntitlement is not equal equityPremium/paymentAmount/amount";
 				}
 			}
 			else{
-				reslt=true;
+				result=true;
 				msg = "Either numberOfOptions, optionEntitlement, equityPremium/paymentAmount or equityPremium/pricePerOption has no data";
 			}
-			ValidateResult(rule,reslt,msg);
-			isValid &= reslt;
+			ValidateResult(rule,result,msg);
+			isValid &= result;
 			msg="";
 
 			// Runs the short-form and base checks after eqd-25.

@@ -47,7 +47,7 @@ namespace Drasazo.Finance.FpML{
 			if (!hasData) return true;
 
 			bool isValid= true;
-			bool reslt=true;
+			bool result=true;
 			string msg="";
 			string rule="";
 
@@ -55,15 +55,15 @@ namespace Drasazo.Finance.FpML{
 			rule = "eqd-22";
 			// eqd-22 fails when both references point to the same party href.
 			if ((FpMLBase)buyerPartyReference.GetAttribute("href")!=(FpMLBase)sellerPartyReference.GetAttribute("href")){
-				reslt=true;
+				result=true;
 				msg = "buyerPartyReference/@href is not equal to sellerPartyReference/@href ";
 			}
 			else{
-				reslt=false;
+				result=false;
 				msg = "buyerPartyReference/@href is equal to sellerPartyReference/@href ";
 			}
-			ValidateResult(rule,reslt,msg);
-			isValid &= reslt;
+			ValidateResult(rule,result,msg);
+			isValid &= result;
 			msg="";
 
 			// The non-short-circuit & keeps the base checks running and reporting.

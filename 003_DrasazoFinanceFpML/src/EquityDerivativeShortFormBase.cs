@@ -32,7 +32,7 @@ namespace Drasazo.Finance.FpML{
 			if (!hasData) return true;
 
 			bool isValid = true;
-			bool reslt = true;
+			bool result = true;
 			string msg="";
 			string rule="";
 			
@@ -51,20 +51,20 @@ namespace Drasazo.Finance.FpML{
 				if ((decimal)equityExercise.choiceEquityExercise.equityAmericanExercise.equityMultipleExercise.maximumNumberOfOptions
 					*((decimal)equityExercise.choiceEquityExercise.equityAmericanExercise.equityMultipleExercise.integralMultipleExercise)
 					<=(decimal)numberOfOptions){
-					reslt=true;
+					result=true;
 					msg = "maximumNumberOfOptions * integralMultipleExercise <= numberOfOptions";
 				}
 				else{
-					reslt=false;
+					result=false;
 					msg = "maximumNumberOfOptions * integralMultipleExercise > numberOfOptions";
 				}
 			}
 			else{
-				reslt=true;
+				result=true;
 				msg = "either equityExercise/equityAmericanExercise/equityMultipleExercise or numberOfOptions has no data.";
 			}
-			ValidateResult(rule,reslt,msg);
-			isValid &= reslt;
+			ValidateResult(rule,result,msg);
+			isValid &= result;
 			msg="";
 			
 			
@@ -78,20 +78,20 @@ namespace Drasazo.Finance.FpML{
 				if ((decimal)equityExercise.choiceEquityExercise.equityBermudaExercise.equityMultipleExercise.maximumNumberOfOptions
 					*((decimal)equityExercise.choiceEquityExercise.equityBermudaExercise.equityMultipleExercise.integralMultipleExercise)
 					<=(decimal)numberOfOptions){
-					reslt=true;
+					result=true;
 					msg = "maximumNumberOfOptions * integralMultipleExercise <= numberOfOptions";
 				}
 				else{
-					reslt=false;
+					result=false;
 					msg = "maximumNumberOfOptions * integralMultipleExercise > numberOfOptions";
 				}
 			}
 			else{
-				reslt=true;
+				result=true;
 				msg = "either equityExercise/equityBermudaExercise/equityMultipleExercise or numberOfOptions has no data.";
 			}
-			ValidateResult(rule,reslt,msg);
-			isValid &= reslt;
+			ValidateResult(rule,result,msg);
+			isValid &= result;
 			msg="";
 
 
@@ -105,20 +105,20 @@ namespace Drasazo.Finance.FpML{
 				// Exact decimal equality is required. For example, a notional of 1,000,000 at 0.02
 				// must equal 20,000 exactly.
 				if ((decimal)equityPremium.paymentAmount.amount==(decimal)notional*(decimal)equityPremium.percentageOfNotional){
-					reslt=true;
+					result=true;
 					msg = "equityPremium/paymentAmount/amount = notional * equityPremium/percentageOfNotional";
 				}
 				else{
-					reslt=false;
+					result=false;
 					msg = "equityPremium/paymentAmount/amount <> notional * equityPremium/percentageOfNotional";
 				}
 			}
 			else{
-				reslt=true;
+				result=true;
 				msg = "Either notional, equityPremium/percentageOfNotional or equityPremium/paymentAmount has no data.";
 			}
-			ValidateResult(rule,reslt,msg);
-			isValid &= reslt;
+			ValidateResult(rule,result,msg);
+			isValid &= result;
 			msg="";
 			
 			
@@ -137,20 +137,20 @@ namespace Drasazo.Finance.FpML{
 					*((decimal)numberOfOptions)
 					*((decimal)optionEntitlement)
 					==(decimal)equityPremium.paymentAmount.amount){
-					reslt=true;
+					result=true;
 					msg = "equityPremium/pricePerOption * numberOfOptions * optionEntitlement = equityPremium/paymentAmount/amount";
 				}
 				else{
-					reslt=false;
+					result=false;
 					msg = "equityPremium/pricePerOption * numberOfOptions * optionEntitlement is not equal equityPremium/paymentAmount/amount";
 				}
 			}
 			else{
-				reslt=true;
+				result=true;
 				msg = "Either numberOfOptions, optionEntitlement, equityPremium/paymentAmount or equityPremium/pricePerOption has no data";
 			}
-			ValidateResult(rule,reslt,msg);
-			isValid &= reslt;
+			ValidateResult(rule,result,msg);
+			isValid &= result;
 			msg="";
 
 			// The non-short-circuit & keeps the base checks running and reporting.
