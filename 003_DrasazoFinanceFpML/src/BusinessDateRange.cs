@@ -38,7 +38,7 @@ namespace Drasazo.Finance.FpML
             bool b = true;
             bool businessCenterAndNone = true;
             string reason = "";
-            string sharedValidation = "";
+            string ruleID = "";
 
             // Either a reference to business centres or an inline list counts as having centres.
             b = choiceBusinessCenter.businessCentersReference.hasData | choiceBusinessCenter.businessCenters.hasData;
@@ -69,10 +69,10 @@ namespace Drasazo.Finance.FpML
                 reason = "both businessCenter and businessDayConvention has no data";
 			}
 
-            sharedValidation = "shared-9";
+            ruleID = "shared-9";
             // The result is reported under rule shared-9 whether it passed or failed, so the rules
             // log holds both outcomes.
-            FpMLDocument.rules.ValidateResult(this, sharedValidation, b, reason);
+            FpMLDocument.rules.ValidateResult(this, ruleID, b, reason);
             res &= b;
             reason = "";
 

@@ -69,7 +69,7 @@ namespace Drasazo.Finance.FpML
             bool b = true;
             bool businessCenterAndNone = true;
             string reason = "";
-            string sharedValidation = "";
+            string ruleID = "";
 
             // Same agreement rule as the business date range: a real convention needs centres and
             // NONE, NotApplicable or empty needs none.
@@ -98,8 +98,8 @@ namespace Drasazo.Finance.FpML
 
             // Reported under rule shared-1; the outcome table is the same as the business date
             // range's but the rule id differs.
-            sharedValidation = "shared-1";
-            FpMLDocument.rules.ValidateResult(this, sharedValidation, b, reason);
+            ruleID = "shared-1";
+            FpMLDocument.rules.ValidateResult(this, ruleID, b, reason);
             res &= b;
             reason = "";
 

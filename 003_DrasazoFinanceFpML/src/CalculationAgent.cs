@@ -33,13 +33,13 @@ namespace Drasazo.Finance.FpML
             bool res = true;
             bool b = true;
             string reason = "";
-            string validation = "";
+            string ruleID = "";
 
             // Rule eqd-21 is always reported as passing with the "Not implemented" reason; b is
             // never changed here.
-            validation = "eqd-21";
+            ruleID = "eqd-21";
             reason = "Not implemented. (calculationAgentPartyReference must be present.)";
-            ValidateResult(validation, b, reason);
+            ValidateResult(ruleID, b, reason);
             res &= b;
             reason = "";
 
