@@ -13,8 +13,8 @@ namespace Drasazo.Finance.FpML
 		{
 			base.InitElements();
 			// Registers the scheme attribute under the same name passed to the base constructor.
-			FpMLSchemeAttribute type=new FpMLSchemeAttribute("couponTypeScheme");
-			attributes.Add(type);
+			FpMLSchemeAttribute scheme=new FpMLSchemeAttribute("couponTypeScheme");
+			attributes.Add(scheme);
 		}
 	}
 }
