@@ -44,7 +44,7 @@ namespace Drasazo.Finance.FpML
             if(firstRegularPeriodStartDate.hasData)
                 return (DateTime)firstRegularPeriodStartDate;
             else
-                return (DateTime)(FpMLDate)effectiveDate.unadjustedDate;
+                return (DateTime)effectiveDate.unadjustedDate;
         }
     }
 
@@ -59,7 +59,7 @@ namespace Drasazo.Finance.FpML
             if(lastRegularPeriodEndDate.hasData)
                 return (DateTime)lastRegularPeriodEndDate;
             else
-                return (DateTime)(FpMLDate)terminationDate.unadjustedDate;
+                return (DateTime)terminationDate.unadjustedDate;
         }
     }
 
@@ -141,28 +141,28 @@ namespace Drasazo.Finance.FpML
             ruleID = "ird-10";
             DateTime previousPeriodStart;
             int rollConvention;
-            DateTime endDate;
+            DateTime startMonthLastDate;
             // Only the first character is tested, so a roll convention such as "EOM" skips the day
             // check and passes.
             if (Char.IsNumber(calculationPeriodFrequency.rollConvention.innerText,0)==true)
             {
                 if (this.firstRegularPeriodStartDate.hasData) 
                     previousPeriodStart = (DateTime)this.firstRegularPeriodStartDate;
-                else previousPeriodStart = (DateTime)(FpMLDate)this.effectiveDate.unadjustedDate;
+                else previousPeriodStart = (DateTime)this.effectiveDate.unadjustedDate;
                 // A value that starts with a digit but is not a whole number throws here, and the
                 // catch records it as a failure.
                 rollConvention = System.Convert.ToInt16(calculationPeriodFrequency.rollConvention.innerText);
                 // Last day of the start date's month; for example 2024-02-10 plus one month is
                 // 2024-03-10, minus 10 days is 2024-02-29.
-                endDate = previousPeriodStart.AddMonths(1).AddDays(-previousPeriodStart.Day);
+                startMonthLastDate = previousPeriodStart.AddMonths(1).AddDays(-previousPeriodStart.Day);
                 // The start day must equal the roll day and the roll day must exist in that month,
                 // unless the start falls on the month's last day.
-                if  (rollConvention <= endDate.Day && previousPeriodStart.Day == rollConvention)
+                if  (rollConvention <= startMonthLastDate.Day && previousPeriodStart.Day == rollConvention)
                 {
                     valid = true;
                     message = "roll<=lastDate & startDate==roll";
                 }
-                else if (previousPeriodStart == endDate)
+                else if (previousPeriodStart == startMonthLastDate)
                 {
                     valid = true;
                     message = "startDate==lastDate";
@@ -185,22 +185,22 @@ namespace Drasazo.Finance.FpML
             //ird-11
             ruleID = "ird-11";
             DateTime regularPeriodEndDate;
-            int rollConvention1;
-            DateTime endDate1;
+            int endRollConvention;
+            DateTime endMonthLastDate;
             if (Char.IsNumber(calculationPeriodFrequency.rollConvention.innerText, 0) == true)
             {
                 if (this.lastRegularPeriodEndDate.hasData)
                     regularPeriodEndDate = (DateTime)this.lastRegularPeriodEndDate; 
-                else regularPeriodEndDate = (DateTime)(FpMLDate)this.terminationDate.unadjustedDate;
-                rollConvention1 = System.Convert.ToInt16(calculationPeriodFrequency.rollConvention.innerText);
+                else regularPeriodEndDate = (DateTime)this.terminationDate.unadjustedDate;
+                endRollConvention = System.Convert.ToInt16(calculationPeriodFrequency.rollConvention.innerText);
                 // Same month-end calculation as ird-10, applied to the end of the regular period.
-                endDate1 = regularPeriodEndDate.AddMonths(1).AddDays(-regularPeriodEndDate.Day);
-                if (rollConvention1 <= endDate1.Day && regularPeriodEndDate.Day == rollConvention1)
+                endMonthLastDate = regularPeriodEndDate.AddMonths(1).AddDays(-regularPeriodEndDate.Day);
+                if (endRollConvention <= endMonthLastDate.Day && regularPeriodEndDate.Day == endRollConvention)
                 {
                     valid = true;
                     message = "roll < lastDate & endDate==roll";
                 }
-                else if (regularPeriodEndDate == endDate1)
+                else if (regularPeriodEndDate == endMonthLastDate)
                 {
                     valid = true;
                     message = "endDate==lastDate";
@@ -208,7 +208,7 @@ namespace Drasazo.Finance.FpML
                 else
                 {
                     valid = false;
-                    message = "roll date error. endDate=" + regularPeriodEndDate + ", rollConvention=" + rollConvention1;
+                    message = "roll date error. endDate=" + regularPeriodEndDate + ", rollConvention=" + endRollConvention;
                 }
             }
             else
@@ -258,7 +258,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "effectiveDate/unadjustedDate has no data.";
             }else
-                if ((FpMLDate)terminationDate.unadjustedDate > (FpMLDate)effectiveDate.unadjustedDate)
+                if (terminationDate.unadjustedDate > effectiveDate.unadjustedDate)
                 {
                     valid = true;
                     message = "terminationDate/unadjustedDate > effectiveDate/unadjustedDate";
@@ -284,7 +284,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "firstPeriodStartDate/unadjustedDate has no data.";
             }else
-                if ((FpMLDate)terminationDate.unadjustedDate > (FpMLDate)firstPeriodStartDate.unadjustedDate)
+                if (terminationDate.unadjustedDate > firstPeriodStartDate.unadjustedDate)
                     valid = true;
                 else
                     valid = false;
@@ -305,7 +305,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "firstRegularPeriodStartDate has no data.";
             }else
-            if ((FpMLDate)terminationDate.unadjustedDate > firstRegularPeriodStartDate)
+            if (terminationDate.unadjustedDate > firstRegularPeriodStartDate)
                 {
                     valid = true;
                     message = "terminationDate.unadjustedDate>firstRegularPeriodStartDate";
@@ -331,7 +331,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "lastRegularPeriodEndDate has no data.";
             }else
-            if ((FpMLDate)terminationDate.unadjustedDate > lastRegularPeriodEndDate)
+            if (terminationDate.unadjustedDate > lastRegularPeriodEndDate)
                 {
                     valid = true;
                     message = "terminationDate.unadjustedDate>lastRegularPeriodEndDate";
@@ -377,7 +377,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "firstPeriodStartDate/unadjustedDate has no data.";
             }else
-                if (lastRegularPeriodEndDate > (FpMLDate)firstPeriodStartDate.unadjustedDate)
+                if (lastRegularPeriodEndDate > firstPeriodStartDate.unadjustedDate)
                     valid = true;
                 else
                     valid = false;
@@ -397,7 +397,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "lastRegularPeriodEndDate has no data.";
             }else
-                if (lastRegularPeriodEndDate > (FpMLDate)effectiveDate.unadjustedDate)
+                if (lastRegularPeriodEndDate > effectiveDate.unadjustedDate)
                     valid = true;
                 else
                     valid = false;
@@ -419,7 +419,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "firstPeriodStartDate/unadjustedDate has no data.";
             }else
-                if ((FpMLDate)firstPeriodStartDate.unadjustedDate < (FpMLDate)effectiveDate.unadjustedDate)
+                if (firstPeriodStartDate.unadjustedDate < effectiveDate.unadjustedDate)
                     valid = true;
                 else
                     valid = false;
@@ -439,7 +439,7 @@ namespace Drasazo.Finance.FpML
                 valid = true;
                 message = "firstRegularPeriodStartDate has no data.";
             }else
-                if ((FpMLDate)firstPeriodStartDate.unadjustedDate < firstRegularPeriodStartDate)
+                if (firstPeriodStartDate.unadjustedDate < firstRegularPeriodStartDate)
                     valid = true;
                 else
                     valid = false;
