@@ -31,14 +31,14 @@ namespace Drasazo.Finance.FpML
 	{
 		protected FpMLChoice choiceReference=new FpMLChoice("choiceReference");
 		public LegalEntity referenceEntity=new LegalEntity("referenceEntity");
-		public Reference creitEntityReference=new Reference("creditEntityReference");
+		public Reference creditEntityReference=new Reference("creditEntityReference");
 		public Interval term=new Interval("term");
 		public Interval paymentFrequency=new Interval("paymentFrequency");
 		public override void InitElements()
 		{
 			base.InitElements();
 			choiceReference.Add(referenceEntity);
-			choiceReference.Add(creitEntityReference);
+			choiceReference.Add(creditEntityReference);
 			// The choice as a whole is required, and term is required too, while paymentFrequency
 			// stays optional.
 			elements.Add(choiceReference,1);
