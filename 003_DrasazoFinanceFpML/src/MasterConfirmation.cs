@@ -18,7 +18,7 @@ namespace Drasazo.Finance.FpML
 		/// <summary>
 		/// 
 		/// </summary>
-		public FpMLDate masterConfirmatioinAnnexDate = 
+		public FpMLDate masterConfirmationAnnexDate = 
 					new FpMLDate("masterConfirmationAnnexDate");
 		/// <summary>
 		/// 
@@ -35,7 +35,7 @@ namespace Drasazo.Finance.FpML
 			base.InitElements();
 			elements.Add(masterConfirmationType, 1);
 			elements.Add(masterConfirmationDate, 1);
-			elements.Add(masterConfirmatioinAnnexDate);
+			elements.Add(masterConfirmationAnnexDate);
 		}
 	} // MasterConfirmation
 } // Drasazo.Finance.FpML
