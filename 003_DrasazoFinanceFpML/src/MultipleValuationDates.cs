@@ -10,7 +10,7 @@ namespace Drasazo.Finance.FpML{
 public class MultipleValuationDates : SingleValuationDate {
 
 	public FpMLInt		businessDaysThereafter = new FpMLInt("businessDaysThereafter");
-	public FpMLInt		numerValuationDates = new FpMLInt("numberValuationDates");
+	public FpMLInt		numberValuationDates = new FpMLInt("numberValuationDates");
 
 	// Methods
 	public override void InitElements()
@@ -18,7 +18,7 @@ public class MultipleValuationDates : SingleValuationDate {
 		base.InitElements();
 
 		elements.Add(businessDaysThereafter,0);
-		elements.Add(numerValuationDates,0);
+		elements.Add(numberValuationDates,0);
 	}
 
 }
