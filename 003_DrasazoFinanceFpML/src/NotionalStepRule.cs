@@ -6,7 +6,7 @@ namespace Drasazo.Finance.FpML
     /// </summary>
     public class NotionalStepRule : FpMLElement
     {
-        public Reference calculationPeriodDateReference = new Reference("calculationPeriodDatesReference");
+        public Reference calculationPeriodDatesReference = new Reference("calculationPeriodDatesReference");
         public Interval stepFrequency = new Interval("stepFrequency");
         public FpMLDate firstNotionalStepDate = new FpMLDate("firstNotionalStepDate");
         public FpMLDate lastNotionalStepDate = new FpMLDate("lastNotionalStepDate");
@@ -25,7 +25,7 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
 
-            elements.Add(calculationPeriodDateReference, 1);
+            elements.Add(calculationPeriodDatesReference, 1);
             elements.Add(stepFrequency, 1);
             elements.Add(firstNotionalStepDate, 1);
             elements.Add(lastNotionalStepDate, 1);
