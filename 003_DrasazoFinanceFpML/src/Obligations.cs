@@ -25,7 +25,7 @@ namespace Drasazo.Finance.FpML
             elements.Add(choiceLiability, 0);//@
             elements.Add(notContingent, 0);//@
             elements.Add(excluded, 0);//@
-            elements.Add(othReferenceEntityObliagtions, 0);//@
+            elements.Add(othReferenceEntityObligations, 0);//@
         }
 
         public FpMLEnum category = new FpMLEnum("category", typeof(Drasazo.Finance.FpML.ObligationCategoryEnum));//:
@@ -44,6 +44,6 @@ namespace Drasazo.Finance.FpML
 
         public Empty notContingent = new Empty("notContingent");
         public FpMLString excluded = new FpMLString("excluded");
-        public FpMLString othReferenceEntityObliagtions = new FpMLString("othReferenceEntityObligations");
+        public FpMLString othReferenceEntityObligations = new FpMLString("othReferenceEntityObligations");
 	}
 }
