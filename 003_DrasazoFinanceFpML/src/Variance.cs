@@ -8,7 +8,7 @@ namespace Drasazo.Finance.FpML
         {
             base.InitElements();
             // Exactly one of the initial level or closing level flag is required.
-            choiceLevel.Add(initalLevel);
+            choiceLevel.Add(initialLevel);
             choiceLevel.Add(closingLevel);
             elements.Add(choiceLevel, 1);
             elements.Add(varianceAmount, 1);
@@ -24,7 +24,7 @@ namespace Drasazo.Finance.FpML
         }
 
         protected FpMLChoice choiceLevel = new FpMLChoice("choiceLevel");//#
-        public FpMLDecimal initalLevel = new FpMLDecimal("initialLevel");//:
+        public FpMLDecimal initialLevel = new FpMLDecimal("initialLevel");//:
         public FpMLBool closingLevel = new FpMLBool("closingLevel");//:
         public Money varianceAmount = new Money("varianceAmount");//:
         protected FpMLChoice choiceStrikePrice = new FpMLChoice("choiceStrikePrice");//#
