@@ -74,7 +74,7 @@ namespace Drasazo.Finance.FpML
                 // with paymentFrequency.
                 Interval period = new Interval();
                 period =
-                Interval.CalcInterval((DateTime)firstPaymentDate, (DateTime)lastRegularPaymentDate);
+                Interval.CalcInterval(firstPaymentDate, lastRegularPaymentDate);
                 cd = "ird-36";
 
                 // The message records whether the span is a whole multiple of paymentFrequency.

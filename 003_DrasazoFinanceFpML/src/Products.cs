@@ -30,7 +30,7 @@ namespace Drasazo.Finance.FpML
 		public int Add(Product value)
 		{
 			// Unlike IdentifiedDates, this Add does not set hasData itself.
-			return(base.Add((FpMLElementBase) value));
+			return(base.Add(value));
 		}
 		/// <summary>
 		/// 

@@ -51,7 +51,7 @@ public class ReferenceInformation : FpMLElement {
 		ReferenceObligation ro;		
 		// Reports one cd-9 result for each reference obligation. An empty list reports nothing.
 		for (int i=0;i<referenceObligation.Count;i++){
-			ro = (ReferenceObligation)referenceObligation[i];
+			ro = referenceObligation[i];
 			if (ro.primaryObligorReference.hasData){
 				// Compares the obligation's href attribute with the entity's id attribute through
 				// the FpMLBase operator.
@@ -84,7 +84,7 @@ public class ReferenceInformation : FpMLElement {
 		// Reports one cd-10 result for each obligation, comparing the guarantor href with the
 		// entity id.
 		for (int i=0;i<referenceObligation.Count;i++){
-			ro = (ReferenceObligation)referenceObligation[i];
+			ro = referenceObligation[i];
 			if (ro.guarantorReference.hasData){
 				if ((FpMLBase)ro.guarantorReference.GetAttribute("href")==(FpMLBase)referenceEntity.GetAttribute("id")){
 					reslt=true;

@@ -35,7 +35,7 @@ namespace Drasazo.Finance.FpML
 			{
 				// hasData is set only after a step parses successfully.
 				hasData		= true;
-				return(Add((FpMLElementBase) step));
+				return(Add(step));
 			}
 			return(-1);
 		}
