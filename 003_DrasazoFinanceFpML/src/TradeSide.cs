@@ -48,40 +48,40 @@ namespace Drasazo.Finance.FpML
 			if (!hasData) return true;
 
 			bool isValidated = true;
-			bool isCurrectRefrence = true;
+			bool isCorrectReference = true;
 			string currentResults = "";
 			string validationRuleId ="";
 			// Relative selections pick up this side's own party and account references, while the
 			// "//FpML/..." paths pick up the definitions at document level.
-			FpMLBases allPos = SelectElements("party");
-			FpMLBases allCpys = SelectElements("account");
-			FpMLBases allPosDefinitions = SelectElements("//FpML/party");
-			FpMLBases allCpyDefinitions = SelectElements("//FpML/party/account");
+			FpMLBases partyReferences = SelectElements("party");
+			FpMLBases accountReferences = SelectElements("account");
+			FpMLBases partyDefinitions = SelectElements("//FpML/party");
+			FpMLBases accountDefinitions = SelectElements("//FpML/party/account");
 
 			// Each non-empty href yields one result under this rule id. Empty hrefs are skipped,
 			// so they neither pass nor fail.
 			validationRuleId = "shared-16";
-			foreach(FpMLElementBase r in allPos)
+			foreach(FpMLElementBase r in partyReferences)
 			{
 				string refId = r.GetAttribute("href").innerText;
 				if (refId.Length>0)
 				{
 					// The flag starts out false for each reference and turns true as soon as any
 					// definition's id matches exactly, so the comparison is case-sensitive.
-					isCurrectRefrence = false;
-					foreach(FpMLElementBase d in allPosDefinitions)
+					isCorrectReference = false;
+					foreach(FpMLElementBase d in partyDefinitions)
 						if (d.GetAttribute("id").innerText  ==refId )
 						{
-							isCurrectRefrence = true;
+							isCorrectReference = true;
 							currentResults = "tradeSide/party/@href ("+refId+") is defined as party.";
 						}
-					if (!isCurrectRefrence)
+					if (!isCorrectReference)
 					{
-						isCurrectRefrence = false;
+						isCorrectReference = false;
 						currentResults = "tradeSide/party/@href ("+refId+") is not defined as party.";
 					}
-					ValidateResult(validationRuleId,isCurrectRefrence,currentResults );
-					isValidated &= isCurrectRefrence;
+					ValidateResult(validationRuleId,isCorrectReference,currentResults );
+					isValidated &= isCorrectReference;
 					currentResults = "";
 				}
 			}
@@ -89,25 +89,25 @@ namespace Drasazo.Finance.FpML
 			// Account references are matched only against accounts nested under a party
 			// definition.
 			validationRuleId = "shared-17";
-			foreach(FpMLElementBase cp in allCpys)
+			foreach(FpMLElementBase cp in accountReferences)
 			{
 				string refId = cp.GetAttribute("href").innerText;
 				if (refId.Length>0)
 				{
-					isCurrectRefrence = false;
-					foreach(FpMLElementBase di in allCpyDefinitions)
+					isCorrectReference = false;
+					foreach(FpMLElementBase di in accountDefinitions)
 						if (di.GetAttribute("id").innerText  ==refId )
 						{
-							isCurrectRefrence = true;
+							isCorrectReference = true;
 							currentResults = "tradeSide/account/@href ("+refId+") is defined as party/account.";
 						}
-					if (!isCurrectRefrence)
+					if (!isCorrectReference)
 					{
-						isCurrectRefrence = false;
+						isCorrectReference = false;
 						currentResults = "tradeSide/account/@href ("+refId+") is not defined as party/account.";
 					}
-					ValidateResult(validationRuleId,isCurrectRefrence,currentResults );
-					isValidated &= isCurrectRefrence;
+					ValidateResult(validationRuleId,isCorrectReference,currentResults );
+					isValidated &= isCorrectReference;
 					currentResults = "";
 				}
 			}
