@@ -51,7 +51,7 @@ public class PeriodicPayment : FpMLElement {
 
 		bool isValid= true;
 
-		bool reslt=true;
+		bool result=true;
 		string msg="";
 		string rule="";
 		
@@ -61,22 +61,22 @@ public class PeriodicPayment : FpMLElement {
 			// A first payment on the same day as the last regular payment fails, because the
 			// comparison is strict.
 			if (firstPaymentDate<lastRegularPaymentDate){
-				reslt =true;
+				result =true;
 				msg = "periodicPayment/firstPaymentDate ("+(string)firstPaymentDate+") < periodicPayment/lastRegularPaymentDate ("+(string)lastRegularPaymentDate+").";
 			}
 			else{
-				reslt = false;
+				result = false;
 				msg = "periodicPayment/firstPaymentDate ("+(string)firstPaymentDate+") >= periodicPayment/lastRegularPaymentDate ("+(string)lastRegularPaymentDate+").";
 			}
 		}
 		else {
-			reslt=true;
+			result=true;
 			msg="Either periodicPayment/firstPaymentDate or periodicPayment/lastRegularPaymentDate has no data. ";
 		}
 		
 		// Every rule reports its result, whether it passed or failed, before the next rule runs.
-		ValidateResult(this,rule,reslt,msg);
-		isValid &= reslt;
+		ValidateResult(this,rule,result,msg);
+		isValid &= result;
 		msg="";
 		
 		rule = "cd-33";
@@ -88,21 +88,21 @@ public class PeriodicPayment : FpMLElement {
 			periodInterval = Interval.CalcInterval(firstPaymentDate,lastRegularPaymentDate);
 			
 			if (periodInterval.isMultipleOf(paymentFrequency)){
-				reslt=true;
+				result=true;
 				msg = "The period between firstPaymentDate and lastRegularPaymentDate ("+periodInterval.ToString()+") is multiple of paymentFrequency ("+paymentFrequency.ToString()+").";
 			}
 			else{
-				reslt=false;
+				result=false;
 				msg = "The period between firstPaymentDate and lastRegularPaymentDate ("+periodInterval.ToString()+") is NOT multiple of paymentFrequency ("+paymentFrequency.ToString()+").";
 			}
 		}
 		else {
-			reslt=true;
+			result=true;
 			msg="Either periodicPayment/firstPaymentDate or periodicPayment/lastRegularPaymentDate has no data. ";
 		}
 		
-		ValidateResult(this,rule,reslt,msg);
-		isValid &= reslt;
+		ValidateResult(this,rule,result,msg);
+		isValid &= result;
 		msg="";
 		
 		// The non-short-circuit & makes sure base.Validate always runs and reports its own

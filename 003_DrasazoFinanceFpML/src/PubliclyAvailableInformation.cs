@@ -29,7 +29,7 @@ public class PubliclyAvailableInformation : FpMLElement {
 	public override bool Validate()
 	{
 		bool isValid = true;
-		bool reslt = true;
+		bool result = true;
 		string msg="";
 		string rule="";
 
@@ -37,15 +37,15 @@ public class PubliclyAvailableInformation : FpMLElement {
 		// Either standardPublicSources or publicSource is enough to pass; specifiedNumber is not
 		// considered.
 		if (standardPublicSources.hasData || publicSource.hasData){
-			reslt=true;
+			result=true;
 			msg = "Either standardPublicSources or publicSource has data. ";
 		}
 		else{
-			reslt=false;
+			result=false;
 			msg = "Both standardPublicSources and publicSource has no data. ";
 		}
-		ValidateResult(rule,reslt,msg);
-		isValid &= reslt;
+		ValidateResult(rule,result,msg);
+		isValid &= result;
 		msg="";
 
 		

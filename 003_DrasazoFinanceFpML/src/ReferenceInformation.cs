@@ -41,7 +41,7 @@ public class ReferenceInformation : FpMLElement {
 		if (!hasData) return true;
 
 		bool isValid = true;
-		bool reslt = true;
+		bool result = true;
 		string msg="";
 		string rule="";
 
@@ -56,11 +56,11 @@ public class ReferenceInformation : FpMLElement {
 				// Compares the obligation's href attribute with the entity's id attribute through
 				// the FpMLBase operator.
 				if ((FpMLBase)ro.primaryObligorReference.GetAttribute("href")==(FpMLBase)referenceEntity.GetAttribute("id")){
-					reslt=true;
+					result=true;
 					msg = "referenceObligation/primaryObligorReference/@href = referenceEntity/@id";
 				}
 				else{
-					reslt=false;
+					result=false;
 					msg = "referenceObligation/primaryObligorReference/@href ("
 						+(string)(FpMLBase)ro.primaryObligorReference.GetAttribute("href")
 						+") is not equal to referenceEntity/@id ("+
@@ -68,13 +68,13 @@ public class ReferenceInformation : FpMLElement {
 				}
 			}
 			else{
-				reslt=true;
+				result=true;
 				msg = "referenceObligation/primaryObligorReference has no data.";
 			}
 
 
-			ValidateResult(rule,reslt,msg);
-			isValid &= reslt;
+			ValidateResult(rule,result,msg);
+			isValid &= result;
 			msg="";
 		}
 
@@ -87,22 +87,22 @@ public class ReferenceInformation : FpMLElement {
 			ro = referenceObligation[i];
 			if (ro.guarantorReference.hasData){
 				if ((FpMLBase)ro.guarantorReference.GetAttribute("href")==(FpMLBase)referenceEntity.GetAttribute("id")){
-					reslt=true;
+					result=true;
 					msg = "referenceObligation/guarantorReference/@href = referenceEntity/@id";
 				}
 				else{
-					reslt=false;
+					result=false;
 					msg = "referenceObligation/guarantorReference/@href is not equal to referenceEntity/@id";
 				}
 			}
 			else{
-				reslt=true;
+				result=true;
 				msg = "referenceObligation/guarantorReference has no data.";
 			}
 
 
-			ValidateResult(rule,reslt,msg);
-			isValid &= reslt;
+			ValidateResult(rule,result,msg);
+			isValid &= result;
 			msg="";
 		}
 
@@ -112,20 +112,20 @@ public class ReferenceInformation : FpMLElement {
 		// zero.
 		if (referencePrice.hasData){	
 			if ((decimal)referencePrice>=0){
-				reslt=true;
+				result=true;
 				msg = "referencePrice >= 0";
 			}
 			else{
-				reslt=false;
+				result=false;
 				msg = "referencePrice < 0";
 			}
 		}
 		else{
-			reslt=true;
+			result=true;
 			msg = "referencePrice has no data.";			
 		}
-		ValidateResult(rule,reslt,msg);
-		isValid &= reslt;
+		ValidateResult(rule,result,msg);
+		isValid &= result;
 		msg="";
 
 		// The non-short-circuit & keeps the base checks running and reporting.
