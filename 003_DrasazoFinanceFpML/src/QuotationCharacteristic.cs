@@ -201,11 +201,11 @@ namespace Drasazo.Finance.FpML
 		{
 			// Each parsed node becomes an item with the list's own tag name. A node that yields no
 			// data is not stored and returns -1.
-			QuotationCharacteristic aFV = new QuotationCharacteristic(tagName);
-			if (aFV.ParseXml(xn)) 
+			QuotationCharacteristic characteristic = new QuotationCharacteristic(tagName);
+			if (characteristic.ParseXml(xn)) 
 			{
 				hasData=true;
-				return this.Add(aFV);
+				return this.Add(characteristic);
 			}
 			return -1;
 		}
