@@ -30,13 +30,13 @@ namespace Drasazo.Finance.FpML
 		public override int Add(XmlNode xn)
 		{
 			// Each parsed trade takes this list's tag name, so every item shares one element name.
-			Trade temp= new Trade(this.tagName);
+			Trade trade= new Trade(this.tagName);
 			// A node that fails to parse is not added and leaves hasData unchanged; the caller
 			// gets -1.
-			if(temp.ParseXml(xn))
+			if(trade.ParseXml(xn))
 			{
 				this.hasData= true;
-				return this.Add(temp);
+				return this.Add(trade);
 			}else 
 			{
 				return -1;
