@@ -17,8 +17,7 @@ namespace Drasazo.Finance.FpML
 		public override void InitElements()
 		{
 			base.InitElements();
-			FpMLSchemeAttribute attr;
-			attr = new FpMLSchemeAttribute("mainPublicationScheme", "mainPublicationScheme");
+			FpMLSchemeAttribute attr = new FpMLSchemeAttribute("mainPublicationScheme", "mainPublicationScheme");
 			attributes.Add(attr);
 		}
 	}
