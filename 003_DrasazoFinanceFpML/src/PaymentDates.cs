@@ -72,9 +72,7 @@ namespace Drasazo.Finance.FpML
                 #region ird-36
                 // The span between the two dates is measured as an Interval so it can be compared
                 // with paymentFrequency.
-                Interval period = new Interval();
-                period =
-                Interval.CalcInterval(firstPaymentDate, lastRegularPaymentDate);
+                Interval period = Interval.CalcInterval(firstPaymentDate, lastRegularPaymentDate);
                 cd = "ird-36";
 
                 // The message records whether the span is a whole multiple of paymentFrequency.
