@@ -55,16 +55,16 @@ public class ReferenceInformation : FpMLElement {
 			if (ro.primaryObligorReference.hasData){
 				// Compares the obligation's href attribute with the entity's id attribute through
 				// the FpMLBase operator.
-				if ((FpMLBase)ro.primaryObligorReference.GetAttribute("href")==(FpMLBase)referenceEntity.GetAttribute("id")){
+				if (ro.primaryObligorReference.GetAttribute("href")==referenceEntity.GetAttribute("id")){
 					result=true;
 					msg = "referenceObligation/primaryObligorReference/@href = referenceEntity/@id";
 				}
 				else{
 					result=false;
 					msg = "referenceObligation/primaryObligorReference/@href ("
-						+(string)(FpMLBase)ro.primaryObligorReference.GetAttribute("href")
+						+(string)ro.primaryObligorReference.GetAttribute("href")
 						+") is not equal to referenceEntity/@id ("+
-						(string)(FpMLBase)referenceEntity.GetAttribute("id")+")";
+						(string)referenceEntity.GetAttribute("id")+")";
 				}
 			}
 			else{
@@ -86,7 +86,7 @@ public class ReferenceInformation : FpMLElement {
 		for (int i=0;i<referenceObligation.Count;i++){
 			ro = referenceObligation[i];
 			if (ro.guarantorReference.hasData){
-				if ((FpMLBase)ro.guarantorReference.GetAttribute("href")==(FpMLBase)referenceEntity.GetAttribute("id")){
+				if (ro.guarantorReference.GetAttribute("href")==referenceEntity.GetAttribute("id")){
 					result=true;
 					msg = "referenceObligation/guarantorReference/@href = referenceEntity/@id";
 				}
