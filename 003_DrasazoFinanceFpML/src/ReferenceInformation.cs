@@ -111,7 +111,7 @@ public class ReferenceInformation : FpMLElement {
 		// cd-12 looks at referencePrice only when it is present; the sign is compared against
 		// zero.
 		if (referencePrice.hasData){	
-			if ((decimal)referencePrice>=0){
+			if (referencePrice>=0){
 				result=true;
 				msg = "referencePrice >= 0";
 			}
