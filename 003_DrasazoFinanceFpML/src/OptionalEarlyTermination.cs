@@ -36,70 +36,70 @@ namespace Drasazo.Finance.FpML
             // An element with no data is not checked, so an empty optional block always passes.
             if (!hasData) { return true; }
 
-            bool vv = true;
-            bool vl = true;
-            string vm = "";
-            string cd = "";
+            bool validated = true;
+            bool result = true;
+            string message = "";
+            string ruleId = "";
 
             #region ird-46
-            cd = "ird-46";
+            ruleId = "ird-46";
             // An empty href is not an error; the rule only applies when a reference is given.
             if (cashSettlement.cashSettlementValuationDate.dateRelativeTo.GetAttribute("href").innerText.Length > 0)
             {
                 // Compares the referenced id as exact text; no trimming or case folding is done.
                 if (cashSettlement.cashSettlementValuationDate.dateRelativeTo.GetAttribute("href").innerText == cashSettlement.cashSettlementPaymentDate.GetAttribute("id").innerText)
                 {
-                    vl = true;
-                    vm = "cashSettlement/cashSettlementValuationDate/dateRelativeTo/@href = cashSettlement/cashSettlementPaymentDate/@id (" + cashSettlement.cashSettlementPaymentDate.GetAttribute("id").innerText + ")";
+                    result = true;
+                    message = "cashSettlement/cashSettlementValuationDate/dateRelativeTo/@href = cashSettlement/cashSettlementPaymentDate/@id (" + cashSettlement.cashSettlementPaymentDate.GetAttribute("id").innerText + ")";
                 }
                 else
                 {
-                    vl = false;
-                    vm = "cashSettlement/cashSettlementValuationDate/dateRelativeTo/@href (" + cashSettlement.cashSettlementValuationDate.dateRelativeTo.GetAttribute("href").innerText + ") is not equal to cashSettlement/cashSettlementPaymentDate/@id (" + cashSettlement.cashSettlementPaymentDate.GetAttribute("id").innerText + ")";
+                    result = false;
+                    message = "cashSettlement/cashSettlementValuationDate/dateRelativeTo/@href (" + cashSettlement.cashSettlementValuationDate.dateRelativeTo.GetAttribute("href").innerText + ") is not equal to cashSettlement/cashSettlementPaymentDate/@id (" + cashSettlement.cashSettlementPaymentDate.GetAttribute("id").innerText + ")";
                 }
             }
             else
             {
-                vl = true;
-                vm = "cashSettlement/cashSettlementValuationDate/dateRelativeTo/@href has no data.";
+                result = true;
+                message = "cashSettlement/cashSettlementValuationDate/dateRelativeTo/@href has no data.";
             }
-            ValidateResult(cd, vl, vm);
+            ValidateResult(ruleId, result, message);
             // Each rule's result is ANDed in, so one failed rule fails the whole element but later
             // rules still run and report.
-            vv &= vl;
-            vm = "";
+            validated &= result;
+            message = "";
             #endregion
 
             #region ird-47
-            cd = "ird-47";
+            ruleId = "ird-47";
             if (cashSettlement.cashSettlementPaymentDate.relativeDate.dateRelativeTo.GetAttribute("href").innerText.Length > 0)
             {
                 // The payment date must refer to the id of whichever exercise style is in the
                 // choice.
                 if (cashSettlement.cashSettlementPaymentDate.relativeDate.dateRelativeTo.GetAttribute("href").innerText == exercise.choice.GetAttribute("id").innerText)
                 {
-                    vl = true;
-                    vm = "cashSettlement/cashSettlementPaymentDate/relativeDate/dateRelativeTo/@href = " + exercise.choice.tagName + "/@id (" + exercise.choice.GetAttribute("id").innerText + ")";
+                    result = true;
+                    message = "cashSettlement/cashSettlementPaymentDate/relativeDate/dateRelativeTo/@href = " + exercise.choice.tagName + "/@id (" + exercise.choice.GetAttribute("id").innerText + ")";
                 }
                 else
                 {
-                    vl = false;
-                    vm = "cashSettlement/cashSettlementPaymentDate/relativeDate/dateRelativeTo/@href (" + cashSettlement.cashSettlementPaymentDate.relativeDate.dateRelativeTo.GetAttribute("href").innerText + ") <> " + exercise.choice.tagName + "/@id (" + exercise.choice.GetAttribute("id").innerText + ")";
+                    result = false;
+                    message = "cashSettlement/cashSettlementPaymentDate/relativeDate/dateRelativeTo/@href (" + cashSettlement.cashSettlementPaymentDate.relativeDate.dateRelativeTo.GetAttribute("href").innerText + ") <> " + exercise.choice.tagName + "/@id (" + exercise.choice.GetAttribute("id").innerText + ")";
                 }
             }
             else
             {
-                vl = true;
-                vm = "cashSettlement/cashSettlementPaymentDate/relativeDate/dateRelativeTo/@href has no data.";
+                result = true;
+                message = "cashSettlement/cashSettlementPaymentDate/relativeDate/dateRelativeTo/@href has no data.";
             }
-            ValidateResult(cd, vl, vm);
-            vv &= vl;
-            vm = "";
+            ValidateResult(ruleId, result, message);
+            validated &= result;
+            message = "";
             #endregion
 
             // Non-short-circuit & runs base.Validate even when a local rule already failed, so all
             // results get reported.
-            return (vv & base.Validate());
+            return (validated & base.Validate());
         }
     }
 }

@@ -45,36 +45,36 @@ namespace Drasazo.Finance.FpML
         {
             // Periods without data are skipped, so an empty period passes.
             if (!hasData) { return true; }
-            bool vv = true;
-            bool vl = true;
-            string vm = "";
-            string cd = "";
+            bool validated = true;
+            bool result = true;
+            string message = "";
+            string ruleId = "";
             #region ird-34
-            cd = "ird-34";
+            ruleId = "ird-34";
             // ird-34 needs at least one of the unadjusted or adjusted payment dates; having both
             // also passes.
             if (unadjustedPaymentDate.hasData)
             {
-                vl = true;
-                vm = "unadjustedPaymentDate has data.";
+                result = true;
+                message = "unadjustedPaymentDate has data.";
             }
             else if (adjustedPaymentDate.hasData)
             {
-                vl = true;
-                vm = "adjustedPaymentDate has data.";
+                result = true;
+                message = "adjustedPaymentDate has data.";
             }
             else
             { 
-                vl = false;
-                vm = "Both unadjustedPaymentDate and adjustedPaymentDate has no data.";
+                result = false;
+                message = "Both unadjustedPaymentDate and adjustedPaymentDate has no data.";
             }
-            ValidateResult(cd, vl, vm);
-            vv &= vl;
-            vm = "";
+            ValidateResult(ruleId, result, message);
+            validated &= result;
+            message = "";
             #endregion
 
             // Local result is ANDed with the base checks; both always run.
-            return (vv & base.Validate());
+            return (validated & base.Validate());
         }
     }
 }

@@ -43,12 +43,12 @@ namespace Drasazo.Finance.FpML
         public override bool Validate()
         {
             if (!hasData) { return true; }
-            bool vv = true;
-            bool vl = true;
-            string vm = "";
-            string cd = "";
+            bool validated = true;
+            bool result = true;
+            string message = "";
+            string ruleId = "";
             #region ird-35
-            cd = "ird-35";
+            ruleId = "ird-35";
             // Both ird-35 and ird-36 run only when first and last regular payment dates are both
             // set; otherwise neither is reported.
             if (firstPaymentDate.hasData & lastRegularPaymentDate.hasData)
@@ -56,47 +56,47 @@ namespace Drasazo.Finance.FpML
                 // Strict comparison: equal dates fail ird-35.
                 if (firstPaymentDate < lastRegularPaymentDate)
                 {
-                    vl = true;
-                    vm = "firstPaymentDate < lastRegularPaymentDate";
+                    result = true;
+                    message = "firstPaymentDate < lastRegularPaymentDate";
                 }
                 else
                 {
-                    vl = false;
-                    vm = "firstPaymentDate >= lastRegularPaymentDate";
+                    result = false;
+                    message = "firstPaymentDate >= lastRegularPaymentDate";
                 }
-                ValidateResult(cd, vl, vm);
-                vv &= vl;
-                vm = "";
+                ValidateResult(ruleId, result, message);
+                validated &= result;
+                message = "";
             #endregion
 
                 #region ird-36
                 // The span between the two dates is measured as an Interval so it can be compared
                 // with paymentFrequency.
                 Interval period = Interval.CalcInterval(firstPaymentDate, lastRegularPaymentDate);
-                cd = "ird-36";
+                ruleId = "ird-36";
 
                 // The message records whether the span is a whole multiple of paymentFrequency.
                 if (period.isMultipleOf(paymentFrequency))
                 {
-                    vl = true;
-                    vm = "Period defined by firstPaymentDate(" + (string)firstPaymentDate +") and lastRegularPaymentDate(" + (string)lastRegularPaymentDate + ") "+(string)period.periodMultiplier +
+                    result = true;
+                    message = "Period defined by firstPaymentDate(" + (string)firstPaymentDate +") and lastRegularPaymentDate(" + (string)lastRegularPaymentDate + ") "+(string)period.periodMultiplier +
                         (string)period.period + " is multiple of paymentFrequency(" + (string)paymentFrequency + ")";
                 }
                 else
                 {
-                    vl = false;
-                    vm = "Period defined by firstPaymentDate(" + (string)firstPaymentDate + ") and lastRegularPaymentDate(" + (string)lastRegularPaymentDate + ") " + (string)period.periodMultiplier +
+                    result = false;
+                    message = "Period defined by firstPaymentDate(" + (string)firstPaymentDate + ") and lastRegularPaymentDate(" + (string)lastRegularPaymentDate + ") " + (string)period.periodMultiplier +
                         (string)period.period + " is not multiple of paymentFrequency(" + (string)paymentFrequency + ")";
                 }
 
                 
-                ValidateResult(cd, vl, vm);
-                vv &= vl;
-                vm = "";
+                ValidateResult(ruleId, result, message);
+                validated &= result;
+                message = "";
             }
             #endregion
 
-            return (vv & base.Validate());
+            return (validated & base.Validate());
         }
     }
 }

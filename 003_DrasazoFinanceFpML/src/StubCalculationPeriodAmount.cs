@@ -26,32 +26,32 @@ namespace Drasazo.Finance.FpML
             // An empty element is skipped, so it passes ird-38.
             if (!hasData) { return true; }
 
-            bool vv = true;
-            bool vl = true;
-            string vm = "";
-            string cd = "";
+            bool validated = true;
+            bool result = true;
+            string message = "";
+            string ruleId = "";
             
 
             #region ird-38
-            cd = "ird-38";
+            ruleId = "ird-38";
             // ird-38 needs at least one stub; both stubs present also passes.
             if (initialStub.hasData | finalStub.hasData)
             {
-                vl = true;
-                vm = "Either initialStub or finalStub has data.";
+                result = true;
+                message = "Either initialStub or finalStub has data.";
             }
             else
             {
-                vl = false;
-                vm = "Neither initialStub nor finalStub has data.";
+                result = false;
+                message = "Neither initialStub nor finalStub has data.";
             }
-            ValidateResult(cd, vl, vm);
-            vv &= vl;
-            vm = "";
+            ValidateResult(ruleId, result, message);
+            validated &= result;
+            message = "";
             #endregion
 
             // Both local and base checks always run.
-            return (vv & base.Validate());
+            return (validated & base.Validate());
         }
     }
 }

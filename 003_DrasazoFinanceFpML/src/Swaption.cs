@@ -47,13 +47,13 @@ namespace Drasazo.Finance.FpML
             // An empty swaption is not checked and passes.
             if (!hasData) { return true; }
 
-            bool vv = true;
-            bool vl = true;
-            string vm = "";
-            string cd = "";
+            bool validated = true;
+            bool result = true;
+            string message = "";
+            string ruleId = "";
 
             #region ird-48
-            cd = "ird-48";
+            ruleId = "ird-48";
             // An empty href is not an error; the check runs only when a reference exists.
             if (cashSettlement.cashSettlementPaymentDate.relativeDate.dateRelativeTo.GetAttribute("href").innerText.Length > 0)
             {
@@ -61,28 +61,28 @@ namespace Drasazo.Finance.FpML
                 // chosen exercise element.
                 if (cashSettlement.cashSettlementPaymentDate.relativeDate.dateRelativeTo.GetAttribute("href").innerText == exercise.choice.GetAttribute("id").innerText)
                 {
-                    vl = true;
-                    vm = "cashSettlement/cashSettlementPaymentDate/relativeDate/dateRelativeTo/@href = " + exercise.choice.tagName + "/@id (" + exercise.choice.GetAttribute("id").innerText + ")";
+                    result = true;
+                    message = "cashSettlement/cashSettlementPaymentDate/relativeDate/dateRelativeTo/@href = " + exercise.choice.tagName + "/@id (" + exercise.choice.GetAttribute("id").innerText + ")";
                 }
                 else
                 {
-                    vl = false;
-                    vm = "cashSettlement/cashSettlementPaymentDate/relativeDate/dateRelativeTo/@href (" + cashSettlement.cashSettlementPaymentDate.relativeDate.dateRelativeTo.GetAttribute("href").innerText + ") <> " + exercise.choice.tagName + "/@id (" + exercise.choice.GetAttribute("id").innerText + ")";
+                    result = false;
+                    message = "cashSettlement/cashSettlementPaymentDate/relativeDate/dateRelativeTo/@href (" + cashSettlement.cashSettlementPaymentDate.relativeDate.dateRelativeTo.GetAttribute("href").innerText + ") <> " + exercise.choice.tagName + "/@id (" + exercise.choice.GetAttribute("id").innerText + ")";
                 }
             }
             else
             {
-                vl = true;
-                vm = "cashSettlement/cashSettlementPaymentDate/relativeDate/dateRelativeTo/@href has no data.";
+                result = true;
+                message = "cashSettlement/cashSettlementPaymentDate/relativeDate/dateRelativeTo/@href has no data.";
             }
-            ValidateResult(cd, vl, vm);
+            ValidateResult(ruleId, result, message);
             // A failed ird-48 fails the swaption, but base checks still run.
-            vv &= vl;
-            vm = "";
+            validated &= result;
+            message = "";
             #endregion
 
             // Non-short-circuit & keeps base validation reporting even after a local failure.
-            return (vv & base.Validate());
+            return (validated & base.Validate());
         }
     }
 }
