@@ -41,7 +41,7 @@ public class ReferenceInformation : FpMLElement {
 		if (!hasData) return true;
 
 		bool isValid = true;
-		bool reslt = true;
+		bool result = true;
 		string msg="";
 		string rule="";
 
@@ -51,30 +51,30 @@ public class ReferenceInformation : FpMLElement {
 		ReferenceObligation ro;		
 		// Reports one cd-9 result for each reference obligation. An empty list reports nothing.
 		for (int i=0;i<referenceObligation.Count;i++){
-			ro = (ReferenceObligation)referenceObligation[i];
+			ro = referenceObligation[i];
 			if (ro.primaryObligorReference.hasData){
 				// Compares the obligation's href attribute with the entity's id attribute through
 				// the FpMLBase operator.
-				if ((FpMLBase)ro.primaryObligorReference.GetAttribute("href")==(FpMLBase)referenceEntity.GetAttribute("id")){
-					reslt=true;
+				if (ro.primaryObligorReference.GetAttribute("href")==referenceEntity.GetAttribute("id")){
+					result=true;
 					msg = "referenceObligation/primaryObligorReference/@href = referenceEntity/@id";
 				}
 				else{
-					reslt=false;
+					result=false;
 					msg = "referenceObligation/primaryObligorReference/@href ("
-						+(string)(FpMLBase)ro.primaryObligorReference.GetAttribute("href")
+						+(string)ro.primaryObligorReference.GetAttribute("href")
 						+") is not equal to referenceEntity/@id ("+
-						(string)(FpMLBase)referenceEntity.GetAttribute("id")+")";
+						(string)referenceEntity.GetAttribute("id")+")";
 				}
 			}
 			else{
-				reslt=true;
+				result=true;
 				msg = "referenceObligation/primaryObligorReference has no data.";
 			}
 
 
-			ValidateResult(rule,reslt,msg);
-			isValid &= reslt;
+			ValidateResult(rule,result,msg);
+			isValid &= result;
 			msg="";
 		}
 
@@ -84,25 +84,25 @@ public class ReferenceInformation : FpMLElement {
 		// Reports one cd-10 result for each obligation, comparing the guarantor href with the
 		// entity id.
 		for (int i=0;i<referenceObligation.Count;i++){
-			ro = (ReferenceObligation)referenceObligation[i];
+			ro = referenceObligation[i];
 			if (ro.guarantorReference.hasData){
-				if ((FpMLBase)ro.guarantorReference.GetAttribute("href")==(FpMLBase)referenceEntity.GetAttribute("id")){
-					reslt=true;
+				if (ro.guarantorReference.GetAttribute("href")==referenceEntity.GetAttribute("id")){
+					result=true;
 					msg = "referenceObligation/guarantorReference/@href = referenceEntity/@id";
 				}
 				else{
-					reslt=false;
+					result=false;
 					msg = "referenceObligation/guarantorReference/@href is not equal to referenceEntity/@id";
 				}
 			}
 			else{
-				reslt=true;
+				result=true;
 				msg = "referenceObligation/guarantorReference has no data.";
 			}
 
 
-			ValidateResult(rule,reslt,msg);
-			isValid &= reslt;
+			ValidateResult(rule,result,msg);
+			isValid &= result;
 			msg="";
 		}
 
@@ -111,21 +111,21 @@ public class ReferenceInformation : FpMLElement {
 		// cd-12 looks at referencePrice only when it is present; the sign is compared against
 		// zero.
 		if (referencePrice.hasData){	
-			if ((decimal)referencePrice>=0){
-				reslt=true;
+			if (referencePrice>=0){
+				result=true;
 				msg = "referencePrice >= 0";
 			}
 			else{
-				reslt=false;
+				result=false;
 				msg = "referencePrice < 0";
 			}
 		}
 		else{
-			reslt=true;
+			result=true;
 			msg = "referencePrice has no data.";			
 		}
-		ValidateResult(rule,reslt,msg);
-		isValid &= reslt;
+		ValidateResult(rule,result,msg);
+		isValid &= result;
 		msg="";
 
 		// The non-short-circuit & keeps the base checks running and reporting.
