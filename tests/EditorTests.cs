@@ -66,7 +66,7 @@ namespace draterex.FpMLPowerStation.Tests
                     Assert.Contains("<font color=\"Blue\">TW9235</font>&lt;/tradeId&gt;", ed.Xml);
 
                     // Browse beside the file name box goes the same way.
-                    ed.OpenWith("button1", Data("ed-bad.xml"));
+                    ed.OpenWith("btnBrowse", Data("ed-bad.xml"));
                     Assert.Equal("ed-bad.xml: DataDocument - draterex FpML Editor", ed.F.Text);
                     Assert.Equal("2004-01-14", ed.Node("trade", "swap", "swapStream", "calculationPeriodDates", "terminationDate", "unadjustedDate").Nodes[0].Text);
                     Assert.Contains("2004-01-14", ed.Xml);

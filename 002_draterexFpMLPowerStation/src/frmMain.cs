@@ -156,7 +156,7 @@ namespace draterex.FpMLPowerStation
         private TabPage tabTerm;
         private WebBrowser webXML;
         private TextBox txtFile;
-        private Button button1;
+        private Button btnBrowse;
         private ToolStripMenuItem newToolStripMenuItem;
         private ToolStripMenuItem dataDocumentToolStripMenuItem;
         private ToolStripMenuItem requestMessageToolStripMenuItem;
@@ -297,7 +297,7 @@ namespace draterex.FpMLPowerStation
             this.splitContainer3 = new System.Windows.Forms.SplitContainer();
             this.splitContainer4 = new System.Windows.Forms.SplitContainer();
             this.menuTv = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnBrowse = new System.Windows.Forms.Button();
             this.txtFile = new System.Windows.Forms.TextBox();
             this.tv = new System.Windows.Forms.TreeView();
             this.splitContainer5 = new System.Windows.Forms.SplitContainer();
@@ -559,7 +559,7 @@ namespace draterex.FpMLPowerStation
             // splitContainer4.Panel1
             // 
             this.splitContainer4.Panel1.ContextMenuStrip = this.menuTv;
-            this.splitContainer4.Panel1.Controls.Add(this.button1);
+            this.splitContainer4.Panel1.Controls.Add(this.btnBrowse);
             this.splitContainer4.Panel1.Controls.Add(this.txtFile);
             this.splitContainer4.Panel1.Controls.Add(this.tv);
             // 
@@ -579,16 +579,16 @@ namespace draterex.FpMLPowerStation
             this.menuTv.Opening += new System.ComponentModel.CancelEventHandler(this.menuTv_Opening);
             this.menuTv.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.menuTv_ItemClicked);
             // 
-            // button1
+            // btnBrowse
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Location = new System.Drawing.Point(157, 4);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(63, 23);
-            this.button1.TabIndex = 11;
-            this.button1.Text = "&Browse";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnBrowse.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnBrowse.Location = new System.Drawing.Point(157, 4);
+            this.btnBrowse.Name = "btnBrowse";
+            this.btnBrowse.Size = new System.Drawing.Size(63, 23);
+            this.btnBrowse.TabIndex = 11;
+            this.btnBrowse.Text = "&Browse";
+            this.btnBrowse.UseVisualStyleBackColor = true;
+            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
             // 
             // txtFile
             // 
@@ -2646,7 +2646,7 @@ namespace draterex.FpMLPowerStation
             OpenFile();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnBrowse_Click(object sender, EventArgs e)
         {
             OpenFile();
         }
