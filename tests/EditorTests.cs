@@ -195,7 +195,7 @@ namespace draterex.FpMLPowerStation.Tests
                     Assert.True(ed.Node("trade", "swap").IsExpanded);
                     Assert.Equal("[required]", ed.Node("trade", "tradeHeader", "tradeDate").Nodes[0].Text);
 
-                    foreach (string item in new[] { "toolStripMenuItem5", "requestTradeConfirmationToolStripMenuItem",
+                    foreach (string item in new[] { "valuationDocumentToolStripMenuItem", "requestTradeConfirmationToolStripMenuItem",
                                                     "tradeStatusToolStripMenuItem", "tradeCreatedToolStripMenuItem" })
                     {
                         string type = ed.Item(item).Text;
@@ -512,7 +512,7 @@ namespace draterex.FpMLPowerStation.Tests
                         Assert.Equal(t.shownAtStart, shown());
                     }
 
-                    ed.Item("toolStripMenuItem1").PerformClick();
+                    ed.Item("reloadSchemaToolStripMenuItem").PerformClick();
                     Ui.Pump();
                     Assert.Empty(boxes.Seen);
                     ed.View(Data("ed-swap.xml"));

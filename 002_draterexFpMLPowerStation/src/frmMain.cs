@@ -13,7 +13,7 @@ namespace draterex.FpMLPowerStation
         private WebBrowser webTermSheet;
         private ToolStripMenuItem validationToolStripMenuItem;
         private ToolStripMenuItem descriptionToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem4;
+        private ToolStripMenuItem validateToolStripMenuItem;
         private ToolStripMenuItem validateDocumentToolStripMenuItem;
         private ToolStripMenuItem clearValidationResultToolStripMenuItem;
         private ToolStripMenuItem acceptQuoteToolStripMenuItem;
@@ -74,7 +74,7 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem strategyToolStripMenuItem;
         private ToolStripMenuItem swaptionToolStripMenuItem;
         private ToolStripMenuItem termdepositToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem5;
+        private ToolStripMenuItem valuationDocumentToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem6;
         private ToolStripMenuItem allocationAmendedToolStripMenuItem;
         private ToolStripMenuItem allocationCancelledToolStripMenuItem;
@@ -143,7 +143,7 @@ namespace draterex.FpMLPowerStation
         private Label lblTagName;
         private LinkLabel linkDescription;
         private Label lblDescription;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem reloadSchemaToolStripMenuItem;
         private ContextMenuStrip menuTv;
         private System.ComponentModel.IContainer components;
         DpConfiguration config = new DpConfiguration();
@@ -331,7 +331,7 @@ namespace draterex.FpMLPowerStation
             this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.blankToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.dataDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.valuationDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripSeparator();
             this.swapToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.brokerEquityOptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -429,12 +429,12 @@ namespace draterex.FpMLPowerStation
             this.treeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.validationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.descriptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.validateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.validateDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.clearValidationResultToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.autoValidateFilesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.reloadSchemaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -869,7 +869,7 @@ namespace draterex.FpMLPowerStation
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
             this.viewToolStripMenuItem,
-            this.toolStripMenuItem4,
+            this.validateToolStripMenuItem,
             this.toolsToolStripMenuItem,
             this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -913,7 +913,7 @@ namespace draterex.FpMLPowerStation
             // dataDocumentToolStripMenuItem
             // 
             this.dataDocumentToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem5,
+            this.valuationDocumentToolStripMenuItem,
             this.toolStripMenuItem6,
             this.swapToolStripMenuItem,
             this.brokerEquityOptionToolStripMenuItem,
@@ -941,11 +941,11 @@ namespace draterex.FpMLPowerStation
             this.dataDocumentToolStripMenuItem.Text = "DataDocument";
             this.dataDocumentToolStripMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.NewProduct);
             // 
-            // toolStripMenuItem5
+            // valuationDocumentToolStripMenuItem
             // 
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Size = new System.Drawing.Size(240, 22);
-            this.toolStripMenuItem5.Text = "ValuationDocument";
+            this.valuationDocumentToolStripMenuItem.Name = "valuationDocumentToolStripMenuItem";
+            this.valuationDocumentToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
+            this.valuationDocumentToolStripMenuItem.Text = "ValuationDocument";
             // 
             // toolStripMenuItem6
             // 
@@ -1620,15 +1620,15 @@ namespace draterex.FpMLPowerStation
             this.descriptionToolStripMenuItem.Text = "Description";
             this.descriptionToolStripMenuItem.Click += new System.EventHandler(this.descriptionToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem4
+            // validateToolStripMenuItem
             // 
-            this.toolStripMenuItem4.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.validateToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.validateDocumentToolStripMenuItem,
             this.clearValidationResultToolStripMenuItem,
             this.autoValidateFilesToolStripMenuItem});
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Size = new System.Drawing.Size(55, 20);
-            this.toolStripMenuItem4.Text = "Validate";
+            this.validateToolStripMenuItem.Name = "validateToolStripMenuItem";
+            this.validateToolStripMenuItem.Size = new System.Drawing.Size(55, 20);
+            this.validateToolStripMenuItem.Text = "Validate";
             // 
             // validateDocumentToolStripMenuItem
             // 
@@ -1655,18 +1655,18 @@ namespace draterex.FpMLPowerStation
             // toolsToolStripMenuItem
             // 
             this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.reloadSchemaToolStripMenuItem,
             this.optionsToolStripMenuItem});
             this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
             this.toolsToolStripMenuItem.Size = new System.Drawing.Size(43, 20);
             this.toolsToolStripMenuItem.Text = "&Tools";
             // 
-            // toolStripMenuItem1
+            // reloadSchemaToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(152, 22);
-            this.toolStripMenuItem1.Text = "Reload Schema";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.reloadSchemaToolStripMenuItem.Name = "reloadSchemaToolStripMenuItem";
+            this.reloadSchemaToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.reloadSchemaToolStripMenuItem.Text = "Reload Schema";
+            this.reloadSchemaToolStripMenuItem.Click += new System.EventHandler(this.reloadSchemaToolStripMenuItem_Click);
             // 
             // optionsToolStripMenuItem
             // 
@@ -2325,7 +2325,7 @@ namespace draterex.FpMLPowerStation
             RefreshView();
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void reloadSchemaToolStripMenuItem_Click(object sender, EventArgs e)
         {
             LoadSchema();
         }
