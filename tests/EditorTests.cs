@@ -635,7 +635,7 @@ namespace draterex.FpMLPowerStation.Tests
                 using (var ed = new Editor())
                 {
                     foreach (string menu in new[] { "dataDocumentToolStripMenuItem", "requestMessageToolStripMenuItem",
-                                                    "responseMessageToolStripMenuItem", "notToolStripMenuItem" })
+                                                    "responseMessageToolStripMenuItem", "notificationMessageToolStripMenuItem" })
                     {
                         foreach (ToolStripMenuItem item in ed.Item(menu).DropDownItems.OfType<ToolStripMenuItem>())
                         {

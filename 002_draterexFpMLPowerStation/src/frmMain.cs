@@ -18,7 +18,7 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem clearValidationResultToolStripMenuItem;
         private ToolStripMenuItem acceptQuoteToolStripMenuItem;
         private ToolStripMenuItem confirmationCancelledToolStripMenuItem;
-        private ToolStripMenuItem novationToolStripMenuItem;
+        private ToolStripMenuItem novationConsentGrantedToolStripMenuItem;
         private ToolStripMenuItem cancelTradeConfirmationToolStripMenuItem;
         private ToolStripMenuItem cancelTradeMatchToolStripMenuItem;
         private ToolStripMenuItem confirmTradeToolStripMenuItem;
@@ -161,7 +161,7 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem dataDocumentToolStripMenuItem;
         private ToolStripMenuItem requestMessageToolStripMenuItem;
         private ToolStripMenuItem responseMessageToolStripMenuItem;
-        private ToolStripMenuItem notToolStripMenuItem;
+        private ToolStripMenuItem notificationMessageToolStripMenuItem;
         private ToolStripMenuItem swapToolStripMenuItem;
         private ToolStripMenuItem openToolStripMenuItem;
         private ToolStripMenuItem saveToolStripMenuItem;
@@ -379,7 +379,7 @@ namespace draterex.FpMLPowerStation
             this.responseMessageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.acceptQuoteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.confirmationCancelledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.novationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.novationConsentGrantedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.novationConsentRefusedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.quoteAcceptanceConfirmedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.quoteAlreadyExpiredToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -393,7 +393,7 @@ namespace draterex.FpMLPowerStation
             this.tradeNotFoundToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeStatusToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeTerminationResponseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.notToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.notificationMessageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.allocationAmendedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.allocationCancelledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.allocationCreatedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -898,7 +898,7 @@ namespace draterex.FpMLPowerStation
             this.dataDocumentToolStripMenuItem,
             this.requestMessageToolStripMenuItem,
             this.responseMessageToolStripMenuItem,
-            this.notToolStripMenuItem});
+            this.notificationMessageToolStripMenuItem});
             this.newToolStripMenuItem.Name = "newToolStripMenuItem";
             this.newToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.newToolStripMenuItem.Text = "&New";
@@ -1238,7 +1238,7 @@ namespace draterex.FpMLPowerStation
             this.responseMessageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.acceptQuoteToolStripMenuItem,
             this.confirmationCancelledToolStripMenuItem,
-            this.novationToolStripMenuItem,
+            this.novationConsentGrantedToolStripMenuItem,
             this.novationConsentRefusedToolStripMenuItem,
             this.quoteAcceptanceConfirmedToolStripMenuItem,
             this.quoteAlreadyExpiredToolStripMenuItem,
@@ -1269,11 +1269,11 @@ namespace draterex.FpMLPowerStation
             this.confirmationCancelledToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
             this.confirmationCancelledToolStripMenuItem.Text = "ConfirmationCancelled";
             // 
-            // novationToolStripMenuItem
+            // novationConsentGrantedToolStripMenuItem
             // 
-            this.novationToolStripMenuItem.Name = "novationToolStripMenuItem";
-            this.novationToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
-            this.novationToolStripMenuItem.Text = "NovationConsentGranted";
+            this.novationConsentGrantedToolStripMenuItem.Name = "novationConsentGrantedToolStripMenuItem";
+            this.novationConsentGrantedToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
+            this.novationConsentGrantedToolStripMenuItem.Text = "NovationConsentGranted";
             // 
             // novationConsentRefusedToolStripMenuItem
             // 
@@ -1353,9 +1353,9 @@ namespace draterex.FpMLPowerStation
             this.tradeTerminationResponseToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
             this.tradeTerminationResponseToolStripMenuItem.Text = "TradeTerminationResponse";
             // 
-            // notToolStripMenuItem
+            // notificationMessageToolStripMenuItem
             // 
-            this.notToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.notificationMessageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.allocationAmendedToolStripMenuItem,
             this.allocationCancelledToolStripMenuItem,
             this.allocationCreatedToolStripMenuItem,
@@ -1380,10 +1380,10 @@ namespace draterex.FpMLPowerStation
             this.tradeNovatedToolStripMenuItem,
             this.tradeUnmatchedToolStripMenuItem,
             this.valuationReportToolStripMenuItem});
-            this.notToolStripMenuItem.Name = "notToolStripMenuItem";
-            this.notToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
-            this.notToolStripMenuItem.Text = "NotificationMessage";
-            this.notToolStripMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.NewMessage);
+            this.notificationMessageToolStripMenuItem.Name = "notificationMessageToolStripMenuItem";
+            this.notificationMessageToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
+            this.notificationMessageToolStripMenuItem.Text = "NotificationMessage";
+            this.notificationMessageToolStripMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.NewMessage);
             // 
             // allocationAmendedToolStripMenuItem
             // 
