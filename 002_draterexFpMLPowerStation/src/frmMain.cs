@@ -31,7 +31,7 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem requestIncreaseConfirmationToolStripMenuItem;
         private ToolStripMenuItem requestNovationConfirmationToolStripMenuItem;
         private ToolStripMenuItem requestQuoteToolStripMenuItem;
-        private ToolStripMenuItem requestTermincationConfirmationToolStripMenuItem;
+        private ToolStripMenuItem requestTerminationConfirmationToolStripMenuItem;
         private ToolStripMenuItem requestTradeConfirmationToolStripMenuItem;
         private ToolStripMenuItem requestTradeConfirmationToolStripMenuItem1;
         private ToolStripMenuItem requestTradeMatchToolStripMenuItem;
@@ -46,7 +46,7 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem quoteUpdatedToolStripMenuItem;
         private ToolStripMenuItem requestQuoteResponseToolStripMenuItem;
         private ToolStripMenuItem tradeAffirmedToolStripMenuItem;
-        private ToolStripMenuItem tradeALreadyMatchedToolStripMenuItem;
+        private ToolStripMenuItem tradeAlreadyMatchedToolStripMenuItem;
         private ToolStripMenuItem tradeAlreadySubmittedToolStripMenuItem;
         private ToolStripMenuItem tradeAmendmentResponseToolStripMenuItem;
         private ToolStripMenuItem tradeIncreaseResponseToolStripMenuItem;
@@ -62,7 +62,7 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem equityOptionToolStripMenuItem;
         private ToolStripMenuItem equityOptionTransactionSupplementToolStripMenuItem;
         private ToolStripMenuItem equitySwapToolStripMenuItem;
-        private ToolStripMenuItem equitySwapTransactionSupllementToolStripMenuItem;
+        private ToolStripMenuItem equitySwapTransactionSupplementToolStripMenuItem;
         private ToolStripMenuItem fraToolStripMenuItem;
         private ToolStripMenuItem fxAverageRateOptionToolStripMenuItem;
         private ToolStripMenuItem fxBarrierOptionToolStripMenuItem;
@@ -73,7 +73,7 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem returnSwapToolStripMenuItem;
         private ToolStripMenuItem strategyToolStripMenuItem;
         private ToolStripMenuItem swaptionToolStripMenuItem;
-        private ToolStripMenuItem termdepositToolStripMenuItem;
+        private ToolStripMenuItem termDepositToolStripMenuItem;
         private ToolStripMenuItem valuationDocumentToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem6;
         private ToolStripMenuItem allocationAmendedToolStripMenuItem;
@@ -342,7 +342,7 @@ namespace draterex.FpMLPowerStation
             this.equityOptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.equityOptionTransactionSupplementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.equitySwapToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.equitySwapTransactionSupllementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.equitySwapTransactionSupplementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fxAverageRateOptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fxBarrierOptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -353,7 +353,7 @@ namespace draterex.FpMLPowerStation
             this.returnSwapToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.strategyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.swaptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.termdepositToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.termDepositToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requestMessageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cancelTradeConfirmationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cancelTradeMatchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -367,7 +367,7 @@ namespace draterex.FpMLPowerStation
             this.requestIncreaseConfirmationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requestNovationConfirmationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requestQuoteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.requestTermincationConfirmationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.requestTerminationConfirmationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requestTradeConfirmationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requestTradeConfirmationToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.requestTradeMatchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -386,7 +386,7 @@ namespace draterex.FpMLPowerStation
             this.quoteUpdatedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requestQuoteResponseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeAffirmedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.tradeALreadyMatchedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tradeAlreadyMatchedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeAlreadySubmittedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeAmendmentResponseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeIncreaseResponseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -924,7 +924,7 @@ namespace draterex.FpMLPowerStation
             this.equityOptionToolStripMenuItem,
             this.equityOptionTransactionSupplementToolStripMenuItem,
             this.equitySwapToolStripMenuItem,
-            this.equitySwapTransactionSupllementToolStripMenuItem,
+            this.equitySwapTransactionSupplementToolStripMenuItem,
             this.fraToolStripMenuItem,
             this.fxAverageRateOptionToolStripMenuItem,
             this.fxBarrierOptionToolStripMenuItem,
@@ -935,7 +935,7 @@ namespace draterex.FpMLPowerStation
             this.returnSwapToolStripMenuItem,
             this.strategyToolStripMenuItem,
             this.swaptionToolStripMenuItem,
-            this.termdepositToolStripMenuItem});
+            this.termDepositToolStripMenuItem});
             this.dataDocumentToolStripMenuItem.Name = "dataDocumentToolStripMenuItem";
             this.dataDocumentToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
             this.dataDocumentToolStripMenuItem.Text = "DataDocument";
@@ -1006,11 +1006,11 @@ namespace draterex.FpMLPowerStation
             this.equitySwapToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
             this.equitySwapToolStripMenuItem.Text = "equitySwap";
             // 
-            // equitySwapTransactionSupllementToolStripMenuItem
+            // equitySwapTransactionSupplementToolStripMenuItem
             // 
-            this.equitySwapTransactionSupllementToolStripMenuItem.Name = "equitySwapTransactionSupllementToolStripMenuItem";
-            this.equitySwapTransactionSupllementToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
-            this.equitySwapTransactionSupllementToolStripMenuItem.Text = "equitySwapTransactionSupplement";
+            this.equitySwapTransactionSupplementToolStripMenuItem.Name = "equitySwapTransactionSupplementToolStripMenuItem";
+            this.equitySwapTransactionSupplementToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
+            this.equitySwapTransactionSupplementToolStripMenuItem.Text = "equitySwapTransactionSupplement";
             // 
             // fraToolStripMenuItem
             // 
@@ -1072,11 +1072,11 @@ namespace draterex.FpMLPowerStation
             this.swaptionToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
             this.swaptionToolStripMenuItem.Text = "swaption";
             // 
-            // termdepositToolStripMenuItem
+            // termDepositToolStripMenuItem
             // 
-            this.termdepositToolStripMenuItem.Name = "termdepositToolStripMenuItem";
-            this.termdepositToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
-            this.termdepositToolStripMenuItem.Text = "termDeposit";
+            this.termDepositToolStripMenuItem.Name = "termDepositToolStripMenuItem";
+            this.termDepositToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
+            this.termDepositToolStripMenuItem.Text = "termDeposit";
             // 
             // requestMessageToolStripMenuItem
             // 
@@ -1093,7 +1093,7 @@ namespace draterex.FpMLPowerStation
             this.requestIncreaseConfirmationToolStripMenuItem,
             this.requestNovationConfirmationToolStripMenuItem,
             this.requestQuoteToolStripMenuItem,
-            this.requestTermincationConfirmationToolStripMenuItem,
+            this.requestTerminationConfirmationToolStripMenuItem,
             this.requestTradeConfirmationToolStripMenuItem,
             this.requestTradeConfirmationToolStripMenuItem1,
             this.requestTradeMatchToolStripMenuItem,
@@ -1179,11 +1179,11 @@ namespace draterex.FpMLPowerStation
             this.requestQuoteToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
             this.requestQuoteToolStripMenuItem.Text = "RequestQuote";
             // 
-            // requestTermincationConfirmationToolStripMenuItem
+            // requestTerminationConfirmationToolStripMenuItem
             // 
-            this.requestTermincationConfirmationToolStripMenuItem.Name = "requestTermincationConfirmationToolStripMenuItem";
-            this.requestTermincationConfirmationToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
-            this.requestTermincationConfirmationToolStripMenuItem.Text = "RequestTerminationConfirmation";
+            this.requestTerminationConfirmationToolStripMenuItem.Name = "requestTerminationConfirmationToolStripMenuItem";
+            this.requestTerminationConfirmationToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
+            this.requestTerminationConfirmationToolStripMenuItem.Text = "RequestTerminationConfirmation";
             // 
             // requestTradeConfirmationToolStripMenuItem
             // 
@@ -1245,7 +1245,7 @@ namespace draterex.FpMLPowerStation
             this.quoteUpdatedToolStripMenuItem,
             this.requestQuoteResponseToolStripMenuItem,
             this.tradeAffirmedToolStripMenuItem,
-            this.tradeALreadyMatchedToolStripMenuItem,
+            this.tradeAlreadyMatchedToolStripMenuItem,
             this.tradeAlreadySubmittedToolStripMenuItem,
             this.tradeAmendmentResponseToolStripMenuItem,
             this.tradeIncreaseResponseToolStripMenuItem,
@@ -1311,11 +1311,11 @@ namespace draterex.FpMLPowerStation
             this.tradeAffirmedToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
             this.tradeAffirmedToolStripMenuItem.Text = "TradeAffirmed";
             // 
-            // tradeALreadyMatchedToolStripMenuItem
+            // tradeAlreadyMatchedToolStripMenuItem
             // 
-            this.tradeALreadyMatchedToolStripMenuItem.Name = "tradeALreadyMatchedToolStripMenuItem";
-            this.tradeALreadyMatchedToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
-            this.tradeALreadyMatchedToolStripMenuItem.Text = "TradeAlreadyMatched";
+            this.tradeAlreadyMatchedToolStripMenuItem.Name = "tradeAlreadyMatchedToolStripMenuItem";
+            this.tradeAlreadyMatchedToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
+            this.tradeAlreadyMatchedToolStripMenuItem.Text = "TradeAlreadyMatched";
             // 
             // tradeAlreadySubmittedToolStripMenuItem
             // 
