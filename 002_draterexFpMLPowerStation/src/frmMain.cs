@@ -75,7 +75,7 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem swaptionToolStripMenuItem;
         private ToolStripMenuItem termDepositToolStripMenuItem;
         private ToolStripMenuItem valuationDocumentToolStripMenuItem;
-        private ToolStripSeparator toolStripMenuItem6;
+        private ToolStripSeparator dataDocumentSeparator;
         private ToolStripMenuItem allocationAmendedToolStripMenuItem;
         private ToolStripMenuItem allocationCancelledToolStripMenuItem;
         private ToolStripMenuItem allocationCreatedToolStripMenuItem;
@@ -166,10 +166,10 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem openToolStripMenuItem;
         private ToolStripMenuItem saveToolStripMenuItem;
         private ToolStripMenuItem saveAsToolStripMenuItem;
-        private ToolStripSeparator toolStripMenuItem2;
+        private ToolStripSeparator fileSeparator;
         private ToolStripMenuItem contentToolStripMenuItem;
         private ToolStripMenuItem valnoRelWebsiteToolStripMenuItem;
-        private ToolStripSeparator toolStripMenuItem3;
+        private ToolStripSeparator helpSeparator;
         private ToolStripMenuItem aboutToolStripMenuItem;
         private OpenFileDialog dlgOpen;
         private SaveFileDialog dlgSave;
@@ -332,7 +332,7 @@ namespace draterex.FpMLPowerStation
             this.blankToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.dataDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.valuationDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripSeparator();
+            this.dataDocumentSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.swapToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.brokerEquityOptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bulletPaymentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -421,7 +421,7 @@ namespace draterex.FpMLPowerStation
             this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
+            this.fileSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.directoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -439,7 +439,7 @@ namespace draterex.FpMLPowerStation
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.valnoRelWebsiteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
+            this.helpSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dlgOpen = new System.Windows.Forms.OpenFileDialog();
             this.dlgSave = new System.Windows.Forms.SaveFileDialog();
@@ -885,7 +885,7 @@ namespace draterex.FpMLPowerStation
             this.openToolStripMenuItem,
             this.saveToolStripMenuItem,
             this.saveAsToolStripMenuItem,
-            this.toolStripMenuItem2,
+            this.fileSeparator,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Size = new System.Drawing.Size(34, 20);
@@ -914,7 +914,7 @@ namespace draterex.FpMLPowerStation
             // 
             this.dataDocumentToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.valuationDocumentToolStripMenuItem,
-            this.toolStripMenuItem6,
+            this.dataDocumentSeparator,
             this.swapToolStripMenuItem,
             this.brokerEquityOptionToolStripMenuItem,
             this.bulletPaymentToolStripMenuItem,
@@ -947,10 +947,10 @@ namespace draterex.FpMLPowerStation
             this.valuationDocumentToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
             this.valuationDocumentToolStripMenuItem.Text = "ValuationDocument";
             // 
-            // toolStripMenuItem6
+            // dataDocumentSeparator
             // 
-            this.toolStripMenuItem6.Name = "toolStripMenuItem6";
-            this.toolStripMenuItem6.Size = new System.Drawing.Size(237, 6);
+            this.dataDocumentSeparator.Name = "dataDocumentSeparator";
+            this.dataDocumentSeparator.Size = new System.Drawing.Size(237, 6);
             // 
             // swapToolStripMenuItem
             // 
@@ -1550,10 +1550,10 @@ namespace draterex.FpMLPowerStation
             this.saveAsToolStripMenuItem.Text = "Save &As";
             this.saveAsToolStripMenuItem.Click += new System.EventHandler(this.saveAsToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // fileSeparator
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(149, 6);
+            this.fileSeparator.Name = "fileSeparator";
+            this.fileSeparator.Size = new System.Drawing.Size(149, 6);
             // 
             // exitToolStripMenuItem
             // 
@@ -1680,7 +1680,7 @@ namespace draterex.FpMLPowerStation
             this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.contentToolStripMenuItem,
             this.valnoRelWebsiteToolStripMenuItem,
-            this.toolStripMenuItem3,
+            this.helpSeparator,
             this.aboutToolStripMenuItem});
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             this.helpToolStripMenuItem.Size = new System.Drawing.Size(39, 20);
@@ -1700,10 +1700,10 @@ namespace draterex.FpMLPowerStation
             this.valnoRelWebsiteToolStripMenuItem.Text = "&Fernwood Analytics Website";
             this.valnoRelWebsiteToolStripMenuItem.Click += new System.EventHandler(this.valnoRelWebsiteToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem3
+            // helpSeparator
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(187, 6);
+            this.helpSeparator.Name = "helpSeparator";
+            this.helpSeparator.Size = new System.Drawing.Size(187, 6);
             // 
             // aboutToolStripMenuItem
             // 
