@@ -367,9 +367,9 @@ namespace draterex.FpMLPowerStation.Tests
                 using (var ed = new Editor())
                 {
                     ed.View(Data("ed-bad.xml"));
-                    Assert.True(ed.Get<SplitContainer>("splitContainer3").Panel2Collapsed);
+                    Assert.True(ed.Get<SplitContainer>("splitResult").Panel2Collapsed);
                     ed.Item("validateDocumentToolStripMenuItem").PerformClick();
-                    Assert.False(ed.Get<SplitContainer>("splitContainer3").Panel2Collapsed);
+                    Assert.False(ed.Get<SplitContainer>("splitResult").Panel2Collapsed);
                     Assert.True(ed.Item("validationToolStripMenuItem").Checked);
                     string[] row = ed.Rows.Single();
                     Assert.Equal(new[] { Ui.DataDir.TrimEnd('/'), "ed-bad.xml", "ird-14", "Failed" }, row.Take(4).ToArray());
@@ -404,8 +404,8 @@ namespace draterex.FpMLPowerStation.Tests
                         ed.View(opened);
                         ed.EditLabel(ed.Node("party#0", "partyId").Nodes[0], "PARTYCH22");
                         ed.Item("autoValidateFilesToolStripMenuItem").PerformClick();
-                        Assert.False(ed.Get<SplitContainer>("splitContainer1").Panel1Collapsed);
-                        Assert.False(ed.Get<SplitContainer>("splitContainer3").Panel2Collapsed);
+                        Assert.False(ed.Get<SplitContainer>("splitDirectory").Panel1Collapsed);
+                        Assert.False(ed.Get<SplitContainer>("splitResult").Panel2Collapsed);
 
                         var tvDir = ed.Get<TreeView>("tvDir");
                         var lvFile = ed.Get<ListView>("lvFile");
@@ -477,7 +477,7 @@ namespace draterex.FpMLPowerStation.Tests
                     Assert.True(ed.Item("validationToolStripMenuItem").Checked);
                     // So one click on View > Directory hides the directory again.
                     ed.Item("directoryToolStripMenuItem").PerformClick();
-                    Assert.True(ed.Get<SplitContainer>("splitContainer1").Panel1Collapsed);
+                    Assert.True(ed.Get<SplitContainer>("splitDirectory").Panel1Collapsed);
                 }
             });
         }
@@ -494,11 +494,11 @@ namespace draterex.FpMLPowerStation.Tests
                 {
                     var toggles = new (string item, string split, bool panel1, bool shownAtStart)[]
                     {
-                        ("directoryToolStripMenuItem", "splitContainer1", true, false),
-                        ("documentToolStripMenuItem", "splitContainer5", true, true),
-                        ("descriptionToolStripMenuItem", "splitContainer5", false, true),
-                        ("treeToolStripMenuItem", "splitContainer4", true, true),
-                        ("validationToolStripMenuItem", "splitContainer3", false, false),
+                        ("directoryToolStripMenuItem", "splitDirectory", true, false),
+                        ("documentToolStripMenuItem", "splitDocumentDescription", true, true),
+                        ("descriptionToolStripMenuItem", "splitDocumentDescription", false, true),
+                        ("treeToolStripMenuItem", "splitTree", true, true),
+                        ("validationToolStripMenuItem", "splitResult", false, false),
                     };
                     foreach (var t in toggles)
                     {

@@ -106,7 +106,7 @@ namespace draterex.FpMLPowerStation
         public Drasazo.Finance.FpML.FpMLSchemeList schemeList;
 
         bool showDirectory,showValidation,isAutoValidate,isIncludeSubDir;
-        private SplitContainer splitContainer1;
+        private SplitContainer splitDirectory;
         private DataSet dsResult;
         private DataTable dataTable1;
         private DataColumn colDir;
@@ -114,10 +114,10 @@ namespace draterex.FpMLPowerStation
         private DataColumn colRule;
         private DataColumn colResult;
         private DataColumn colReason;
-        private SplitContainer splitContainer2;
+        private SplitContainer splitDirFile;
         private TreeView tvDir;
         private ListView lvFile;
-        private SplitContainer splitContainer3;
+        private SplitContainer splitResult;
         private ToolStripContainer toolStripContainer1;
         private MenuStrip menuStrip1;
         private StatusStrip status;
@@ -137,8 +137,8 @@ namespace draterex.FpMLPowerStation
         private DataGridViewTextBoxColumn ruleDataGridViewTextBoxColumn;
         private DataGridViewTextBoxColumn Result;
         private DataGridViewTextBoxColumn reasonDataGridViewTextBoxColumn;
-        private SplitContainer splitContainer4;
-        private SplitContainer splitContainer5;
+        private SplitContainer splitTree;
+        private SplitContainer splitDocumentDescription;
         private TreeView tv;
         private Label lblTagName;
         private LinkLabel linkDescription;
@@ -290,17 +290,17 @@ namespace draterex.FpMLPowerStation
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.splitContainer2 = new System.Windows.Forms.SplitContainer();
+            this.splitDirectory = new System.Windows.Forms.SplitContainer();
+            this.splitDirFile = new System.Windows.Forms.SplitContainer();
             this.tvDir = new System.Windows.Forms.TreeView();
             this.lvFile = new System.Windows.Forms.ListView();
-            this.splitContainer3 = new System.Windows.Forms.SplitContainer();
-            this.splitContainer4 = new System.Windows.Forms.SplitContainer();
+            this.splitResult = new System.Windows.Forms.SplitContainer();
+            this.splitTree = new System.Windows.Forms.SplitContainer();
             this.menuTv = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.btnBrowse = new System.Windows.Forms.Button();
             this.txtFile = new System.Windows.Forms.TextBox();
             this.tv = new System.Windows.Forms.TreeView();
-            this.splitContainer5 = new System.Windows.Forms.SplitContainer();
+            this.splitDocumentDescription = new System.Windows.Forms.SplitContainer();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabXML = new System.Windows.Forms.TabPage();
             this.webXML = new System.Windows.Forms.WebBrowser();
@@ -444,21 +444,21 @@ namespace draterex.FpMLPowerStation
             this.dlgOpen = new System.Windows.Forms.OpenFileDialog();
             this.dlgSave = new System.Windows.Forms.SaveFileDialog();
             this.helpProvider1 = new System.Windows.Forms.HelpProvider();
-            this.splitContainer1.Panel1.SuspendLayout();
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.splitContainer2.Panel1.SuspendLayout();
-            this.splitContainer2.Panel2.SuspendLayout();
-            this.splitContainer2.SuspendLayout();
-            this.splitContainer3.Panel1.SuspendLayout();
-            this.splitContainer3.Panel2.SuspendLayout();
-            this.splitContainer3.SuspendLayout();
-            this.splitContainer4.Panel1.SuspendLayout();
-            this.splitContainer4.Panel2.SuspendLayout();
-            this.splitContainer4.SuspendLayout();
-            this.splitContainer5.Panel1.SuspendLayout();
-            this.splitContainer5.Panel2.SuspendLayout();
-            this.splitContainer5.SuspendLayout();
+            this.splitDirectory.Panel1.SuspendLayout();
+            this.splitDirectory.Panel2.SuspendLayout();
+            this.splitDirectory.SuspendLayout();
+            this.splitDirFile.Panel1.SuspendLayout();
+            this.splitDirFile.Panel2.SuspendLayout();
+            this.splitDirFile.SuspendLayout();
+            this.splitResult.Panel1.SuspendLayout();
+            this.splitResult.Panel2.SuspendLayout();
+            this.splitResult.SuspendLayout();
+            this.splitTree.Panel1.SuspendLayout();
+            this.splitTree.Panel2.SuspendLayout();
+            this.splitTree.SuspendLayout();
+            this.splitDocumentDescription.Panel1.SuspendLayout();
+            this.splitDocumentDescription.Panel2.SuspendLayout();
+            this.splitDocumentDescription.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabXML.SuspendLayout();
             this.tabTerm.SuspendLayout();
@@ -473,43 +473,43 @@ namespace draterex.FpMLPowerStation
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // splitContainer1
+            // splitDirectory
             // 
-            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer1.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
-            this.splitContainer1.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitDirectory.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitDirectory.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitDirectory.Location = new System.Drawing.Point(0, 0);
+            this.splitDirectory.Name = "splitDirectory";
+            this.splitDirectory.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // splitContainer1.Panel1
+            // splitDirectory.Panel1
             // 
-            this.splitContainer1.Panel1.Controls.Add(this.splitContainer2);
-            this.splitContainer1.Panel1Collapsed = true;
-            this.splitContainer1.Panel1MinSize = 0;
+            this.splitDirectory.Panel1.Controls.Add(this.splitDirFile);
+            this.splitDirectory.Panel1Collapsed = true;
+            this.splitDirectory.Panel1MinSize = 0;
             // 
-            // splitContainer1.Panel2
+            // splitDirectory.Panel2
             // 
-            this.splitContainer1.Panel2.Controls.Add(this.splitContainer3);
-            this.splitContainer1.Size = new System.Drawing.Size(669, 528);
-            this.splitContainer1.SplitterDistance = 102;
-            this.splitContainer1.TabIndex = 0;
+            this.splitDirectory.Panel2.Controls.Add(this.splitResult);
+            this.splitDirectory.Size = new System.Drawing.Size(669, 528);
+            this.splitDirectory.SplitterDistance = 102;
+            this.splitDirectory.TabIndex = 0;
             // 
-            // splitContainer2
+            // splitDirFile
             // 
-            this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer2.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer2.Name = "splitContainer2";
+            this.splitDirFile.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitDirFile.Location = new System.Drawing.Point(0, 0);
+            this.splitDirFile.Name = "splitDirFile";
             // 
-            // splitContainer2.Panel1
+            // splitDirFile.Panel1
             // 
-            this.splitContainer2.Panel1.Controls.Add(this.tvDir);
+            this.splitDirFile.Panel1.Controls.Add(this.tvDir);
             // 
-            // splitContainer2.Panel2
+            // splitDirFile.Panel2
             // 
-            this.splitContainer2.Panel2.Controls.Add(this.lvFile);
-            this.splitContainer2.Size = new System.Drawing.Size(150, 102);
-            this.splitContainer2.SplitterDistance = 64;
-            this.splitContainer2.TabIndex = 0;
+            this.splitDirFile.Panel2.Controls.Add(this.lvFile);
+            this.splitDirFile.Size = new System.Drawing.Size(150, 102);
+            this.splitDirFile.SplitterDistance = 64;
+            this.splitDirFile.TabIndex = 0;
             // 
             // tvDir
             // 
@@ -531,44 +531,44 @@ namespace draterex.FpMLPowerStation
             this.lvFile.UseCompatibleStateImageBehavior = false;
             this.lvFile.SelectedIndexChanged += new System.EventHandler(this.lvFile_SelectedIndexChanged);
             // 
-            // splitContainer3
+            // splitResult
             // 
-            this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer3.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer3.Name = "splitContainer3";
-            this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitResult.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitResult.Location = new System.Drawing.Point(0, 0);
+            this.splitResult.Name = "splitResult";
+            this.splitResult.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // splitContainer3.Panel1
+            // splitResult.Panel1
             // 
-            this.splitContainer3.Panel1.Controls.Add(this.splitContainer4);
+            this.splitResult.Panel1.Controls.Add(this.splitTree);
             // 
-            // splitContainer3.Panel2
+            // splitResult.Panel2
             // 
-            this.splitContainer3.Panel2.Controls.Add(this.dgResult);
-            this.splitContainer3.Size = new System.Drawing.Size(669, 528);
-            this.splitContainer3.SplitterDistance = 429;
-            this.splitContainer3.TabIndex = 1;
+            this.splitResult.Panel2.Controls.Add(this.dgResult);
+            this.splitResult.Size = new System.Drawing.Size(669, 528);
+            this.splitResult.SplitterDistance = 429;
+            this.splitResult.TabIndex = 1;
             // 
-            // splitContainer4
+            // splitTree
             // 
-            this.splitContainer4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer4.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
-            this.splitContainer4.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer4.Name = "splitContainer4";
+            this.splitTree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitTree.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitTree.Location = new System.Drawing.Point(0, 0);
+            this.splitTree.Name = "splitTree";
             // 
-            // splitContainer4.Panel1
+            // splitTree.Panel1
             // 
-            this.splitContainer4.Panel1.ContextMenuStrip = this.menuTv;
-            this.splitContainer4.Panel1.Controls.Add(this.btnBrowse);
-            this.splitContainer4.Panel1.Controls.Add(this.txtFile);
-            this.splitContainer4.Panel1.Controls.Add(this.tv);
+            this.splitTree.Panel1.ContextMenuStrip = this.menuTv;
+            this.splitTree.Panel1.Controls.Add(this.btnBrowse);
+            this.splitTree.Panel1.Controls.Add(this.txtFile);
+            this.splitTree.Panel1.Controls.Add(this.tv);
             // 
-            // splitContainer4.Panel2
+            // splitTree.Panel2
             // 
-            this.splitContainer4.Panel2.Controls.Add(this.splitContainer5);
-            this.splitContainer4.Size = new System.Drawing.Size(669, 429);
-            this.splitContainer4.SplitterDistance = 223;
-            this.splitContainer4.TabIndex = 1;
+            this.splitTree.Panel2.Controls.Add(this.splitDocumentDescription);
+            this.splitTree.Size = new System.Drawing.Size(669, 429);
+            this.splitTree.SplitterDistance = 223;
+            this.splitTree.TabIndex = 1;
             // 
             // menuTv
             // 
@@ -620,26 +620,26 @@ namespace draterex.FpMLPowerStation
             this.tv.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tv_AfterSelect);
             this.tv.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tv_NodeMouseClick);
             // 
-            // splitContainer5
+            // splitDocumentDescription
             // 
-            this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer5.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer5.Name = "splitContainer5";
-            this.splitContainer5.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitDocumentDescription.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitDocumentDescription.Location = new System.Drawing.Point(0, 0);
+            this.splitDocumentDescription.Name = "splitDocumentDescription";
+            this.splitDocumentDescription.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // splitContainer5.Panel1
+            // splitDocumentDescription.Panel1
             // 
-            this.splitContainer5.Panel1.Controls.Add(this.tabControl1);
+            this.splitDocumentDescription.Panel1.Controls.Add(this.tabControl1);
             // 
-            // splitContainer5.Panel2
+            // splitDocumentDescription.Panel2
             // 
-            this.splitContainer5.Panel2.Controls.Add(this.web);
-            this.splitContainer5.Panel2.Controls.Add(this.lblTagName);
-            this.splitContainer5.Panel2.Controls.Add(this.linkDescription);
-            this.splitContainer5.Panel2.Controls.Add(this.lblDescription);
-            this.splitContainer5.Size = new System.Drawing.Size(442, 429);
-            this.splitContainer5.SplitterDistance = 305;
-            this.splitContainer5.TabIndex = 0;
+            this.splitDocumentDescription.Panel2.Controls.Add(this.web);
+            this.splitDocumentDescription.Panel2.Controls.Add(this.lblTagName);
+            this.splitDocumentDescription.Panel2.Controls.Add(this.linkDescription);
+            this.splitDocumentDescription.Panel2.Controls.Add(this.lblDescription);
+            this.splitDocumentDescription.Size = new System.Drawing.Size(442, 429);
+            this.splitDocumentDescription.SplitterDistance = 305;
+            this.splitDocumentDescription.TabIndex = 0;
             // 
             // tabControl1
             // 
@@ -834,7 +834,7 @@ namespace draterex.FpMLPowerStation
             // 
             // toolStripContainer1.ContentPanel
             // 
-            this.toolStripContainer1.ContentPanel.Controls.Add(this.splitContainer1);
+            this.toolStripContainer1.ContentPanel.Controls.Add(this.splitDirectory);
             this.toolStripContainer1.ContentPanel.Size = new System.Drawing.Size(669, 528);
             this.toolStripContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.toolStripContainer1.Location = new System.Drawing.Point(0, 0);
@@ -1723,22 +1723,22 @@ namespace draterex.FpMLPowerStation
             this.Name = "frmMain";
             this.Text = "FpML Editor by Fernwood Analytics";
             this.Load += new System.EventHandler(this.frmMain_Load);
-            this.splitContainer1.Panel1.ResumeLayout(false);
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            this.splitContainer1.ResumeLayout(false);
-            this.splitContainer2.Panel1.ResumeLayout(false);
-            this.splitContainer2.Panel2.ResumeLayout(false);
-            this.splitContainer2.ResumeLayout(false);
-            this.splitContainer3.Panel1.ResumeLayout(false);
-            this.splitContainer3.Panel2.ResumeLayout(false);
-            this.splitContainer3.ResumeLayout(false);
-            this.splitContainer4.Panel1.ResumeLayout(false);
-            this.splitContainer4.Panel1.PerformLayout();
-            this.splitContainer4.Panel2.ResumeLayout(false);
-            this.splitContainer4.ResumeLayout(false);
-            this.splitContainer5.Panel1.ResumeLayout(false);
-            this.splitContainer5.Panel2.ResumeLayout(false);
-            this.splitContainer5.ResumeLayout(false);
+            this.splitDirectory.Panel1.ResumeLayout(false);
+            this.splitDirectory.Panel2.ResumeLayout(false);
+            this.splitDirectory.ResumeLayout(false);
+            this.splitDirFile.Panel1.ResumeLayout(false);
+            this.splitDirFile.Panel2.ResumeLayout(false);
+            this.splitDirFile.ResumeLayout(false);
+            this.splitResult.Panel1.ResumeLayout(false);
+            this.splitResult.Panel2.ResumeLayout(false);
+            this.splitResult.ResumeLayout(false);
+            this.splitTree.Panel1.ResumeLayout(false);
+            this.splitTree.Panel1.PerformLayout();
+            this.splitTree.Panel2.ResumeLayout(false);
+            this.splitTree.ResumeLayout(false);
+            this.splitDocumentDescription.Panel1.ResumeLayout(false);
+            this.splitDocumentDescription.Panel2.ResumeLayout(false);
+            this.splitDocumentDescription.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
             this.tabXML.ResumeLayout(false);
             this.tabTerm.ResumeLayout(false);
@@ -2133,11 +2133,11 @@ namespace draterex.FpMLPowerStation
             else
                 this.Text = "draterex FpML Editor";
 
-            splitContainer1.Panel1Collapsed = !showDirectory;
-            splitContainer5.Panel1Collapsed = !showDocument;
-            splitContainer5.Panel2Collapsed = !showDescription;
-            splitContainer4.Panel1Collapsed = !showTree;
-            splitContainer3.Panel2Collapsed = !showValidation;
+            splitDirectory.Panel1Collapsed = !showDirectory;
+            splitDocumentDescription.Panel1Collapsed = !showDocument;
+            splitDocumentDescription.Panel2Collapsed = !showDescription;
+            splitTree.Panel1Collapsed = !showTree;
+            splitResult.Panel2Collapsed = !showValidation;
 
             // OpenNew(true) replaces the previous page, so each Write gives a fresh document
             // rather than appending to the old one.
