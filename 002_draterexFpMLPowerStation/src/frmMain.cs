@@ -108,7 +108,7 @@ namespace draterex.FpMLPowerStation
         bool showDirectory,showValidation,isAutoValidate,isIncludeSubDir;
         private SplitContainer splitDirectory;
         private DataSet dsResult;
-        private DataTable dataTable1;
+        private DataTable tblResult;
         private DataColumn colDir;
         private DataColumn colFile;
         private DataColumn colRule;
@@ -151,7 +151,7 @@ namespace draterex.FpMLPowerStation
         Drasazo.Finance.FpML.FpMLSchema schema = new Drasazo.Finance.FpML.FpMLSchema();
         Drasazo.Finance.FpML.FpMLDocument fdoc = new Drasazo.Finance.FpML.FpMLDocument();
         string path = "", file = "", folder = "";
-        private TabControl tabControl1;
+        private TabControl tabDocument;
         private TabPage tabXML;
         private TabPage tabTerm;
         private WebBrowser webXML;
@@ -301,7 +301,7 @@ namespace draterex.FpMLPowerStation
             this.txtFile = new System.Windows.Forms.TextBox();
             this.tv = new System.Windows.Forms.TreeView();
             this.splitDocumentDescription = new System.Windows.Forms.SplitContainer();
-            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabDocument = new System.Windows.Forms.TabControl();
             this.tabXML = new System.Windows.Forms.TabPage();
             this.webXML = new System.Windows.Forms.WebBrowser();
             this.tabTerm = new System.Windows.Forms.TabPage();
@@ -317,7 +317,7 @@ namespace draterex.FpMLPowerStation
             this.Result = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.reasonDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dsResult = new System.Data.DataSet();
-            this.dataTable1 = new System.Data.DataTable();
+            this.tblResult = new System.Data.DataTable();
             this.colDir = new System.Data.DataColumn();
             this.colFile = new System.Data.DataColumn();
             this.colRule = new System.Data.DataColumn();
@@ -459,12 +459,12 @@ namespace draterex.FpMLPowerStation
             this.splitDocumentDescription.Panel1.SuspendLayout();
             this.splitDocumentDescription.Panel2.SuspendLayout();
             this.splitDocumentDescription.SuspendLayout();
-            this.tabControl1.SuspendLayout();
+            this.tabDocument.SuspendLayout();
             this.tabXML.SuspendLayout();
             this.tabTerm.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgResult)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsResult)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tblResult)).BeginInit();
             this.toolStripContainer1.BottomToolStripPanel.SuspendLayout();
             this.toolStripContainer1.ContentPanel.SuspendLayout();
             this.toolStripContainer1.TopToolStripPanel.SuspendLayout();
@@ -629,7 +629,7 @@ namespace draterex.FpMLPowerStation
             // 
             // splitDocumentDescription.Panel1
             // 
-            this.splitDocumentDescription.Panel1.Controls.Add(this.tabControl1);
+            this.splitDocumentDescription.Panel1.Controls.Add(this.tabDocument);
             // 
             // splitDocumentDescription.Panel2
             // 
@@ -641,16 +641,16 @@ namespace draterex.FpMLPowerStation
             this.splitDocumentDescription.SplitterDistance = 305;
             this.splitDocumentDescription.TabIndex = 0;
             // 
-            // tabControl1
+            // tabDocument
             // 
-            this.tabControl1.Controls.Add(this.tabXML);
-            this.tabControl1.Controls.Add(this.tabTerm);
-            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl1.Location = new System.Drawing.Point(0, 0);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(442, 305);
-            this.tabControl1.TabIndex = 0;
+            this.tabDocument.Controls.Add(this.tabXML);
+            this.tabDocument.Controls.Add(this.tabTerm);
+            this.tabDocument.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabDocument.Location = new System.Drawing.Point(0, 0);
+            this.tabDocument.Name = "tabDocument";
+            this.tabDocument.SelectedIndex = 0;
+            this.tabDocument.Size = new System.Drawing.Size(442, 305);
+            this.tabDocument.TabIndex = 0;
             // 
             // tabXML
             // 
@@ -793,17 +793,17 @@ namespace draterex.FpMLPowerStation
             // 
             this.dsResult.DataSetName = "Result";
             this.dsResult.Tables.AddRange(new System.Data.DataTable[] {
-            this.dataTable1});
+            this.tblResult});
             // 
-            // dataTable1
+            // tblResult
             // 
-            this.dataTable1.Columns.AddRange(new System.Data.DataColumn[] {
+            this.tblResult.Columns.AddRange(new System.Data.DataColumn[] {
             this.colDir,
             this.colFile,
             this.colRule,
             this.colResult,
             this.colReason});
-            this.dataTable1.TableName = "tResult";
+            this.tblResult.TableName = "tResult";
             // 
             // colDir
             // 
@@ -1739,12 +1739,12 @@ namespace draterex.FpMLPowerStation
             this.splitDocumentDescription.Panel1.ResumeLayout(false);
             this.splitDocumentDescription.Panel2.ResumeLayout(false);
             this.splitDocumentDescription.ResumeLayout(false);
-            this.tabControl1.ResumeLayout(false);
+            this.tabDocument.ResumeLayout(false);
             this.tabXML.ResumeLayout(false);
             this.tabTerm.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgResult)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsResult)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tblResult)).EndInit();
             this.dgResult.DataMember = "tResult";
             this.dgResult.DataSource = this.dsResult;
             this.toolStripContainer1.BottomToolStripPanel.ResumeLayout(false);
