@@ -1875,14 +1875,14 @@ namespace draterex.FpMLPowerStation
                 {
                     if (a.hasData)
                     {
-                        FpMLAttributeTreeNode children = new FpMLAttributeTreeNode(a);
-                        children.Tag = "attribute";
-                        children.ForeColor = Color.Red;
-                        TreeNode child = new TreeNode(a.innerText);
-                        if (a.innerText.Length == 0) child.Text = config.strEmpty;
-                        child.Tag = "value";
-                        children.Nodes.Add(child);
-                        tn.Nodes.Add(children);
+                        FpMLAttributeTreeNode attributeNode = new FpMLAttributeTreeNode(a);
+                        attributeNode.Tag = "attribute";
+                        attributeNode.ForeColor = Color.Red;
+                        TreeNode valueNode = new TreeNode(a.innerText);
+                        if (a.innerText.Length == 0) valueNode.Text = config.strEmpty;
+                        valueNode.Tag = "value";
+                        attributeNode.Nodes.Add(valueNode);
+                        tn.Nodes.Add(attributeNode);
                     }
                 }
 
@@ -2242,17 +2242,17 @@ namespace draterex.FpMLPowerStation
             switch ((string)tv.SelectedNode.Tag)
             {
                 case "element":
-                    FpMLTreeNode fpMLElement = (FpMLTreeNode)tv.SelectedNode;
+                    FpMLTreeNode elementNode = (FpMLTreeNode)tv.SelectedNode;
                     tv.LabelEdit = false;
-                    s = schema.Description(fpMLElement.fpMLElement);
-                    label = fpMLElement.fpMLElement.tagName;
+                    s = schema.Description(elementNode.fpMLElement);
+                    label = elementNode.fpMLElement.tagName;
                     url = "http://www.fernwood-analytics.example/FpML/description.aspx?tagName=" + label;
                     break;
                 case "attribute":
-                    FpMLAttributeTreeNode fpMLAttribute = (FpMLAttributeTreeNode)tv.SelectedNode;
+                    FpMLAttributeTreeNode attributeNode = (FpMLAttributeTreeNode)tv.SelectedNode;
                     tv.LabelEdit = false;
-                    s = schema.Description(fpMLAttribute.fpMLAttribute);
-                    label = fpMLAttribute.fpMLAttribute.tagName;
+                    s = schema.Description(attributeNode.fpMLAttribute);
+                    label = attributeNode.fpMLAttribute.tagName;
                     url = "http://www.fernwood-analytics.example/FpML/description.aspx?tagName=" + label;
                     break;
                 case "value":
