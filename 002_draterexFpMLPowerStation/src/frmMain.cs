@@ -2834,7 +2834,7 @@ namespace draterex.FpMLPowerStation
             {
                 fdoc.d=new Drasazo.Finance.FpML.FpMLDoc("ValuationDocument");
                 fdoc.d.ClearData(config.strRequired);
-                d = (Drasazo.Finance.FpML.FpMLElementBase)fdoc.d;
+                d = fdoc.d;
             }
             else
             {
