@@ -253,8 +253,7 @@ namespace draterex.FpMLPowerStation
                         {
                             // Descriptions are keyed as "en:" + scheme short name + "/" + code.
                             string xpath = "en:" + s.shortName + "/" + e.code;
-                            string desc = e.description;
-                            schema.AddDescription(xpath, desc);
+                            schema.AddDescription(xpath, e.description);
                         }
                     }
                     DisplayStatus("Schema loaded.");
@@ -2384,8 +2383,7 @@ namespace draterex.FpMLPowerStation
                 switch (s)
                 {
                     case "value":
-                        FpMLTreeNodeBase tn2 = (FpMLTreeNodeBase)tn.Parent;
-                        Drasazo.Finance.FpML.FpMLBase b = tn2.fpMLBase;
+                        Drasazo.Finance.FpML.FpMLBase b = ((FpMLTreeNodeBase)tn.Parent).fpMLBase;
                         // Only values with a fixed list, such as enums or schemes, get pick items.
                         if (b.IsValueSelectable())
                         {
@@ -2402,8 +2400,7 @@ namespace draterex.FpMLPowerStation
                     case "attribute":
                         break;
                     default:
-                        FpMLTreeNode tn3 = (FpMLTreeNode)tn;
-                        Drasazo.Finance.FpML.FpMLElementBase elm = tn3.fpMLElement;
+                        Drasazo.Finance.FpML.FpMLElementBase elm = ((FpMLTreeNode)tn).fpMLElement;
                         // "Add value" is offered only when the element accepts text and has no
                         // value node yet.
                         if (elm.innerTextMaxLength > 0)
@@ -2709,8 +2706,7 @@ namespace draterex.FpMLPowerStation
                 }
                 else
                 {
-                    FpMLTreeNodeBase fbn = (FpMLTreeNodeBase)tn;
-                    Drasazo.Finance.FpML.FpMLBase b = fbn.fpMLBase;
+                    Drasazo.Finance.FpML.FpMLBase b = ((FpMLTreeNodeBase)tn).fpMLBase;
                     b.ClearData();
                     b.hasData = false;
                     tn.Remove();
