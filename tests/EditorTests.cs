@@ -155,7 +155,7 @@ namespace draterex.FpMLPowerStation.Tests
                         Assert.DoesNotContain("[required]", written);
 
                         // Each new document has no file yet, so Save asks for one rather than writing over the last.
-                        foreach (string item in new[] { "swapToolStripMenuItem", "tradeCreatedToolStripMenuItem", "blankToolStripMenuItem1" })
+                        foreach (string item in new[] { "swapToolStripMenuItem", "tradeCreatedToolStripMenuItem", "blankDocumentToolStripMenuItem" })
                         {
                             ed.View(opened);
                             ed.Item(item).PerformClick();
@@ -667,7 +667,7 @@ namespace draterex.FpMLPowerStation.Tests
                 {
                     ed.View(Data("ed-swap.xml"));
                     FpMLDoc before = ed.Doc.d;
-                    ed.Item("blankToolStripMenuItem1").PerformClick();
+                    ed.Item("blankDocumentToolStripMenuItem").PerformClick();
                     Assert.NotSame(before, ed.Doc.d);
                     Assert.Equal("DataDocument", ed.Doc.d.docType);
                     Assert.Equal("DataDocument", ed.Node("xsi:type").Nodes[0].Text);

@@ -173,7 +173,7 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem aboutToolStripMenuItem;
         private OpenFileDialog dlgOpen;
         private SaveFileDialog dlgSave;
-        private ToolStripMenuItem blankToolStripMenuItem1;
+        private ToolStripMenuItem blankDocumentToolStripMenuItem;
 
         public frmMain()
         {
@@ -328,7 +328,7 @@ namespace draterex.FpMLPowerStation
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.blankToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.blankDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dataDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.valuationDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dataDocumentSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -893,7 +893,7 @@ namespace draterex.FpMLPowerStation
             // newToolStripMenuItem
             // 
             this.newToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.blankToolStripMenuItem1,
+            this.blankDocumentToolStripMenuItem,
             this.dataDocumentToolStripMenuItem,
             this.requestMessageToolStripMenuItem,
             this.responseMessageToolStripMenuItem,
@@ -902,12 +902,12 @@ namespace draterex.FpMLPowerStation
             this.newToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.newToolStripMenuItem.Text = "&New";
             // 
-            // blankToolStripMenuItem1
+            // blankDocumentToolStripMenuItem
             // 
-            this.blankToolStripMenuItem1.Name = "blankToolStripMenuItem1";
-            this.blankToolStripMenuItem1.Size = new System.Drawing.Size(164, 22);
-            this.blankToolStripMenuItem1.Text = "Blank Document";
-            this.blankToolStripMenuItem1.Click += new System.EventHandler(this.blankToolStripMenuItem1_Click);
+            this.blankDocumentToolStripMenuItem.Name = "blankDocumentToolStripMenuItem";
+            this.blankDocumentToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
+            this.blankDocumentToolStripMenuItem.Text = "Blank Document";
+            this.blankDocumentToolStripMenuItem.Click += new System.EventHandler(this.blankDocumentToolStripMenuItem_Click);
             // 
             // dataDocumentToolStripMenuItem
             // 
@@ -2867,7 +2867,7 @@ namespace draterex.FpMLPowerStation
             RefreshView();
         }
 
-        private void blankToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void blankDocumentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             fdoc.d = new Drasazo.Finance.FpML.FpMLDoc();
             fdoc.d.ClearData(config.strRequired);
