@@ -135,7 +135,7 @@ namespace draterex.FpMLPowerStation
         private DataGridViewTextBoxColumn directoryDataGridViewTextBoxColumn;
         private DataGridViewTextBoxColumn fileDataGridViewTextBoxColumn;
         private DataGridViewTextBoxColumn ruleDataGridViewTextBoxColumn;
-        private DataGridViewTextBoxColumn Result;
+        private DataGridViewTextBoxColumn resultDataGridViewTextBoxColumn;
         private DataGridViewTextBoxColumn reasonDataGridViewTextBoxColumn;
         private SplitContainer splitTree;
         private SplitContainer splitDocumentDescription;
@@ -313,7 +313,7 @@ namespace draterex.FpMLPowerStation
             this.directoryDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.fileDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ruleDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Result = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.resultDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.reasonDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dsResult = new System.Data.DataSet();
             this.tblResult = new System.Data.DataTable();
@@ -739,7 +739,7 @@ namespace draterex.FpMLPowerStation
             this.directoryDataGridViewTextBoxColumn,
             this.fileDataGridViewTextBoxColumn,
             this.ruleDataGridViewTextBoxColumn,
-            this.Result,
+            this.resultDataGridViewTextBoxColumn,
             this.reasonDataGridViewTextBoxColumn});
             this.dgResult.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgResult.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
@@ -774,12 +774,12 @@ namespace draterex.FpMLPowerStation
             this.ruleDataGridViewTextBoxColumn.Name = "ruleDataGridViewTextBoxColumn";
             this.ruleDataGridViewTextBoxColumn.ReadOnly = true;
             // 
-            // Result
+            // resultDataGridViewTextBoxColumn
             // 
-            this.Result.DataPropertyName = "Result";
-            this.Result.HeaderText = "Result";
-            this.Result.Name = "Result";
-            this.Result.ReadOnly = true;
+            this.resultDataGridViewTextBoxColumn.DataPropertyName = "Result";
+            this.resultDataGridViewTextBoxColumn.HeaderText = "Result";
+            this.resultDataGridViewTextBoxColumn.Name = "resultDataGridViewTextBoxColumn";
+            this.resultDataGridViewTextBoxColumn.ReadOnly = true;
             // 
             // reasonDataGridViewTextBoxColumn
             // 
