@@ -2148,8 +2148,8 @@ namespace draterex.FpMLPowerStation
 
             // The "selected" anchor is emitted by the HTML builders. Scrolling to it keeps the
             // highlighted node in view in the XML pane.
-            HtmlElement tn = webXML.Document.GetElementById("selected");
-            if (tn != null) tn.ScrollIntoView(true);
+            HtmlElement anchor = webXML.Document.GetElementById("selected");
+            if (anchor != null) anchor.ScrollIntoView(true);
         }
 
         /// <summary>
