@@ -66,7 +66,7 @@ namespace draterex.FpMLPowerStation.Tests
                     Assert.Contains("<font color=\"Blue\">TW9235</font>&lt;/tradeId&gt;", ed.Xml);
 
                     // Browse beside the file name box goes the same way.
-                    ed.OpenWith("button1", Data("ed-bad.xml"));
+                    ed.OpenWith("btnBrowse", Data("ed-bad.xml"));
                     Assert.Equal("ed-bad.xml: DataDocument - draterex FpML Editor", ed.F.Text);
                     Assert.Equal("2004-01-14", ed.Node("trade", "swap", "swapStream", "calculationPeriodDates", "terminationDate", "unadjustedDate").Nodes[0].Text);
                     Assert.Contains("2004-01-14", ed.Xml);
@@ -155,7 +155,7 @@ namespace draterex.FpMLPowerStation.Tests
                         Assert.DoesNotContain("[required]", written);
 
                         // Each new document has no file yet, so Save asks for one rather than writing over the last.
-                        foreach (string item in new[] { "swapToolStripMenuItem", "tradeCreatedToolStripMenuItem", "blankToolStripMenuItem1" })
+                        foreach (string item in new[] { "swapToolStripMenuItem", "tradeCreatedToolStripMenuItem", "blankDocumentToolStripMenuItem" })
                         {
                             ed.View(opened);
                             ed.Item(item).PerformClick();
@@ -195,7 +195,7 @@ namespace draterex.FpMLPowerStation.Tests
                     Assert.True(ed.Node("trade", "swap").IsExpanded);
                     Assert.Equal("[required]", ed.Node("trade", "tradeHeader", "tradeDate").Nodes[0].Text);
 
-                    foreach (string item in new[] { "toolStripMenuItem5", "requestTradeConfirmationToolStripMenuItem",
+                    foreach (string item in new[] { "valuationDocumentToolStripMenuItem", "requestTradeConfirmationToolStripMenuItem",
                                                     "tradeStatusToolStripMenuItem", "tradeCreatedToolStripMenuItem" })
                     {
                         string type = ed.Item(item).Text;
@@ -367,9 +367,9 @@ namespace draterex.FpMLPowerStation.Tests
                 using (var ed = new Editor())
                 {
                     ed.View(Data("ed-bad.xml"));
-                    Assert.True(ed.Get<SplitContainer>("splitContainer3").Panel2Collapsed);
+                    Assert.True(ed.Get<SplitContainer>("splitResult").Panel2Collapsed);
                     ed.Item("validateDocumentToolStripMenuItem").PerformClick();
-                    Assert.False(ed.Get<SplitContainer>("splitContainer3").Panel2Collapsed);
+                    Assert.False(ed.Get<SplitContainer>("splitResult").Panel2Collapsed);
                     Assert.True(ed.Item("validationToolStripMenuItem").Checked);
                     string[] row = ed.Rows.Single();
                     Assert.Equal(new[] { Ui.DataDir.TrimEnd('/'), "ed-bad.xml", "ird-14", "Failed" }, row.Take(4).ToArray());
@@ -404,8 +404,8 @@ namespace draterex.FpMLPowerStation.Tests
                         ed.View(opened);
                         ed.EditLabel(ed.Node("party#0", "partyId").Nodes[0], "PARTYCH22");
                         ed.Item("autoValidateFilesToolStripMenuItem").PerformClick();
-                        Assert.False(ed.Get<SplitContainer>("splitContainer1").Panel1Collapsed);
-                        Assert.False(ed.Get<SplitContainer>("splitContainer3").Panel2Collapsed);
+                        Assert.False(ed.Get<SplitContainer>("splitDirectory").Panel1Collapsed);
+                        Assert.False(ed.Get<SplitContainer>("splitResult").Panel2Collapsed);
 
                         var tvDir = ed.Get<TreeView>("tvDir");
                         var lvFile = ed.Get<ListView>("lvFile");
@@ -477,7 +477,7 @@ namespace draterex.FpMLPowerStation.Tests
                     Assert.True(ed.Item("validationToolStripMenuItem").Checked);
                     // So one click on View > Directory hides the directory again.
                     ed.Item("directoryToolStripMenuItem").PerformClick();
-                    Assert.True(ed.Get<SplitContainer>("splitContainer1").Panel1Collapsed);
+                    Assert.True(ed.Get<SplitContainer>("splitDirectory").Panel1Collapsed);
                 }
             });
         }
@@ -494,11 +494,11 @@ namespace draterex.FpMLPowerStation.Tests
                 {
                     var toggles = new (string item, string split, bool panel1, bool shownAtStart)[]
                     {
-                        ("directoryToolStripMenuItem", "splitContainer1", true, false),
-                        ("documentToolStripMenuItem", "splitContainer5", true, true),
-                        ("descriptionToolStripMenuItem", "splitContainer5", false, true),
-                        ("treeToolStripMenuItem", "splitContainer4", true, true),
-                        ("validationToolStripMenuItem", "splitContainer3", false, false),
+                        ("directoryToolStripMenuItem", "splitDirectory", true, false),
+                        ("documentToolStripMenuItem", "splitDocumentDescription", true, true),
+                        ("descriptionToolStripMenuItem", "splitDocumentDescription", false, true),
+                        ("treeToolStripMenuItem", "splitTree", true, true),
+                        ("validationToolStripMenuItem", "splitResult", false, false),
                     };
                     foreach (var t in toggles)
                     {
@@ -512,7 +512,7 @@ namespace draterex.FpMLPowerStation.Tests
                         Assert.Equal(t.shownAtStart, shown());
                     }
 
-                    ed.Item("toolStripMenuItem1").PerformClick();
+                    ed.Item("reloadSchemaToolStripMenuItem").PerformClick();
                     Ui.Pump();
                     Assert.Empty(boxes.Seen);
                     ed.View(Data("ed-swap.xml"));
@@ -635,7 +635,7 @@ namespace draterex.FpMLPowerStation.Tests
                 using (var ed = new Editor())
                 {
                     foreach (string menu in new[] { "dataDocumentToolStripMenuItem", "requestMessageToolStripMenuItem",
-                                                    "responseMessageToolStripMenuItem", "notToolStripMenuItem" })
+                                                    "responseMessageToolStripMenuItem", "notificationMessageToolStripMenuItem" })
                     {
                         foreach (ToolStripMenuItem item in ed.Item(menu).DropDownItems.OfType<ToolStripMenuItem>())
                         {
@@ -667,7 +667,7 @@ namespace draterex.FpMLPowerStation.Tests
                 {
                     ed.View(Data("ed-swap.xml"));
                     FpMLDoc before = ed.Doc.d;
-                    ed.Item("blankToolStripMenuItem1").PerformClick();
+                    ed.Item("blankDocumentToolStripMenuItem").PerformClick();
                     Assert.NotSame(before, ed.Doc.d);
                     Assert.Equal("DataDocument", ed.Doc.d.docType);
                     Assert.Equal("DataDocument", ed.Node("xsi:type").Nodes[0].Text);

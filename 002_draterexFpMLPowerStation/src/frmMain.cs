@@ -13,12 +13,12 @@ namespace draterex.FpMLPowerStation
         private WebBrowser webTermSheet;
         private ToolStripMenuItem validationToolStripMenuItem;
         private ToolStripMenuItem descriptionToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem4;
+        private ToolStripMenuItem validateToolStripMenuItem;
         private ToolStripMenuItem validateDocumentToolStripMenuItem;
         private ToolStripMenuItem clearValidationResultToolStripMenuItem;
         private ToolStripMenuItem acceptQuoteToolStripMenuItem;
         private ToolStripMenuItem confirmationCancelledToolStripMenuItem;
-        private ToolStripMenuItem novationToolStripMenuItem;
+        private ToolStripMenuItem novationConsentGrantedToolStripMenuItem;
         private ToolStripMenuItem cancelTradeConfirmationToolStripMenuItem;
         private ToolStripMenuItem cancelTradeMatchToolStripMenuItem;
         private ToolStripMenuItem confirmTradeToolStripMenuItem;
@@ -31,7 +31,7 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem requestIncreaseConfirmationToolStripMenuItem;
         private ToolStripMenuItem requestNovationConfirmationToolStripMenuItem;
         private ToolStripMenuItem requestQuoteToolStripMenuItem;
-        private ToolStripMenuItem requestTermincationConfirmationToolStripMenuItem;
+        private ToolStripMenuItem requestTerminationConfirmationToolStripMenuItem;
         private ToolStripMenuItem requestTradeConfirmationToolStripMenuItem;
         private ToolStripMenuItem requestTradeConfirmationToolStripMenuItem1;
         private ToolStripMenuItem requestTradeMatchToolStripMenuItem;
@@ -46,7 +46,7 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem quoteUpdatedToolStripMenuItem;
         private ToolStripMenuItem requestQuoteResponseToolStripMenuItem;
         private ToolStripMenuItem tradeAffirmedToolStripMenuItem;
-        private ToolStripMenuItem tradeALreadyMatchedToolStripMenuItem;
+        private ToolStripMenuItem tradeAlreadyMatchedToolStripMenuItem;
         private ToolStripMenuItem tradeAlreadySubmittedToolStripMenuItem;
         private ToolStripMenuItem tradeAmendmentResponseToolStripMenuItem;
         private ToolStripMenuItem tradeIncreaseResponseToolStripMenuItem;
@@ -62,7 +62,7 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem equityOptionToolStripMenuItem;
         private ToolStripMenuItem equityOptionTransactionSupplementToolStripMenuItem;
         private ToolStripMenuItem equitySwapToolStripMenuItem;
-        private ToolStripMenuItem equitySwapTransactionSupllementToolStripMenuItem;
+        private ToolStripMenuItem equitySwapTransactionSupplementToolStripMenuItem;
         private ToolStripMenuItem fraToolStripMenuItem;
         private ToolStripMenuItem fxAverageRateOptionToolStripMenuItem;
         private ToolStripMenuItem fxBarrierOptionToolStripMenuItem;
@@ -73,9 +73,9 @@ namespace draterex.FpMLPowerStation
         private ToolStripMenuItem returnSwapToolStripMenuItem;
         private ToolStripMenuItem strategyToolStripMenuItem;
         private ToolStripMenuItem swaptionToolStripMenuItem;
-        private ToolStripMenuItem termdepositToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem5;
-        private ToolStripSeparator toolStripMenuItem6;
+        private ToolStripMenuItem termDepositToolStripMenuItem;
+        private ToolStripMenuItem valuationDocumentToolStripMenuItem;
+        private ToolStripSeparator dataDocumentSeparator;
         private ToolStripMenuItem allocationAmendedToolStripMenuItem;
         private ToolStripMenuItem allocationCancelledToolStripMenuItem;
         private ToolStripMenuItem allocationCreatedToolStripMenuItem;
@@ -106,18 +106,18 @@ namespace draterex.FpMLPowerStation
         public Drasazo.Finance.FpML.FpMLSchemeList schemeList;
 
         bool showDirectory,showValidation,isAutoValidate,isIncludeSubDir;
-        private SplitContainer splitContainer1;
+        private SplitContainer splitDirectory;
         private DataSet dsResult;
-        private DataTable dataTable1;
+        private DataTable tblResult;
         private DataColumn colDir;
         private DataColumn colFile;
         private DataColumn colRule;
         private DataColumn colResult;
         private DataColumn colReason;
-        private SplitContainer splitContainer2;
+        private SplitContainer splitDirFile;
         private TreeView tvDir;
         private ListView lvFile;
-        private SplitContainer splitContainer3;
+        private SplitContainer splitResult;
         private ToolStripContainer toolStripContainer1;
         private MenuStrip menuStrip1;
         private StatusStrip status;
@@ -135,15 +135,15 @@ namespace draterex.FpMLPowerStation
         private DataGridViewTextBoxColumn directoryDataGridViewTextBoxColumn;
         private DataGridViewTextBoxColumn fileDataGridViewTextBoxColumn;
         private DataGridViewTextBoxColumn ruleDataGridViewTextBoxColumn;
-        private DataGridViewTextBoxColumn Result;
+        private DataGridViewTextBoxColumn resultDataGridViewTextBoxColumn;
         private DataGridViewTextBoxColumn reasonDataGridViewTextBoxColumn;
-        private SplitContainer splitContainer4;
-        private SplitContainer splitContainer5;
+        private SplitContainer splitTree;
+        private SplitContainer splitDocumentDescription;
         private TreeView tv;
         private Label lblTagName;
         private LinkLabel linkDescription;
         private Label lblDescription;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem reloadSchemaToolStripMenuItem;
         private ContextMenuStrip menuTv;
         private System.ComponentModel.IContainer components;
         DpConfiguration config = new DpConfiguration();
@@ -151,29 +151,29 @@ namespace draterex.FpMLPowerStation
         Drasazo.Finance.FpML.FpMLSchema schema = new Drasazo.Finance.FpML.FpMLSchema();
         Drasazo.Finance.FpML.FpMLDocument fdoc = new Drasazo.Finance.FpML.FpMLDocument();
         string path = "", file = "", folder = "";
-        private TabControl tabControl1;
+        private TabControl tabDocument;
         private TabPage tabXML;
         private TabPage tabTerm;
         private WebBrowser webXML;
         private TextBox txtFile;
-        private Button button1;
+        private Button btnBrowse;
         private ToolStripMenuItem newToolStripMenuItem;
         private ToolStripMenuItem dataDocumentToolStripMenuItem;
         private ToolStripMenuItem requestMessageToolStripMenuItem;
         private ToolStripMenuItem responseMessageToolStripMenuItem;
-        private ToolStripMenuItem notToolStripMenuItem;
+        private ToolStripMenuItem notificationMessageToolStripMenuItem;
         private ToolStripMenuItem swapToolStripMenuItem;
         private ToolStripMenuItem openToolStripMenuItem;
         private ToolStripMenuItem saveToolStripMenuItem;
         private ToolStripMenuItem saveAsToolStripMenuItem;
-        private ToolStripSeparator toolStripMenuItem2;
+        private ToolStripSeparator fileSeparator;
         private ToolStripMenuItem contentToolStripMenuItem;
         private ToolStripMenuItem valnoRelWebsiteToolStripMenuItem;
-        private ToolStripSeparator toolStripMenuItem3;
+        private ToolStripSeparator helpSeparator;
         private ToolStripMenuItem aboutToolStripMenuItem;
         private OpenFileDialog dlgOpen;
         private SaveFileDialog dlgSave;
-        private ToolStripMenuItem blankToolStripMenuItem1;
+        private ToolStripMenuItem blankDocumentToolStripMenuItem;
 
         public frmMain()
         {
@@ -253,8 +253,7 @@ namespace draterex.FpMLPowerStation
                         {
                             // Descriptions are keyed as "en:" + scheme short name + "/" + code.
                             string xpath = "en:" + s.shortName + "/" + e.code;
-                            string desc = e.description;
-                            schema.AddDescription(xpath, desc);
+                            schema.AddDescription(xpath, e.description);
                         }
                     }
                     DisplayStatus("Schema loaded.");
@@ -290,18 +289,18 @@ namespace draterex.FpMLPowerStation
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.splitContainer2 = new System.Windows.Forms.SplitContainer();
+            this.splitDirectory = new System.Windows.Forms.SplitContainer();
+            this.splitDirFile = new System.Windows.Forms.SplitContainer();
             this.tvDir = new System.Windows.Forms.TreeView();
             this.lvFile = new System.Windows.Forms.ListView();
-            this.splitContainer3 = new System.Windows.Forms.SplitContainer();
-            this.splitContainer4 = new System.Windows.Forms.SplitContainer();
+            this.splitResult = new System.Windows.Forms.SplitContainer();
+            this.splitTree = new System.Windows.Forms.SplitContainer();
             this.menuTv = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnBrowse = new System.Windows.Forms.Button();
             this.txtFile = new System.Windows.Forms.TextBox();
             this.tv = new System.Windows.Forms.TreeView();
-            this.splitContainer5 = new System.Windows.Forms.SplitContainer();
-            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.splitDocumentDescription = new System.Windows.Forms.SplitContainer();
+            this.tabDocument = new System.Windows.Forms.TabControl();
             this.tabXML = new System.Windows.Forms.TabPage();
             this.webXML = new System.Windows.Forms.WebBrowser();
             this.tabTerm = new System.Windows.Forms.TabPage();
@@ -314,10 +313,10 @@ namespace draterex.FpMLPowerStation
             this.directoryDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.fileDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ruleDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Result = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.resultDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.reasonDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dsResult = new System.Data.DataSet();
-            this.dataTable1 = new System.Data.DataTable();
+            this.tblResult = new System.Data.DataTable();
             this.colDir = new System.Data.DataColumn();
             this.colFile = new System.Data.DataColumn();
             this.colRule = new System.Data.DataColumn();
@@ -329,10 +328,10 @@ namespace draterex.FpMLPowerStation
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.blankToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.blankDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dataDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripSeparator();
+            this.valuationDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dataDocumentSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.swapToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.brokerEquityOptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bulletPaymentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -342,7 +341,7 @@ namespace draterex.FpMLPowerStation
             this.equityOptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.equityOptionTransactionSupplementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.equitySwapToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.equitySwapTransactionSupllementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.equitySwapTransactionSupplementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fxAverageRateOptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fxBarrierOptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -353,7 +352,7 @@ namespace draterex.FpMLPowerStation
             this.returnSwapToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.strategyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.swaptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.termdepositToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.termDepositToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requestMessageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cancelTradeConfirmationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cancelTradeMatchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -367,7 +366,7 @@ namespace draterex.FpMLPowerStation
             this.requestIncreaseConfirmationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requestNovationConfirmationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requestQuoteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.requestTermincationConfirmationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.requestTerminationConfirmationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requestTradeConfirmationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requestTradeConfirmationToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.requestTradeMatchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -379,21 +378,21 @@ namespace draterex.FpMLPowerStation
             this.responseMessageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.acceptQuoteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.confirmationCancelledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.novationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.novationConsentGrantedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.novationConsentRefusedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.quoteAcceptanceConfirmedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.quoteAlreadyExpiredToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.quoteUpdatedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requestQuoteResponseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeAffirmedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.tradeALreadyMatchedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tradeAlreadyMatchedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeAlreadySubmittedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeAmendmentResponseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeIncreaseResponseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeNotFoundToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeStatusToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tradeTerminationResponseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.notToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.notificationMessageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.allocationAmendedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.allocationCancelledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.allocationCreatedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -421,7 +420,7 @@ namespace draterex.FpMLPowerStation
             this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
+            this.fileSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.directoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -429,42 +428,42 @@ namespace draterex.FpMLPowerStation
             this.treeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.validationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.descriptionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.validateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.validateDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.clearValidationResultToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.autoValidateFilesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.reloadSchemaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.valnoRelWebsiteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
+            this.helpSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dlgOpen = new System.Windows.Forms.OpenFileDialog();
             this.dlgSave = new System.Windows.Forms.SaveFileDialog();
             this.helpProvider1 = new System.Windows.Forms.HelpProvider();
-            this.splitContainer1.Panel1.SuspendLayout();
-            this.splitContainer1.Panel2.SuspendLayout();
-            this.splitContainer1.SuspendLayout();
-            this.splitContainer2.Panel1.SuspendLayout();
-            this.splitContainer2.Panel2.SuspendLayout();
-            this.splitContainer2.SuspendLayout();
-            this.splitContainer3.Panel1.SuspendLayout();
-            this.splitContainer3.Panel2.SuspendLayout();
-            this.splitContainer3.SuspendLayout();
-            this.splitContainer4.Panel1.SuspendLayout();
-            this.splitContainer4.Panel2.SuspendLayout();
-            this.splitContainer4.SuspendLayout();
-            this.splitContainer5.Panel1.SuspendLayout();
-            this.splitContainer5.Panel2.SuspendLayout();
-            this.splitContainer5.SuspendLayout();
-            this.tabControl1.SuspendLayout();
+            this.splitDirectory.Panel1.SuspendLayout();
+            this.splitDirectory.Panel2.SuspendLayout();
+            this.splitDirectory.SuspendLayout();
+            this.splitDirFile.Panel1.SuspendLayout();
+            this.splitDirFile.Panel2.SuspendLayout();
+            this.splitDirFile.SuspendLayout();
+            this.splitResult.Panel1.SuspendLayout();
+            this.splitResult.Panel2.SuspendLayout();
+            this.splitResult.SuspendLayout();
+            this.splitTree.Panel1.SuspendLayout();
+            this.splitTree.Panel2.SuspendLayout();
+            this.splitTree.SuspendLayout();
+            this.splitDocumentDescription.Panel1.SuspendLayout();
+            this.splitDocumentDescription.Panel2.SuspendLayout();
+            this.splitDocumentDescription.SuspendLayout();
+            this.tabDocument.SuspendLayout();
             this.tabXML.SuspendLayout();
             this.tabTerm.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgResult)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsResult)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tblResult)).BeginInit();
             this.toolStripContainer1.BottomToolStripPanel.SuspendLayout();
             this.toolStripContainer1.ContentPanel.SuspendLayout();
             this.toolStripContainer1.TopToolStripPanel.SuspendLayout();
@@ -473,43 +472,43 @@ namespace draterex.FpMLPowerStation
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // splitContainer1
+            // splitDirectory
             // 
-            this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer1.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
-            this.splitContainer1.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitDirectory.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitDirectory.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitDirectory.Location = new System.Drawing.Point(0, 0);
+            this.splitDirectory.Name = "splitDirectory";
+            this.splitDirectory.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // splitContainer1.Panel1
+            // splitDirectory.Panel1
             // 
-            this.splitContainer1.Panel1.Controls.Add(this.splitContainer2);
-            this.splitContainer1.Panel1Collapsed = true;
-            this.splitContainer1.Panel1MinSize = 0;
+            this.splitDirectory.Panel1.Controls.Add(this.splitDirFile);
+            this.splitDirectory.Panel1Collapsed = true;
+            this.splitDirectory.Panel1MinSize = 0;
             // 
-            // splitContainer1.Panel2
+            // splitDirectory.Panel2
             // 
-            this.splitContainer1.Panel2.Controls.Add(this.splitContainer3);
-            this.splitContainer1.Size = new System.Drawing.Size(669, 528);
-            this.splitContainer1.SplitterDistance = 102;
-            this.splitContainer1.TabIndex = 0;
+            this.splitDirectory.Panel2.Controls.Add(this.splitResult);
+            this.splitDirectory.Size = new System.Drawing.Size(669, 528);
+            this.splitDirectory.SplitterDistance = 102;
+            this.splitDirectory.TabIndex = 0;
             // 
-            // splitContainer2
+            // splitDirFile
             // 
-            this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer2.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer2.Name = "splitContainer2";
+            this.splitDirFile.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitDirFile.Location = new System.Drawing.Point(0, 0);
+            this.splitDirFile.Name = "splitDirFile";
             // 
-            // splitContainer2.Panel1
+            // splitDirFile.Panel1
             // 
-            this.splitContainer2.Panel1.Controls.Add(this.tvDir);
+            this.splitDirFile.Panel1.Controls.Add(this.tvDir);
             // 
-            // splitContainer2.Panel2
+            // splitDirFile.Panel2
             // 
-            this.splitContainer2.Panel2.Controls.Add(this.lvFile);
-            this.splitContainer2.Size = new System.Drawing.Size(150, 102);
-            this.splitContainer2.SplitterDistance = 64;
-            this.splitContainer2.TabIndex = 0;
+            this.splitDirFile.Panel2.Controls.Add(this.lvFile);
+            this.splitDirFile.Size = new System.Drawing.Size(150, 102);
+            this.splitDirFile.SplitterDistance = 64;
+            this.splitDirFile.TabIndex = 0;
             // 
             // tvDir
             // 
@@ -531,44 +530,44 @@ namespace draterex.FpMLPowerStation
             this.lvFile.UseCompatibleStateImageBehavior = false;
             this.lvFile.SelectedIndexChanged += new System.EventHandler(this.lvFile_SelectedIndexChanged);
             // 
-            // splitContainer3
+            // splitResult
             // 
-            this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer3.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer3.Name = "splitContainer3";
-            this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitResult.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitResult.Location = new System.Drawing.Point(0, 0);
+            this.splitResult.Name = "splitResult";
+            this.splitResult.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // splitContainer3.Panel1
+            // splitResult.Panel1
             // 
-            this.splitContainer3.Panel1.Controls.Add(this.splitContainer4);
+            this.splitResult.Panel1.Controls.Add(this.splitTree);
             // 
-            // splitContainer3.Panel2
+            // splitResult.Panel2
             // 
-            this.splitContainer3.Panel2.Controls.Add(this.dgResult);
-            this.splitContainer3.Size = new System.Drawing.Size(669, 528);
-            this.splitContainer3.SplitterDistance = 429;
-            this.splitContainer3.TabIndex = 1;
+            this.splitResult.Panel2.Controls.Add(this.dgResult);
+            this.splitResult.Size = new System.Drawing.Size(669, 528);
+            this.splitResult.SplitterDistance = 429;
+            this.splitResult.TabIndex = 1;
             // 
-            // splitContainer4
+            // splitTree
             // 
-            this.splitContainer4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer4.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
-            this.splitContainer4.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer4.Name = "splitContainer4";
+            this.splitTree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitTree.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitTree.Location = new System.Drawing.Point(0, 0);
+            this.splitTree.Name = "splitTree";
             // 
-            // splitContainer4.Panel1
+            // splitTree.Panel1
             // 
-            this.splitContainer4.Panel1.ContextMenuStrip = this.menuTv;
-            this.splitContainer4.Panel1.Controls.Add(this.button1);
-            this.splitContainer4.Panel1.Controls.Add(this.txtFile);
-            this.splitContainer4.Panel1.Controls.Add(this.tv);
+            this.splitTree.Panel1.ContextMenuStrip = this.menuTv;
+            this.splitTree.Panel1.Controls.Add(this.btnBrowse);
+            this.splitTree.Panel1.Controls.Add(this.txtFile);
+            this.splitTree.Panel1.Controls.Add(this.tv);
             // 
-            // splitContainer4.Panel2
+            // splitTree.Panel2
             // 
-            this.splitContainer4.Panel2.Controls.Add(this.splitContainer5);
-            this.splitContainer4.Size = new System.Drawing.Size(669, 429);
-            this.splitContainer4.SplitterDistance = 223;
-            this.splitContainer4.TabIndex = 1;
+            this.splitTree.Panel2.Controls.Add(this.splitDocumentDescription);
+            this.splitTree.Size = new System.Drawing.Size(669, 429);
+            this.splitTree.SplitterDistance = 223;
+            this.splitTree.TabIndex = 1;
             // 
             // menuTv
             // 
@@ -579,16 +578,16 @@ namespace draterex.FpMLPowerStation
             this.menuTv.Opening += new System.ComponentModel.CancelEventHandler(this.menuTv_Opening);
             this.menuTv.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.menuTv_ItemClicked);
             // 
-            // button1
+            // btnBrowse
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Location = new System.Drawing.Point(157, 4);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(63, 23);
-            this.button1.TabIndex = 11;
-            this.button1.Text = "&Browse";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnBrowse.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnBrowse.Location = new System.Drawing.Point(157, 4);
+            this.btnBrowse.Name = "btnBrowse";
+            this.btnBrowse.Size = new System.Drawing.Size(63, 23);
+            this.btnBrowse.TabIndex = 11;
+            this.btnBrowse.Text = "&Browse";
+            this.btnBrowse.UseVisualStyleBackColor = true;
+            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
             // 
             // txtFile
             // 
@@ -620,37 +619,37 @@ namespace draterex.FpMLPowerStation
             this.tv.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tv_AfterSelect);
             this.tv.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tv_NodeMouseClick);
             // 
-            // splitContainer5
+            // splitDocumentDescription
             // 
-            this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainer5.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer5.Name = "splitContainer5";
-            this.splitContainer5.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitDocumentDescription.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitDocumentDescription.Location = new System.Drawing.Point(0, 0);
+            this.splitDocumentDescription.Name = "splitDocumentDescription";
+            this.splitDocumentDescription.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // splitContainer5.Panel1
+            // splitDocumentDescription.Panel1
             // 
-            this.splitContainer5.Panel1.Controls.Add(this.tabControl1);
+            this.splitDocumentDescription.Panel1.Controls.Add(this.tabDocument);
             // 
-            // splitContainer5.Panel2
+            // splitDocumentDescription.Panel2
             // 
-            this.splitContainer5.Panel2.Controls.Add(this.web);
-            this.splitContainer5.Panel2.Controls.Add(this.lblTagName);
-            this.splitContainer5.Panel2.Controls.Add(this.linkDescription);
-            this.splitContainer5.Panel2.Controls.Add(this.lblDescription);
-            this.splitContainer5.Size = new System.Drawing.Size(442, 429);
-            this.splitContainer5.SplitterDistance = 305;
-            this.splitContainer5.TabIndex = 0;
+            this.splitDocumentDescription.Panel2.Controls.Add(this.web);
+            this.splitDocumentDescription.Panel2.Controls.Add(this.lblTagName);
+            this.splitDocumentDescription.Panel2.Controls.Add(this.linkDescription);
+            this.splitDocumentDescription.Panel2.Controls.Add(this.lblDescription);
+            this.splitDocumentDescription.Size = new System.Drawing.Size(442, 429);
+            this.splitDocumentDescription.SplitterDistance = 305;
+            this.splitDocumentDescription.TabIndex = 0;
             // 
-            // tabControl1
+            // tabDocument
             // 
-            this.tabControl1.Controls.Add(this.tabXML);
-            this.tabControl1.Controls.Add(this.tabTerm);
-            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl1.Location = new System.Drawing.Point(0, 0);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(442, 305);
-            this.tabControl1.TabIndex = 0;
+            this.tabDocument.Controls.Add(this.tabXML);
+            this.tabDocument.Controls.Add(this.tabTerm);
+            this.tabDocument.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabDocument.Location = new System.Drawing.Point(0, 0);
+            this.tabDocument.Name = "tabDocument";
+            this.tabDocument.SelectedIndex = 0;
+            this.tabDocument.Size = new System.Drawing.Size(442, 305);
+            this.tabDocument.TabIndex = 0;
             // 
             // tabXML
             // 
@@ -740,7 +739,7 @@ namespace draterex.FpMLPowerStation
             this.directoryDataGridViewTextBoxColumn,
             this.fileDataGridViewTextBoxColumn,
             this.ruleDataGridViewTextBoxColumn,
-            this.Result,
+            this.resultDataGridViewTextBoxColumn,
             this.reasonDataGridViewTextBoxColumn});
             this.dgResult.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgResult.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
@@ -775,12 +774,12 @@ namespace draterex.FpMLPowerStation
             this.ruleDataGridViewTextBoxColumn.Name = "ruleDataGridViewTextBoxColumn";
             this.ruleDataGridViewTextBoxColumn.ReadOnly = true;
             // 
-            // Result
+            // resultDataGridViewTextBoxColumn
             // 
-            this.Result.DataPropertyName = "Result";
-            this.Result.HeaderText = "Result";
-            this.Result.Name = "Result";
-            this.Result.ReadOnly = true;
+            this.resultDataGridViewTextBoxColumn.DataPropertyName = "Result";
+            this.resultDataGridViewTextBoxColumn.HeaderText = "Result";
+            this.resultDataGridViewTextBoxColumn.Name = "resultDataGridViewTextBoxColumn";
+            this.resultDataGridViewTextBoxColumn.ReadOnly = true;
             // 
             // reasonDataGridViewTextBoxColumn
             // 
@@ -793,17 +792,17 @@ namespace draterex.FpMLPowerStation
             // 
             this.dsResult.DataSetName = "Result";
             this.dsResult.Tables.AddRange(new System.Data.DataTable[] {
-            this.dataTable1});
+            this.tblResult});
             // 
-            // dataTable1
+            // tblResult
             // 
-            this.dataTable1.Columns.AddRange(new System.Data.DataColumn[] {
+            this.tblResult.Columns.AddRange(new System.Data.DataColumn[] {
             this.colDir,
             this.colFile,
             this.colRule,
             this.colResult,
             this.colReason});
-            this.dataTable1.TableName = "tResult";
+            this.tblResult.TableName = "tResult";
             // 
             // colDir
             // 
@@ -834,7 +833,7 @@ namespace draterex.FpMLPowerStation
             // 
             // toolStripContainer1.ContentPanel
             // 
-            this.toolStripContainer1.ContentPanel.Controls.Add(this.splitContainer1);
+            this.toolStripContainer1.ContentPanel.Controls.Add(this.splitDirectory);
             this.toolStripContainer1.ContentPanel.Size = new System.Drawing.Size(669, 528);
             this.toolStripContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.toolStripContainer1.Location = new System.Drawing.Point(0, 0);
@@ -869,7 +868,7 @@ namespace draterex.FpMLPowerStation
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
             this.viewToolStripMenuItem,
-            this.toolStripMenuItem4,
+            this.validateToolStripMenuItem,
             this.toolsToolStripMenuItem,
             this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -885,7 +884,7 @@ namespace draterex.FpMLPowerStation
             this.openToolStripMenuItem,
             this.saveToolStripMenuItem,
             this.saveAsToolStripMenuItem,
-            this.toolStripMenuItem2,
+            this.fileSeparator,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Size = new System.Drawing.Size(34, 20);
@@ -894,27 +893,27 @@ namespace draterex.FpMLPowerStation
             // newToolStripMenuItem
             // 
             this.newToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.blankToolStripMenuItem1,
+            this.blankDocumentToolStripMenuItem,
             this.dataDocumentToolStripMenuItem,
             this.requestMessageToolStripMenuItem,
             this.responseMessageToolStripMenuItem,
-            this.notToolStripMenuItem});
+            this.notificationMessageToolStripMenuItem});
             this.newToolStripMenuItem.Name = "newToolStripMenuItem";
             this.newToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.newToolStripMenuItem.Text = "&New";
             // 
-            // blankToolStripMenuItem1
+            // blankDocumentToolStripMenuItem
             // 
-            this.blankToolStripMenuItem1.Name = "blankToolStripMenuItem1";
-            this.blankToolStripMenuItem1.Size = new System.Drawing.Size(164, 22);
-            this.blankToolStripMenuItem1.Text = "Blank Document";
-            this.blankToolStripMenuItem1.Click += new System.EventHandler(this.blankToolStripMenuItem1_Click);
+            this.blankDocumentToolStripMenuItem.Name = "blankDocumentToolStripMenuItem";
+            this.blankDocumentToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
+            this.blankDocumentToolStripMenuItem.Text = "Blank Document";
+            this.blankDocumentToolStripMenuItem.Click += new System.EventHandler(this.blankDocumentToolStripMenuItem_Click);
             // 
             // dataDocumentToolStripMenuItem
             // 
             this.dataDocumentToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem5,
-            this.toolStripMenuItem6,
+            this.valuationDocumentToolStripMenuItem,
+            this.dataDocumentSeparator,
             this.swapToolStripMenuItem,
             this.brokerEquityOptionToolStripMenuItem,
             this.bulletPaymentToolStripMenuItem,
@@ -924,7 +923,7 @@ namespace draterex.FpMLPowerStation
             this.equityOptionToolStripMenuItem,
             this.equityOptionTransactionSupplementToolStripMenuItem,
             this.equitySwapToolStripMenuItem,
-            this.equitySwapTransactionSupllementToolStripMenuItem,
+            this.equitySwapTransactionSupplementToolStripMenuItem,
             this.fraToolStripMenuItem,
             this.fxAverageRateOptionToolStripMenuItem,
             this.fxBarrierOptionToolStripMenuItem,
@@ -935,22 +934,22 @@ namespace draterex.FpMLPowerStation
             this.returnSwapToolStripMenuItem,
             this.strategyToolStripMenuItem,
             this.swaptionToolStripMenuItem,
-            this.termdepositToolStripMenuItem});
+            this.termDepositToolStripMenuItem});
             this.dataDocumentToolStripMenuItem.Name = "dataDocumentToolStripMenuItem";
             this.dataDocumentToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
             this.dataDocumentToolStripMenuItem.Text = "DataDocument";
             this.dataDocumentToolStripMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.NewProduct);
             // 
-            // toolStripMenuItem5
+            // valuationDocumentToolStripMenuItem
             // 
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Size = new System.Drawing.Size(240, 22);
-            this.toolStripMenuItem5.Text = "ValuationDocument";
+            this.valuationDocumentToolStripMenuItem.Name = "valuationDocumentToolStripMenuItem";
+            this.valuationDocumentToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
+            this.valuationDocumentToolStripMenuItem.Text = "ValuationDocument";
             // 
-            // toolStripMenuItem6
+            // dataDocumentSeparator
             // 
-            this.toolStripMenuItem6.Name = "toolStripMenuItem6";
-            this.toolStripMenuItem6.Size = new System.Drawing.Size(237, 6);
+            this.dataDocumentSeparator.Name = "dataDocumentSeparator";
+            this.dataDocumentSeparator.Size = new System.Drawing.Size(237, 6);
             // 
             // swapToolStripMenuItem
             // 
@@ -1006,11 +1005,11 @@ namespace draterex.FpMLPowerStation
             this.equitySwapToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
             this.equitySwapToolStripMenuItem.Text = "equitySwap";
             // 
-            // equitySwapTransactionSupllementToolStripMenuItem
+            // equitySwapTransactionSupplementToolStripMenuItem
             // 
-            this.equitySwapTransactionSupllementToolStripMenuItem.Name = "equitySwapTransactionSupllementToolStripMenuItem";
-            this.equitySwapTransactionSupllementToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
-            this.equitySwapTransactionSupllementToolStripMenuItem.Text = "equitySwapTransactionSupplement";
+            this.equitySwapTransactionSupplementToolStripMenuItem.Name = "equitySwapTransactionSupplementToolStripMenuItem";
+            this.equitySwapTransactionSupplementToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
+            this.equitySwapTransactionSupplementToolStripMenuItem.Text = "equitySwapTransactionSupplement";
             // 
             // fraToolStripMenuItem
             // 
@@ -1072,11 +1071,11 @@ namespace draterex.FpMLPowerStation
             this.swaptionToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
             this.swaptionToolStripMenuItem.Text = "swaption";
             // 
-            // termdepositToolStripMenuItem
+            // termDepositToolStripMenuItem
             // 
-            this.termdepositToolStripMenuItem.Name = "termdepositToolStripMenuItem";
-            this.termdepositToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
-            this.termdepositToolStripMenuItem.Text = "termDeposit";
+            this.termDepositToolStripMenuItem.Name = "termDepositToolStripMenuItem";
+            this.termDepositToolStripMenuItem.Size = new System.Drawing.Size(240, 22);
+            this.termDepositToolStripMenuItem.Text = "termDeposit";
             // 
             // requestMessageToolStripMenuItem
             // 
@@ -1093,7 +1092,7 @@ namespace draterex.FpMLPowerStation
             this.requestIncreaseConfirmationToolStripMenuItem,
             this.requestNovationConfirmationToolStripMenuItem,
             this.requestQuoteToolStripMenuItem,
-            this.requestTermincationConfirmationToolStripMenuItem,
+            this.requestTerminationConfirmationToolStripMenuItem,
             this.requestTradeConfirmationToolStripMenuItem,
             this.requestTradeConfirmationToolStripMenuItem1,
             this.requestTradeMatchToolStripMenuItem,
@@ -1179,11 +1178,11 @@ namespace draterex.FpMLPowerStation
             this.requestQuoteToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
             this.requestQuoteToolStripMenuItem.Text = "RequestQuote";
             // 
-            // requestTermincationConfirmationToolStripMenuItem
+            // requestTerminationConfirmationToolStripMenuItem
             // 
-            this.requestTermincationConfirmationToolStripMenuItem.Name = "requestTermincationConfirmationToolStripMenuItem";
-            this.requestTermincationConfirmationToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
-            this.requestTermincationConfirmationToolStripMenuItem.Text = "RequestTerminationConfirmation";
+            this.requestTerminationConfirmationToolStripMenuItem.Name = "requestTerminationConfirmationToolStripMenuItem";
+            this.requestTerminationConfirmationToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
+            this.requestTerminationConfirmationToolStripMenuItem.Text = "RequestTerminationConfirmation";
             // 
             // requestTradeConfirmationToolStripMenuItem
             // 
@@ -1238,14 +1237,14 @@ namespace draterex.FpMLPowerStation
             this.responseMessageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.acceptQuoteToolStripMenuItem,
             this.confirmationCancelledToolStripMenuItem,
-            this.novationToolStripMenuItem,
+            this.novationConsentGrantedToolStripMenuItem,
             this.novationConsentRefusedToolStripMenuItem,
             this.quoteAcceptanceConfirmedToolStripMenuItem,
             this.quoteAlreadyExpiredToolStripMenuItem,
             this.quoteUpdatedToolStripMenuItem,
             this.requestQuoteResponseToolStripMenuItem,
             this.tradeAffirmedToolStripMenuItem,
-            this.tradeALreadyMatchedToolStripMenuItem,
+            this.tradeAlreadyMatchedToolStripMenuItem,
             this.tradeAlreadySubmittedToolStripMenuItem,
             this.tradeAmendmentResponseToolStripMenuItem,
             this.tradeIncreaseResponseToolStripMenuItem,
@@ -1269,11 +1268,11 @@ namespace draterex.FpMLPowerStation
             this.confirmationCancelledToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
             this.confirmationCancelledToolStripMenuItem.Text = "ConfirmationCancelled";
             // 
-            // novationToolStripMenuItem
+            // novationConsentGrantedToolStripMenuItem
             // 
-            this.novationToolStripMenuItem.Name = "novationToolStripMenuItem";
-            this.novationToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
-            this.novationToolStripMenuItem.Text = "NovationConsentGranted";
+            this.novationConsentGrantedToolStripMenuItem.Name = "novationConsentGrantedToolStripMenuItem";
+            this.novationConsentGrantedToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
+            this.novationConsentGrantedToolStripMenuItem.Text = "NovationConsentGranted";
             // 
             // novationConsentRefusedToolStripMenuItem
             // 
@@ -1311,11 +1310,11 @@ namespace draterex.FpMLPowerStation
             this.tradeAffirmedToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
             this.tradeAffirmedToolStripMenuItem.Text = "TradeAffirmed";
             // 
-            // tradeALreadyMatchedToolStripMenuItem
+            // tradeAlreadyMatchedToolStripMenuItem
             // 
-            this.tradeALreadyMatchedToolStripMenuItem.Name = "tradeALreadyMatchedToolStripMenuItem";
-            this.tradeALreadyMatchedToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
-            this.tradeALreadyMatchedToolStripMenuItem.Text = "TradeAlreadyMatched";
+            this.tradeAlreadyMatchedToolStripMenuItem.Name = "tradeAlreadyMatchedToolStripMenuItem";
+            this.tradeAlreadyMatchedToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
+            this.tradeAlreadyMatchedToolStripMenuItem.Text = "TradeAlreadyMatched";
             // 
             // tradeAlreadySubmittedToolStripMenuItem
             // 
@@ -1353,9 +1352,9 @@ namespace draterex.FpMLPowerStation
             this.tradeTerminationResponseToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
             this.tradeTerminationResponseToolStripMenuItem.Text = "TradeTerminationResponse";
             // 
-            // notToolStripMenuItem
+            // notificationMessageToolStripMenuItem
             // 
-            this.notToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.notificationMessageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.allocationAmendedToolStripMenuItem,
             this.allocationCancelledToolStripMenuItem,
             this.allocationCreatedToolStripMenuItem,
@@ -1380,10 +1379,10 @@ namespace draterex.FpMLPowerStation
             this.tradeNovatedToolStripMenuItem,
             this.tradeUnmatchedToolStripMenuItem,
             this.valuationReportToolStripMenuItem});
-            this.notToolStripMenuItem.Name = "notToolStripMenuItem";
-            this.notToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
-            this.notToolStripMenuItem.Text = "NotificationMessage";
-            this.notToolStripMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.NewMessage);
+            this.notificationMessageToolStripMenuItem.Name = "notificationMessageToolStripMenuItem";
+            this.notificationMessageToolStripMenuItem.Size = new System.Drawing.Size(164, 22);
+            this.notificationMessageToolStripMenuItem.Text = "NotificationMessage";
+            this.notificationMessageToolStripMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.NewMessage);
             // 
             // allocationAmendedToolStripMenuItem
             // 
@@ -1550,10 +1549,10 @@ namespace draterex.FpMLPowerStation
             this.saveAsToolStripMenuItem.Text = "Save &As";
             this.saveAsToolStripMenuItem.Click += new System.EventHandler(this.saveAsToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // fileSeparator
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(149, 6);
+            this.fileSeparator.Name = "fileSeparator";
+            this.fileSeparator.Size = new System.Drawing.Size(149, 6);
             // 
             // exitToolStripMenuItem
             // 
@@ -1620,15 +1619,15 @@ namespace draterex.FpMLPowerStation
             this.descriptionToolStripMenuItem.Text = "Description";
             this.descriptionToolStripMenuItem.Click += new System.EventHandler(this.descriptionToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem4
+            // validateToolStripMenuItem
             // 
-            this.toolStripMenuItem4.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.validateToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.validateDocumentToolStripMenuItem,
             this.clearValidationResultToolStripMenuItem,
             this.autoValidateFilesToolStripMenuItem});
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Size = new System.Drawing.Size(55, 20);
-            this.toolStripMenuItem4.Text = "Validate";
+            this.validateToolStripMenuItem.Name = "validateToolStripMenuItem";
+            this.validateToolStripMenuItem.Size = new System.Drawing.Size(55, 20);
+            this.validateToolStripMenuItem.Text = "Validate";
             // 
             // validateDocumentToolStripMenuItem
             // 
@@ -1655,18 +1654,18 @@ namespace draterex.FpMLPowerStation
             // toolsToolStripMenuItem
             // 
             this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.reloadSchemaToolStripMenuItem,
             this.optionsToolStripMenuItem});
             this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
             this.toolsToolStripMenuItem.Size = new System.Drawing.Size(43, 20);
             this.toolsToolStripMenuItem.Text = "&Tools";
             // 
-            // toolStripMenuItem1
+            // reloadSchemaToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(152, 22);
-            this.toolStripMenuItem1.Text = "Reload Schema";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.reloadSchemaToolStripMenuItem.Name = "reloadSchemaToolStripMenuItem";
+            this.reloadSchemaToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.reloadSchemaToolStripMenuItem.Text = "Reload Schema";
+            this.reloadSchemaToolStripMenuItem.Click += new System.EventHandler(this.reloadSchemaToolStripMenuItem_Click);
             // 
             // optionsToolStripMenuItem
             // 
@@ -1680,7 +1679,7 @@ namespace draterex.FpMLPowerStation
             this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.contentToolStripMenuItem,
             this.valnoRelWebsiteToolStripMenuItem,
-            this.toolStripMenuItem3,
+            this.helpSeparator,
             this.aboutToolStripMenuItem});
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             this.helpToolStripMenuItem.Size = new System.Drawing.Size(39, 20);
@@ -1700,10 +1699,10 @@ namespace draterex.FpMLPowerStation
             this.valnoRelWebsiteToolStripMenuItem.Text = "&Fernwood Analytics Website";
             this.valnoRelWebsiteToolStripMenuItem.Click += new System.EventHandler(this.valnoRelWebsiteToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem3
+            // helpSeparator
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(187, 6);
+            this.helpSeparator.Name = "helpSeparator";
+            this.helpSeparator.Size = new System.Drawing.Size(187, 6);
             // 
             // aboutToolStripMenuItem
             // 
@@ -1723,28 +1722,28 @@ namespace draterex.FpMLPowerStation
             this.Name = "frmMain";
             this.Text = "FpML Editor by Fernwood Analytics";
             this.Load += new System.EventHandler(this.frmMain_Load);
-            this.splitContainer1.Panel1.ResumeLayout(false);
-            this.splitContainer1.Panel2.ResumeLayout(false);
-            this.splitContainer1.ResumeLayout(false);
-            this.splitContainer2.Panel1.ResumeLayout(false);
-            this.splitContainer2.Panel2.ResumeLayout(false);
-            this.splitContainer2.ResumeLayout(false);
-            this.splitContainer3.Panel1.ResumeLayout(false);
-            this.splitContainer3.Panel2.ResumeLayout(false);
-            this.splitContainer3.ResumeLayout(false);
-            this.splitContainer4.Panel1.ResumeLayout(false);
-            this.splitContainer4.Panel1.PerformLayout();
-            this.splitContainer4.Panel2.ResumeLayout(false);
-            this.splitContainer4.ResumeLayout(false);
-            this.splitContainer5.Panel1.ResumeLayout(false);
-            this.splitContainer5.Panel2.ResumeLayout(false);
-            this.splitContainer5.ResumeLayout(false);
-            this.tabControl1.ResumeLayout(false);
+            this.splitDirectory.Panel1.ResumeLayout(false);
+            this.splitDirectory.Panel2.ResumeLayout(false);
+            this.splitDirectory.ResumeLayout(false);
+            this.splitDirFile.Panel1.ResumeLayout(false);
+            this.splitDirFile.Panel2.ResumeLayout(false);
+            this.splitDirFile.ResumeLayout(false);
+            this.splitResult.Panel1.ResumeLayout(false);
+            this.splitResult.Panel2.ResumeLayout(false);
+            this.splitResult.ResumeLayout(false);
+            this.splitTree.Panel1.ResumeLayout(false);
+            this.splitTree.Panel1.PerformLayout();
+            this.splitTree.Panel2.ResumeLayout(false);
+            this.splitTree.ResumeLayout(false);
+            this.splitDocumentDescription.Panel1.ResumeLayout(false);
+            this.splitDocumentDescription.Panel2.ResumeLayout(false);
+            this.splitDocumentDescription.ResumeLayout(false);
+            this.tabDocument.ResumeLayout(false);
             this.tabXML.ResumeLayout(false);
             this.tabTerm.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgResult)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsResult)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tblResult)).EndInit();
             this.dgResult.DataMember = "tResult";
             this.dgResult.DataSource = this.dsResult;
             this.toolStripContainer1.BottomToolStripPanel.ResumeLayout(false);
@@ -1875,14 +1874,14 @@ namespace draterex.FpMLPowerStation
                 {
                     if (a.hasData)
                     {
-                        FpMLAttributeTreeNode children = new FpMLAttributeTreeNode(a);
-                        children.Tag = "attribute";
-                        children.ForeColor = Color.Red;
-                        TreeNode child = new TreeNode(a.innerText);
-                        if (a.innerText.Length == 0) child.Text = config.strEmpty;
-                        child.Tag = "value";
-                        children.Nodes.Add(child);
-                        tn.Nodes.Add(children);
+                        FpMLAttributeTreeNode attributeNode = new FpMLAttributeTreeNode(a);
+                        attributeNode.Tag = "attribute";
+                        attributeNode.ForeColor = Color.Red;
+                        TreeNode valueNode = new TreeNode(a.innerText);
+                        if (a.innerText.Length == 0) valueNode.Text = config.strEmpty;
+                        valueNode.Tag = "value";
+                        attributeNode.Nodes.Add(valueNode);
+                        tn.Nodes.Add(attributeNode);
                     }
                 }
 
@@ -2133,11 +2132,11 @@ namespace draterex.FpMLPowerStation
             else
                 this.Text = "draterex FpML Editor";
 
-            splitContainer1.Panel1Collapsed = !showDirectory;
-            splitContainer5.Panel1Collapsed = !showDocument;
-            splitContainer5.Panel2Collapsed = !showDescription;
-            splitContainer4.Panel1Collapsed = !showTree;
-            splitContainer3.Panel2Collapsed = !showValidation;
+            splitDirectory.Panel1Collapsed = !showDirectory;
+            splitDocumentDescription.Panel1Collapsed = !showDocument;
+            splitDocumentDescription.Panel2Collapsed = !showDescription;
+            splitTree.Panel1Collapsed = !showTree;
+            splitResult.Panel2Collapsed = !showValidation;
 
             // OpenNew(true) replaces the previous page, so each Write gives a fresh document
             // rather than appending to the old one.
@@ -2149,8 +2148,8 @@ namespace draterex.FpMLPowerStation
 
             // The "selected" anchor is emitted by the HTML builders. Scrolling to it keeps the
             // highlighted node in view in the XML pane.
-            HtmlElement tn = webXML.Document.GetElementById("selected");
-            if (tn != null) tn.ScrollIntoView(true);
+            HtmlElement anchor = webXML.Document.GetElementById("selected");
+            if (anchor != null) anchor.ScrollIntoView(true);
         }
 
         /// <summary>
@@ -2242,17 +2241,17 @@ namespace draterex.FpMLPowerStation
             switch ((string)tv.SelectedNode.Tag)
             {
                 case "element":
-                    FpMLTreeNode fpMLElement = (FpMLTreeNode)tv.SelectedNode;
+                    FpMLTreeNode elementNode = (FpMLTreeNode)tv.SelectedNode;
                     tv.LabelEdit = false;
-                    s = schema.Description(fpMLElement.fpMLElement);
-                    label = fpMLElement.fpMLElement.tagName;
+                    s = schema.Description(elementNode.fpMLElement);
+                    label = elementNode.fpMLElement.tagName;
                     url = "http://www.fernwood-analytics.example/FpML/description.aspx?tagName=" + label;
                     break;
                 case "attribute":
-                    FpMLAttributeTreeNode fpMLAttribute = (FpMLAttributeTreeNode)tv.SelectedNode;
+                    FpMLAttributeTreeNode attributeNode = (FpMLAttributeTreeNode)tv.SelectedNode;
                     tv.LabelEdit = false;
-                    s = schema.Description(fpMLAttribute.fpMLAttribute);
-                    label = fpMLAttribute.fpMLAttribute.tagName;
+                    s = schema.Description(attributeNode.fpMLAttribute);
+                    label = attributeNode.fpMLAttribute.tagName;
                     url = "http://www.fernwood-analytics.example/FpML/description.aspx?tagName=" + label;
                     break;
                 case "value":
@@ -2325,7 +2324,7 @@ namespace draterex.FpMLPowerStation
             RefreshView();
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void reloadSchemaToolStripMenuItem_Click(object sender, EventArgs e)
         {
             LoadSchema();
         }
@@ -2384,8 +2383,7 @@ namespace draterex.FpMLPowerStation
                 switch (s)
                 {
                     case "value":
-                        FpMLTreeNodeBase tn2 = (FpMLTreeNodeBase)tn.Parent;
-                        Drasazo.Finance.FpML.FpMLBase b = tn2.fpMLBase;
+                        Drasazo.Finance.FpML.FpMLBase b = ((FpMLTreeNodeBase)tn.Parent).fpMLBase;
                         // Only values with a fixed list, such as enums or schemes, get pick items.
                         if (b.IsValueSelectable())
                         {
@@ -2402,8 +2400,7 @@ namespace draterex.FpMLPowerStation
                     case "attribute":
                         break;
                     default:
-                        FpMLTreeNode tn3 = (FpMLTreeNode)tn;
-                        Drasazo.Finance.FpML.FpMLElementBase elm = tn3.fpMLElement;
+                        Drasazo.Finance.FpML.FpMLElementBase elm = ((FpMLTreeNode)tn).fpMLElement;
                         // "Add value" is offered only when the element accepts text and has no
                         // value node yet.
                         if (elm.innerTextMaxLength > 0)
@@ -2646,7 +2643,7 @@ namespace draterex.FpMLPowerStation
             OpenFile();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnBrowse_Click(object sender, EventArgs e)
         {
             OpenFile();
         }
@@ -2709,8 +2706,7 @@ namespace draterex.FpMLPowerStation
                 }
                 else
                 {
-                    FpMLTreeNodeBase fbn = (FpMLTreeNodeBase)tn;
-                    Drasazo.Finance.FpML.FpMLBase b = fbn.fpMLBase;
+                    Drasazo.Finance.FpML.FpMLBase b = ((FpMLTreeNodeBase)tn).fpMLBase;
                     b.ClearData();
                     b.hasData = false;
                     tn.Remove();
@@ -2834,7 +2830,7 @@ namespace draterex.FpMLPowerStation
             {
                 fdoc.d=new Drasazo.Finance.FpML.FpMLDoc("ValuationDocument");
                 fdoc.d.ClearData(config.strRequired);
-                d = (Drasazo.Finance.FpML.FpMLElementBase)fdoc.d;
+                d = fdoc.d;
             }
             else
             {
@@ -2871,7 +2867,7 @@ namespace draterex.FpMLPowerStation
             RefreshView();
         }
 
-        private void blankToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void blankDocumentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             fdoc.d = new Drasazo.Finance.FpML.FpMLDoc();
             fdoc.d.ClearData(config.strRequired);
