@@ -43,9 +43,6 @@ namespace Drasazo.Finance.FpML
 			return htmlReturn;
 		}	
 
-		/// <summary>
-		/// Unlike other lists, a successful add here does not set hasData.
-		/// </summary>
 		public override int Add(XmlNode xn)
 		{
 			PartyTradeIdentifier newPartyTradeIdentifier = new PartyTradeIdentifier();

@@ -8,9 +8,6 @@ namespace Drasazo.Finance.FpML {
 			get { return (TermPoint)List[index]; }
 			set{List[index] = value;}
 		}
-		/// <summary>
-		/// Unlike the other typed Add overloads, this one leaves hasData unchanged.
-		/// </summary>
 		public int Add(TermPoint value) {
 			return base.Add(value);
 		}
