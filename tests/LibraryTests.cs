@@ -590,6 +590,14 @@ namespace draterex.FpMLPowerStation.Tests
                     Lib.Read(new MultipleValuationDates(), "<multipleValuationDates><numberValuationDates>4</numberValuationDates></multipleValuationDates>").ToXml());
                 Assert.Contains("<othReferenceEntityObligations>Loans</othReferenceEntityObligations>",
                     Lib.Read(new Obligations(), "<obligations><othReferenceEntityObligations>Loans</othReferenceEntityObligations></obligations>").ToXml());
+                Assert.Contains("<relatedExchangeId exchangeIdScheme=\"http://www.fpml.org/spec/2002/exchange-id-MIC-1-0\">XLON</relatedExchangeId>",
+                    Lib.Read(new Bond(), "<bond><relatedExchangeId exchangeIdScheme='http://www.fpml.org/spec/2002/exchange-id-MIC-1-0'>XLON</relatedExchangeId></bond>").ToXml());
+                string allocations = Lib.Read(new Trade(), "<trade><allocations><allocation><allocationTradeId><partyReference href='partyA'/>" +
+                    "<tradeId tradeIdScheme='http://www.partya.com/trade-id'>EQ-001-A1</tradeId></allocationTradeId>" +
+                    "<accountReference href='account1'/><allocatedFraction>0.5</allocatedFraction></allocation></allocations></trade>").ToXml();
+                Assert.Contains("<allocations>", allocations);
+                Assert.Contains("<accountReference href=\"account1\"/>", allocations);
+                Assert.Contains("<allocatedFraction>0.5</allocatedFraction>", allocations);
                 Assert.Empty(log.ParseErrors);
 
                 // The standard enumeration values are among those an enum element offers.

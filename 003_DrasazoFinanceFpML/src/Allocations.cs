@@ -1,4 +1,5 @@
 using System;
+using System.Xml;
 
 
 namespace Drasazo.Finance.FpML
@@ -11,7 +12,7 @@ namespace Drasazo.Finance.FpML
 		/// <summary>
 		/// Allocations render vertically rather than in the list's default view.
 		/// </summary>
-		public Allocations() : base("allocations")
+		public Allocations() : base("allocations", true)
 		{
 			viewType = ListViewTypeEnum.vertical;
 		}
@@ -22,6 +23,22 @@ namespace Drasazo.Finance.FpML
 			set { List[index] = value; }
 		}
 
+
+		/// <summary>
+		/// Parses an allocation child into a typed item; any other node, or one that does not
+		/// parse, is not added and gives -1.
+		/// </summary>
+		public override int Add(XmlNode xn)
+		{
+			if (xn.Name != "allocation") return -1;
+			Allocation element = new Allocation();
+			if (element.ParseXml(xn))
+			{
+				hasData = true;
+				return base.Add(element);
+			}
+			return -1;
+		}
 
 		/// <summary>
 		/// Unlike Add(Account, int), this does not set hasData.
@@ -61,7 +78,7 @@ namespace Drasazo.Finance.FpML
 	{
 		public PartyTradeIdentifier allocationTradeId = new PartyTradeIdentifier("allocationTradeId");
 		protected FpMLChoice choiceReference = new FpMLChoice("choiceReference");
-		public Reference accountReference = new Reference();
+		public Reference accountReference = new Reference("accountReference");
 		public Reference partyReference = new Reference("partyReference");
 		protected FpMLChoice choiceAllocated = new FpMLChoice("choiceAllocated");
 		public FpMLDecimal allocatedFraction = new FpMLDecimal("allocatedFraction");

@@ -25,7 +25,7 @@ namespace Drasazo.Finance.FpML
 			elements.Add(paymentFrequency,0);
 			elements.Add(dayCountFraction,0);
 		}
-		public ExchangeId relatedExchangeId = new ExchangeId();
+		public ExchangeId relatedExchangeId = new ExchangeId("relatedExchangeId");
 		public FpMLString issuerName = new FpMLString("issuerName");
 		public CreditSeniority seniority = new CreditSeniority("seniority");
 		public CouponType couponType = new CouponType();
